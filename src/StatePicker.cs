@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// State picker.
+/// </summary>
+[System.Serializable]
+public class StatePicker : ConstantPicker {
+	
+}

@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// SubMenu picker.
+/// </summary>
+[System.Serializable]
+public class SubMenuPicker : ConstantPicker {
+	
+}
