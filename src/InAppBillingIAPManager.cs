@@ -2,7 +2,6 @@
 
 using UnityEngine;
 using System;
-using NELogger;
 using System.Collections.Generic;
 using Authentication;
 using Commands;
@@ -69,7 +68,7 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 
 		if (String.IsNullOrEmpty(publicKey))
 		{
-			NELogger.NELogger.LogError("Please enter your 64-bit login Public Key (found on your publisher page.");
+			NELogger.LogError("Please enter your 64-bit login Public Key (found on your publisher page.");
 			return;
 		}
 
@@ -114,7 +113,7 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 			return;
 		}
 
-		NELogger.NELogger.Log("Loading Android in app purchase data...");
+		NELogger.Log("Loading Android in app purchase data...");
 		_isLoadingData = true;
 		List<string> iapProductIds = new List<string>();
 		foreach (InAppPurchaseItem thisIAP in _inAppPurchases)
@@ -178,14 +177,14 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 	private void _HandleBillingUnsupportedEvent(string error)
 	{
 		_isEnabled = false;
-		NELogger.NELogger.Log("Cannot connect to Android Play Store, in app purchases disabled.");
+		NELogger.Log("Cannot connect to Android Play Store, in app purchases disabled.");
 	}
 
 	private void _HandleQueryInventorySuccess(List<GooglePurchase> purchases, List<GoogleSkuInfo> skuInfo)
 	{
 		foreach (GoogleSkuInfo thisSku in skuInfo)
 		{
-			NELogger.NELogger.Log("Found inventory item: " + thisSku.productId + ", " + thisSku.title + ", " + thisSku.price);
+			NELogger.Log("Found inventory item: " + thisSku.productId + ", " + thisSku.title + ", " + thisSku.price);
 			InAppPurchaseItem thisPurchase = _FindPurchase(thisSku.productId);
 			if (thisPurchase != null)
 			{
@@ -226,7 +225,7 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 
 	private void _HandleQueryInventoryFail(string error)
 	{
-		NELogger.NELogger.Log("Android in app purchase load data failed: " + error);
+		NELogger.Log("Android in app purchase load data failed: " + error);
 		_isLoadingData = false;
 
 		if (DataLoadFailed != null)
@@ -241,7 +240,7 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 	{
 		Singleton<EventManager>.Instance.DispatchEvent(new StoreEvent(StoreEvent.PURCHASE_SUCCESS));
 
-		NELogger.NELogger.Log("Android in app purchase successful: " + thePurchase.productId);
+		NELogger.Log("Android in app purchase successful: " + thePurchase.productId);
 		InAppPurchaseItem thisIAP = _FindPurchase(thePurchase.productId);
 		if (thisIAP != null)
 		{
@@ -251,7 +250,7 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 
 	private void _HandlePurchaseFail(string error)
 	{
-		NELogger.NELogger.Log("Android in app purchase fail: " + error);
+		NELogger.Log("Android in app purchase fail: " + error);
 		Singleton<EventManager>.Instance.DispatchEvent(new StoreEvent(StoreEvent.PURCHASE_FAILED, error));
 	}
 
@@ -261,7 +260,7 @@ public class InAppBillingIAPManager : MonoBehaviour, IPurchaseService
 
 	private void _HandleConsumePurchaseFail(string error)
 	{
-		NELogger.NELogger.Log("Android consume in app purchase fail: " + error);
+		NELogger.Log("Android consume in app purchase fail: " + error);
 	}
 
 	#endregion

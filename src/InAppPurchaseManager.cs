@@ -73,7 +73,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 		}
 		else
 		{
-			NELogger.NELogger.LogError("InAppPurchaseManager platform not configured");
+			NELogger.LogError("InAppPurchaseManager platform not configured");
 			return;
 		}
 
@@ -97,7 +97,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 	{
 		if (!_initialized)
 		{
-			NELogger.NELogger.LogError("Please call initialize first");
+			NELogger.LogError("Please call initialize first");
 			return;
 		}
 
@@ -107,7 +107,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 		}
 		else
 		{
-			NELogger.NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable to register in app purchase, product id: " + iap.productId);
+			NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable to register in app purchase, product id: " + iap.productId);
 		}
 	}
 
@@ -115,7 +115,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 	{
 		if (!_initialized)
 		{
-			NELogger.NELogger.LogError("Please call initialize first");
+			NELogger.LogError("Please call initialize first");
 			return;
 		}
 
@@ -130,7 +130,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 		}
 		else
 		{
-			NELogger.NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable to load data");
+			NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable to load data");
 		}
 	}
 
@@ -138,7 +138,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 	{
 		if (!_initialized)
 		{
-			NELogger.NELogger.LogError("Please call initialize first");
+			NELogger.LogError("Please call initialize first");
 			return;
 		}
 
@@ -148,7 +148,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 		}
 		else
 		{
-			NELogger.NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable purchase item: " + count + " of " + productId);
+			NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable purchase item: " + count + " of " + productId);
 		}
 	}
 
@@ -156,7 +156,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 	{
 		if (!_initialized)
 		{
-			NELogger.NELogger.LogError("Please call initialize first");
+			NELogger.LogError("Please call initialize first");
 			return;
 		}
 
@@ -166,7 +166,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 		}
 		else
 		{
-			NELogger.NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable to restore purchases");
+			NELogger.LogWarning("No InAppPurchase implementation found on this platform, unable to restore purchases");
 		}
 	}
 
@@ -174,7 +174,7 @@ public class InAppPurchaseManager : Singleton<InAppPurchaseManager>, IPurchaseSe
 	{
 		if (!_initialized)
 		{
-			NELogger.NELogger.LogError("Please call initialize first");
+			NELogger.LogError("Please call initialize first");
 			return;
 		}
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using NELogger;
 using System.Xml;
 using Authentication;
 
@@ -52,7 +51,7 @@ public class LanguageManager : Singleton<LanguageManager>
     {
         _selectedLanguageKey = languageKey;
 
-        NELogger.NELogger.Log("Loading language file: " + languageKey + ".xml");
+        NELogger.Log("Loading language file: " + languageKey + ".xml");
 
         TextAsset theXML = (TextAsset)Resources.Load(Constant.LANGUAGE_PATH + languageKey);
         XmlDocument xmlDoc = new XmlDocument();
@@ -156,7 +155,7 @@ public class LanguageManager : Singleton<LanguageManager>
         }
         else
         {
-            NELogger.NELogger.LogWarning(id + " not found. The language file must be missing a key called ");
+            NELogger.LogWarning(id + " not found. The language file must be missing a key called ");
             return "<<<" + id + ">>>";
         }
     }
@@ -180,7 +179,7 @@ public class LanguageManager : Singleton<LanguageManager>
     {
         if (!updateAllowed && _translations.ContainsKey(id))
         {
-            NELogger.NELogger.LogWarning("We're updating a language key. ID: " + id + " Original: " + _translations[id] + " NEW: " + translatedValue + " This is intended is you are refreshing the language packs.");
+            NELogger.LogWarning("We're updating a language key. ID: " + id + " Original: " + _translations[id] + " NEW: " + translatedValue + " This is intended is you are refreshing the language packs.");
         }
 
         if (registerIdentifier)

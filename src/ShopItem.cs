@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using App.Definitions;
+using Authentication;
 
 [Serializable]
 public class SingleBuyShopItem : BuyableShopItem

@@ -91,7 +91,8 @@ public class TinyBricks : InGameBrickEvent
 		// Runs on real time so the shrink still finishes when the time scale is changed.
 		iTweenArgs.Add(iTween.Hash.ignoretimescale, true);
 		iTweenArgs.Add(iTween.Hash.easetype, iTween.TweenType.easeInCirc);
-		iTweenArgs.Add(iTween.Hash.oncomplete, gameObject);
+		iTweenArgs.Add(iTween.Hash.oncomplete, "_HandleShrinkComplete");
+		iTweenArgs.Add("oncompletetarget", gameObject);
 		iTween.ScaleTo(_brick.gameObject, iTweenArgs);
 	}
 

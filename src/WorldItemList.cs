@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using App.Definitions;
 using App.Levels;
+using Authentication;
 using Conditions;
 using Game.Progression;
 using G;

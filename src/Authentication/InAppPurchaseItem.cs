@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using App.Definitions;
 
-namespace Authentication
+namespace g
 {
 	public class InAppPurchaseItem : ShopItem
 	{

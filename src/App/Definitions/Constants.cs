@@ -397,6 +397,8 @@ namespace App.Definitions {
 		public const string LEVEL_UP = "LEVEL_UP";
 		public const string LEVEL_UP_DONE = "LEVEL_UP_DONE";
 		public const string TERMINATING = "TERMINATING";
+		public const string RUNNING = "RUNNING";
+		public const string INTRO_RUNNING = "INTRO_RUNNING";
 		
 		/// <summary>
 		/// Static and not readonly: the array and its entries can be reassigned at runtime, and

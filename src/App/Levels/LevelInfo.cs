@@ -23,6 +23,9 @@ namespace App.Levels
         }
 
         public int startValue;
+        public int brickLimit;
+        public int lifeLimit;
+        public float sucHeight;
 
         private int _levelValue;
         

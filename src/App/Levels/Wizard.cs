@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Assertions;
 using App.Definitions;
+using Authentication;
 using G;
 using g;
 using Strings;

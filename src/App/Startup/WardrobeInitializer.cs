@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using G;
 using g;
+using Authentication;
 using Shop;
 using Strings;
 

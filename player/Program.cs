@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+// The start: does the Unity player's part and no more. It makes the first scene's one object with the
+// game's start class, steps the frame loop, feeds typed commands as input and prints what the screen shows.
+public static class Program
+{
+	const string HELP = "commands: frames N | wait SECONDS | key NAME down|up | axis NAME VALUE | click NAME | tap NAME | objects | quit";
+
+	public static GameObject LoadFirstScene()
+	{
+		GameObject gameFlow = new GameObject("GameFlow");
+		return gameFlow;
+	}
+
+	public static int Main(string[] args)
+	{
+		for (int i = 0; i + 1 < args.Length; i += 2) {
+			if (args[i] == "--data") {
+				Application.persistentDataPath = args[i + 1];
+			}
+		}
+		Directory.CreateDirectory(Application.persistentDataPath);
+		StandIn.Output += Console.WriteLine;
+		LoadFirstScene();
+		StandIn.Step();
+		Console.WriteLine(HELP);
+		string line;
+		while ((line = Console.ReadLine()) != null) {
+			string[] words = line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0 || words[0].StartsWith("#")) {
+				continue;
+			}
+			Console.WriteLine("> " + line.Trim());
+			try {
+				if (!Run(words)) {
+					break;
+				}
+			} catch (Exception e) {
+				Console.WriteLine("error: " + e.Message);
+			}
+		}
+		Console.WriteLine("bye");
+		return 0;
+	}
+
+	static bool Run(string[] w)
+	{
+		switch (w[0]) {
+		case "quit":
+			return false;
+		case "frames":
+			StandIn.Step(w.Length > 1 ? int.Parse(w[1]) : 1);
+			break;
+		case "wait":
+			StandIn.RunFor(float.Parse(w[1], System.Globalization.CultureInfo.InvariantCulture));
+			break;
+		case "key":
+			Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true), w.Length < 3 || w[2] != "up");
+			StandIn.Step();
+			break;
+		case "axis":
+			Input.SetAxis(w[1], float.Parse(w[2], System.Globalization.CultureInfo.InvariantCulture));
+			StandIn.Step();
+			break;
+		case "click":
+			Console.WriteLine(StandIn.Click(w[1]) ? "clicked " + w[1] : "no object " + w[1]);
+			StandIn.Step();
+			break;
+		case "tap":
+			GameObject target = StandIn.FindAny(w[1]);
+			if (target == null) {
+				Console.WriteLine("no object " + w[1]);
+			} else {
+				FingerGestures.Tap(target);
+				StandIn.Step();
+			}
+			break;
+		case "objects":
+			foreach (GameObject o in StandIn.Objects) {
+				Console.WriteLine("object " + o.name + (o.activeInHierarchy ? "" : " (inactive)"));
+			}
+			break;
+		default:
+			Console.WriteLine(HELP);
+			break;
+		}
+		return true;
+	}
+}

@@ -1,0 +1,7 @@
+namespace C
+{
+	public class Z
+	{
+		public const string INIT = "INIT";
+	}
+}

@@ -1,0 +1,28 @@
+using App.Definitions;
+
+namespace C
+{
+	/// <summary>
+	/// Audio effect of one clip.
+	/// </summary>
+	public class Z<T> : EffectDefinition<T> where T : AudioEffect
+	{
+		private string _key;
+		private float _delay;
+		private float _pitch;
+		private float _volume;
+
+		public Z(string key, float delay = 0f, float pitch = 1f, bool overrideCurrentEffect = false, float volume = 1f) : base(null, overrideCurrentEffect)
+		{
+			_key = key;
+			_delay = delay;
+			_pitch = pitch;
+			_volume = volume;
+		}
+
+		protected override void _InitEffect(Effect effect)
+		{
+			(effect as AudioEffect).Init(new string[] { _key }, _delay, _pitch, _volume);
+		}
+	}
+}

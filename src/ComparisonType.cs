@@ -1,0 +1,6 @@
+public enum ComparisonType
+{
+	EQUAL,
+	GREATER_THAN_OR_EQUAL,
+	NOT_EQUAL
+}

@@ -1,0 +1,8 @@
+namespace Conditions
+{
+	public enum ComparisonOp
+	{
+		EQUAL,
+		GREATER_THAN_OR_EQUAL
+	}
+}

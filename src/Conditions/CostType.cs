@@ -1,0 +1,7 @@
+namespace Conditions
+{
+	public enum CostType
+	{
+		FREE
+	}
+}

@@ -1,0 +1,6 @@
+using G;
+
+namespace H
+{
+	public delegate void EventCallback(EventData e);
+}

@@ -1,0 +1,9 @@
+using GameData;
+
+namespace H
+{
+	/// <summary>
+	/// Handles one message from the PvP server.
+	/// </summary>
+	public delegate void MessageHandler(NetMessage message);
+}

@@ -1,0 +1,46 @@
+public static class Definitions
+{
+	public const string AD_NUMBER_FINISH = "AD_NUMBER_FINISH";
+	public const string GIFT_ERR_C_EXCLU = "GIFT_ERR_C_EXCLU";
+	public const string GIFT_ERR_INVALID = "GIFT_ERR_INVALID";
+	public const string GIFT_ERR_RECEVIED = "GIFT_ERR_RECEVIED";
+	public const string GIFT_KEY_BRICK = "GIFT_KEY_BRICK";
+	public const string GIFT_KEY_DIAMOND = "GIFT_KEY_DIAMOND";
+	public const string GIFT_KEY_GIFTS = "GIFT_KEY_GIFTS";
+	public const string GIFT_KEY_LIFEPOWER = "GIFT_KEY_LIFEPOWER";
+	public const string GIFT_KEY_MONEY = "GIFT_KEY_MONEY";
+	public const string GIFT_KEY_MSG = "GIFT_KEY_MSG";
+	public const string GIFT_KEY_SCORE = "GIFT_KEY_SCORE";
+	public const string GIFT_KEY_URL = "GIFT_KEY_URL";
+	public const string GIFT_PREFIX_ALL = "GIFT_PREFIX_ALL";
+	public const string GIFT_PREFIX_BRICK_DASH = "GIFT_PREFIX_BRICK_DASH";
+	public const string GIFT_PREFIX_BRICK_DASH_ALL = "GIFT_PREFIX_BRICK_DASH_ALL";
+	public const string GIFT_PREFIX_COIN = "GIFT_PREFIX_COIN";
+	public const string GIFT_PREFIX_COIN_ALL = "GIFT_PREFIX_COIN_ALL";
+	public const string GIFT_PREFIX_COIN_DASH_ALL = "GIFT_PREFIX_COIN_DASH_ALL";
+	public const string GIFT_PREFIX_DIAMOND = "GIFT_PREFIX_DIAMOND";
+	public const string GIFT_PREFIX_DIAMOND_ALL = "GIFT_PREFIX_DIAMOND_ALL";
+	public const string GIFT_PREFIX_MORE_ENERGY = "GIFT_PREFIX_MORE_ENERGY";
+	public const string GIFT_PREFIX_MORE_ENERGY_ALL = "GIFT_PREFIX_MORE_ENERGY_ALL";
+	public const string GIFT_PREFIX_MORE_SCORE = "GIFT_PREFIX_MORE_SCORE";
+	public const string GIFT_PREFIX_MORE_SCORE_ALL = "GIFT_PREFIX_MORE_SCORE_ALL";
+	public const string GIFT_STATUS_OK = "GIFT_STATUS_OK";
+	public const string HAS_NO_AD = "HAS_NO_AD";
+	public const string LAST_POWERUP = "LAST_POWERUP";
+	public const string LOG_FUN_ERR_MSG = "LOG_FUN_ERR_MSG";
+	public const string LOG_TAG_GIFT = "LOG_TAG_GIFT";
+	public const string LOG_TEST_MSG = "LOG_TEST_MSG";
+	public const string MENU_BADGE = "MENU_BADGE";
+	public const string MENU_BUY_COIN = "MENU_BUY_COIN";
+	public const string MENU_INVENTORY = "MENU_INVENTORY";
+	public const string MENU_MISSION = "MENU_MISSION";
+	public const string MENU_PET = "MENU_PET";
+	public const string MENU_SHOP = "MENU_SHOP";
+	public const string PC_BrickDash = "PC_BrickDash";
+	public const string PC_Diamond = "PC_Diamond";
+	public const string PC_Money = "PC_Money";
+	public const string PC_MoreLifePower = "PC_MoreLifePower";
+	public const string PC_MoreScore = "PC_MoreScore";
+	public const string UID = "UID";
+	public const string VAR_NAME = "VAR_NAME";
+}

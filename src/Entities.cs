@@ -1,0 +1,7 @@
+public static class Entities
+{
+	public const string HEADSTART = "HEADSTART";
+	public const string POWERUPS_BUTTONS_CONTAINER = "POWERUPS_BUTTONS_CONTAINER";
+	public const string POWERUPS_CONTAINER = "POWERUPS_CONTAINER";
+	public const string SLINGSHOT_POWERUP_ENERGY_CONTAINER = "SLINGSHOT_POWERUP_ENERGY_CONTAINER";
+}

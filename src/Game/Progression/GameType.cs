@@ -1,0 +1,11 @@
+namespace Game.Progression
+{
+	public enum GameType
+	{
+		MAIN,
+		INFINITE,
+		TASK,
+		TIME_LIMIT,
+		PVP
+	}
+}

@@ -1,0 +1,8 @@
+namespace GameData
+{
+	public static class EV
+	{
+		public const string EVT_BATTLE_STOP = "EVT_BATTLE_STOP";
+		public const string EVT_UTILITY_BACK = "EVT_UTILITY_BACK";
+	}
+}

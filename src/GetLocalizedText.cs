@@ -1,0 +1,5 @@
+public static class GetLocalizedText
+{
+	public const string LMR = "LMR";
+	public const string VMR = "VMR";
+}

@@ -1,0 +1,5 @@
+public static class LightningEvent
+{
+	public const string MATERIAL_NAME = "MATERIAL_NAME";
+	public const string MATERIAL_NAME_SMALLBOLT = "MATERIAL_NAME_SMALLBOLT";
+}

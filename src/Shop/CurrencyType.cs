@@ -1,0 +1,7 @@
+namespace Shop
+{
+	public enum CurrencyType
+	{
+		FREE
+	}
+}

@@ -1,0 +1,7 @@
+namespace Shop
+{
+	// The obfuscated name XPosIndicator calls AlphaHelper by.
+	public class q : AlphaHelper
+	{
+	}
+}

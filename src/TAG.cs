@@ -1,0 +1,6 @@
+public static class TAG
+{
+	public const string BOOST_5 = "BOOST_5";
+	public const string BOOST_ICON = "BOOST_ICON";
+	public const string ProgressBar = "ProgressBar";
+}

@@ -1,0 +1,21 @@
+public static class VarId
+{
+	public const string BRICK_LIMIT_OUTSTANDING_FORGOTTEN = "BRICK_LIMIT_OUTSTANDING_FORGOTTEN";
+	public const string CAMERA_SPEED = "CAMERA_SPEED";
+	public const string DOUBLE_COINS_CHECKPOINT = "DOUBLE_COINS_CHECKPOINT";
+	public const string GET_EXTRA_LIFE_IN_BRICK_LIMIT = "GET_EXTRA_LIFE_IN_BRICK_LIMIT";
+	public const string MAX_BRICK_OUTSTANDING = "MAX_BRICK_OUTSTANDING";
+	public const string SUN_RAYS_ENABLED = "SUN_RAYS_ENABLED";
+	public static string GetCoinGot()
+	{
+		return "GetCoinGot";
+	}
+	public static string GetCurrentTowerLevelIndex()
+	{
+		return "GetCurrentTowerLevelIndex";
+	}
+	public static string GetStartingY()
+	{
+		return "GetStartingY";
+	}
+}

@@ -1,0 +1,20 @@
+public static class VarName
+{
+	public const string GOLD = "GOLD";
+	public const string ITEM_BRICK_DASH = "ITEM_BRICK_DASH";
+	public const string ITEM_MORE_LIFE = "ITEM_MORE_LIFE";
+	public const string ITEM_POTION_ENERGY = "ITEM_POTION_ENERGY";
+	public const string ITEM_YUANBAO_PURCHASED = "ITEM_YUANBAO_PURCHASED";
+	public const string MISSION1 = "MISSION1";
+	public const string MISSION2 = "MISSION2";
+	public const string MISSION3 = "MISSION3";
+	public const string PROPS_DASH = "PROPS_DASH";
+	public const string PROPS_DASH_TIME = "PROPS_DASH_TIME";
+	public const string PROPS_ENERGY = "PROPS_ENERGY";
+	public const string PROPS_MOON = "PROPS_MOON";
+	public const string PROPS_MORE_LIFE = "PROPS_MORE_LIFE";
+	public const string PROPS_SCORE = "PROPS_SCORE";
+	public const string SCORE_AVAIL = "SCORE_AVAIL";
+	public const string SNOW_EFFECT = "SNOW_EFFECT";
+	public const string TIME = "TIME";
+}

@@ -1,0 +1,23 @@
+// Stand-in for Prime31's Etcetera Android plugin: EtceteraAndroid, EtceteraAndroidManager (plain: nothing opens; what was asked is recorded and printed, and no prompt answers)
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class EtceteraAndroidManager : MonoBehaviour
+{
+	public static event Action askForReviewDontAskAgainEvent;
+	public static event Action askForReviewRemindMeLaterEvent;
+	public static event Action askForReviewWillOpenMarketEvent;
+}
+
+public static class EtceteraAndroid
+{
+	public static List<string> Asked = new List<string>();
+
+	public static void openReviewPageInPlayStore(bool openInBrowser)
+	{
+		string request = "openReviewPageInPlayStore(" + (openInBrowser ? "true" : "false") + ")";
+		Asked.Add(request);
+		StandIn.Print("etcetera: " + request);
+	}
+}
