@@ -70,11 +70,13 @@ public static class Constant
 	public const string ADS_REMOVED_VAR_NAME = "ADS_REMOVED_VAR_NAME";
 	public const string LANGUAGE_PATH = "LANGUAGE_PATH";
 	public const string LANGUAGE_UPDATES_VAR_NAME = "LANGUAGE_UPDATES_VAR_NAME";
-	public const string LANGUAGE_XML_CONTAINER_NODE_PATH = "LANGUAGE_XML_CONTAINER_NODE_PATH";
-	public const string LANGUAGE_XML_ID_NODE = "LANGUAGE_XML_ID_NODE";
-	public const string LANGUAGE_XML_TRANSLATION_NODE = "LANGUAGE_XML_TRANSLATION_NODE";
+	// LanguageManager.OutputXML writes <translation><id>..</id><translated>..</translated></translation>; the loader reads that layout.
+	public const string LANGUAGE_XML_CONTAINER_NODE_PATH = "//translation";
+	public const string LANGUAGE_XML_ID_NODE = "id";
+	public const string LANGUAGE_XML_TRANSLATION_NODE = "translated";
 	public const string PURCHASED_VAR_PREFIX = "PURCHASED_VAR_PREFIX";
-	public const string SELECTED_LANGUAGE_VAR_NAME = "SELECTED_LANGUAGE_VAR_NAME";
+	// LanguageManager sets the language under this name; UIFontChanger listens under LanguageManager.SELECTED_LANGUAGE_VAR_NAME.
+	public const string SELECTED_LANGUAGE_VAR_NAME = LanguageManager.SELECTED_LANGUAGE_VAR_NAME;
 	public const string TAG_NEWLINE_OLD = "TAG_NEWLINE_OLD";
 	public const string TAG_NEWLINE_REGEX = "TAG_NEWLINE_REGEX";
 }

@@ -1,9 +1,10 @@
 public static class Definitions
 {
 	public const string AD_NUMBER_FINISH = "AD_NUMBER_FINISH";
-	public const string GIFT_ERR_C_EXCLU = "GIFT_ERR_C_EXCLU";
-	public const string GIFT_ERR_INVALID = "GIFT_ERR_INVALID";
-	public const string GIFT_ERR_RECEVIED = "GIFT_ERR_RECEVIED";
+	// The gift statuses are GameData.GiftStatusCodes' values: HttpAndroidGiftRoutine maps them to the GiftResult of the same names.
+	public const string GIFT_ERR_C_EXCLU = GameData.GiftStatusCodes.CHANNEL_EXCLUSIVE;
+	public const string GIFT_ERR_INVALID = GameData.GiftStatusCodes.INVALID_CODE;
+	public const string GIFT_ERR_RECEVIED = GameData.GiftStatusCodes.RECEIVED;
 	public const string GIFT_KEY_BRICK = "GIFT_KEY_BRICK";
 	public const string GIFT_KEY_DIAMOND = "GIFT_KEY_DIAMOND";
 	public const string GIFT_KEY_GIFTS = "GIFT_KEY_GIFTS";
@@ -11,7 +12,8 @@ public static class Definitions
 	public const string GIFT_KEY_MONEY = "GIFT_KEY_MONEY";
 	public const string GIFT_KEY_MSG = "GIFT_KEY_MSG";
 	public const string GIFT_KEY_SCORE = "GIFT_KEY_SCORE";
-	public const string GIFT_KEY_URL = "GIFT_KEY_URL";
+	// HttpAndroidGiftRoutine's unused QUERY_GIFT_URL is the query address it sends to here.
+	public const string GIFT_KEY_URL = "http://gift.example/query?data=";
 	public const string GIFT_PREFIX_ALL = "GIFT_PREFIX_ALL";
 	public const string GIFT_PREFIX_BRICK_DASH = "GIFT_PREFIX_BRICK_DASH";
 	public const string GIFT_PREFIX_BRICK_DASH_ALL = "GIFT_PREFIX_BRICK_DASH_ALL";
@@ -24,7 +26,7 @@ public static class Definitions
 	public const string GIFT_PREFIX_MORE_ENERGY_ALL = "GIFT_PREFIX_MORE_ENERGY_ALL";
 	public const string GIFT_PREFIX_MORE_SCORE = "GIFT_PREFIX_MORE_SCORE";
 	public const string GIFT_PREFIX_MORE_SCORE_ALL = "GIFT_PREFIX_MORE_SCORE_ALL";
-	public const string GIFT_STATUS_OK = "GIFT_STATUS_OK";
+	public const string GIFT_STATUS_OK = GameData.GiftStatusCodes.OK;
 	public const string HAS_NO_AD = "HAS_NO_AD";
 	public const string LAST_POWERUP = "LAST_POWERUP";
 	public const string LOG_FUN_ERR_MSG = "LOG_FUN_ERR_MSG";

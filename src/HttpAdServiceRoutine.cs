@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
 
-class HttpAdServiceRoutine : MonoBehaviour
+partial class HttpAdServiceRoutine : MonoBehaviour
 {
     private byte[] encryptedBytes;
 
     //在命名空间外声明
+#if UNITY_IPHONE
     [DllImport("__Internal")]
     private static extern string GetDeviceInfoIdfa();
+#endif
 
     public void SendMessage()
     {

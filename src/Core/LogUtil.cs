@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Security.Cryptography;
+using System.Text;
+using App.Definitions;
 using GameData;
 
 /// <summary>
@@ -13,6 +16,10 @@ public class LogUtil : Singleton<LogUtil>
 	{
 		public const string IN_GAME = "IN_GAME";
 	}
+
+	// The key and vector the gift server shares (stubs/Servers/GiftServer.cs).
+	private static readonly byte[] AES_KEY = Encoding.UTF8.GetBytes("AES_KEY_________________________");
+	private static readonly byte[] AES_IV = Encoding.UTF8.GetBytes("AES_IV__________");
 
 	private Dictionary<string, List<Dictionary<string, object>>> _saved = new Dictionary<string, List<Dictionary<string, object>>>();
 
@@ -83,6 +90,50 @@ public class LogUtil : Singleton<LogUtil>
 		}
 		_saved.Remove(eventName);
 		return entries;
+	}
+
+	/// <summary>
+	/// The signed-in RalmeTor account, or null when signed out.
+	/// </summary>
+	public AccountProfile GetRalmetorInfo()
+	{
+		return AccountProfile.parse(RalmeTor.GetAccountInfo());
+	}
+
+	public void AddRalmetorParameter(Dictionary<string, object> parameters, AccountProfile info, string key)
+	{
+		parameters.Add(key, info == null ? "" : info.Account);
+	}
+
+	/// <summary>
+	/// AES-256 with the shared key; padding picks PKCS7, else zero bytes.
+	/// </summary>
+	public byte[] AESEncrypt(string text, CipherMode mode, bool padding)
+	{
+		byte[] plain = Encoding.UTF8.GetBytes(text);
+		using (Aes aes = _NewAes(mode, padding))
+		{
+			return aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
+		}
+	}
+
+	public string AESDecrypt(byte[] data, CipherMode mode, bool padding)
+	{
+		using (Aes aes = _NewAes(mode, padding))
+		{
+			byte[] plain = aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
+			return Encoding.UTF8.GetString(plain).TrimEnd('\0');
+		}
+	}
+
+	private Aes _NewAes(CipherMode mode, bool padding)
+	{
+		Aes aes = Aes.Create();
+		aes.Key = AES_KEY;
+		aes.IV = AES_IV;
+		aes.Mode = mode;
+		aes.Padding = padding ? PaddingMode.PKCS7 : PaddingMode.Zeros;
+		return aes;
 	}
 
 	private Dictionary<string, object> _NewEntry(string eventName)

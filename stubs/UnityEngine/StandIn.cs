@@ -13,6 +13,8 @@ namespace UnityEngine
 		public static float FrameTime = 1f / 30f;
 		public static string ResourcesRoot = Path.Combine(AppContext.BaseDirectory, "Resources");
 		public static event Action<string> Output;
+		// Where a WWW to an outside host goes instead ("ads.example:8094" -> "127.0.0.1:18094"); an unmapped outside host is not contacted.
+		public static Dictionary<string, string> Hosts = new Dictionary<string, string>();
 
 		internal static List<GameObject> _scene = new List<GameObject>();
 		internal static HashSet<string> _namesMade = new HashSet<string>();

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public class WWW : IDisposable
 	{
-		static readonly HttpClient _client = new HttpClient();
+		static readonly HttpClient _client = new HttpClient(new HttpClientHandler { UseProxy = false });
 		readonly Task _task;
 		byte[] _bytes = new byte[0];
 		string _error;
@@ -17,26 +17,41 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			this.url = url;
-			_task = Run(new HttpRequestMessage(HttpMethod.Get, url));
+			_task = Run(url, u => new HttpRequestMessage(HttpMethod.Get, u));
 		}
 
 		public WWW(string url, WWWForm form)
 		{
 			this.url = url;
-			_task = Run(new HttpRequestMessage(HttpMethod.Post, url) { Content = new FormUrlEncodedContent(form._fields) });
+			_task = Run(url, u => new HttpRequestMessage(HttpMethod.Post, u) { Content = new FormUrlEncodedContent(form._fields) });
 		}
 
 		public WWW(string url, byte[] postData)
 		{
 			this.url = url;
-			_task = Run(new HttpRequestMessage(HttpMethod.Post, url) { Content = new ByteArrayContent(postData) });
+			_task = Run(url, u => new HttpRequestMessage(HttpMethod.Post, u) { Content = new ByteArrayContent(postData) });
 		}
 
-		async Task Run(HttpRequestMessage request)
+		// Only loopback is reached: an outside host goes where StandIn.Hosts maps it, or fails as offline.
+		async Task Run(string url, Func<Uri, HttpRequestMessage> request)
 		{
+			Uri uri;
+			string to;
+			if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+			{
+				_error = "Malformed URL: " + url;
+				return;
+			}
+			if (StandIn.Hosts.TryGetValue(uri.Authority, out to))
+				uri = new Uri(uri.Scheme + "://" + to + uri.PathAndQuery);
+			else if (!uri.IsLoopback)
+			{
+				_error = "Could not resolve host: " + uri.Host;
+				return;
+			}
 			try
 			{
-				using (HttpResponseMessage response = await _client.SendAsync(request).ConfigureAwait(false))
+				using (HttpResponseMessage response = await _client.SendAsync(request(uri)).ConfigureAwait(false))
 				{
 					_bytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
 					if (!response.IsSuccessStatusCode)

@@ -1,0 +1,9 @@
+namespace Authentication
+{
+	public enum ResultTarget
+	{
+		NONE,
+		SUCCESS,
+		FAIL
+	}
+}

@@ -1,0 +1,8 @@
+namespace Conditions
+{
+	public enum LogicMode
+	{
+		AND,
+		OR
+	}
+}

@@ -1,0 +1,4 @@
+namespace GameData
+{
+	public delegate void GiftResultCallback(GiftResult result, GiftRewards rewards);
+}
