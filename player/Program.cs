@@ -16,10 +16,18 @@ public static class Program
 
 	public static int Main(string[] args)
 	{
+		string hosts = Environment.GetEnvironmentVariable("STANDIN_HOSTS");
 		for (int i = 0; i + 1 < args.Length; i += 2) {
 			if (args[i] == "--data") {
 				Application.persistentDataPath = args[i + 1];
+			} else if (args[i] == "--hosts") {
+				hosts = args[i + 1];
 			}
+		}
+		// The game's server addresses reach the stand-in servers on this machine through this setting.
+		foreach (string pair in (hosts ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries)) {
+			string[] hostAndTarget = pair.Split('=');
+			StandIn.Hosts[hostAndTarget[0]] = hostAndTarget[1];
 		}
 		Directory.CreateDirectory(Application.persistentDataPath);
 		StandIn.Output += Console.WriteLine;

@@ -7,7 +7,8 @@ public static class Constant
 	public const string _BEST_PARENT = "_BEST_PARENT";
 	public const string _BEST_VALUE = "_BEST_VALUE";
 	public const string _CAMERA_FLASH_PREFAB = "_CAMERA_FLASH_PREFAB";
-	public const string _CHARACTER_WAVE1 = "_CHARACTER_WAVE1";
+	// BaskStateController invokes and cancels its _CharacterWave by this name.
+	public const string _CHARACTER_WAVE1 = "_CharacterWave";
 	public const string _COLON = "_COLON";
 	public const string _COUNT = "_COUNT";
 	public const string _ENDLESS_COUNT = "_ENDLESS_COUNT";
@@ -31,7 +32,8 @@ public static class Constant
 	public const string _ON_SCORE_TWEEN_COMPLETE = "_ON_SCORE_TWEEN_COMPLETE";
 	public const string _ON_SCORE_TWEEN_START = "_ON_SCORE_TWEEN_START";
 	public const string _ON_SCORE_TWEEN_UPDATE = "_ON_SCORE_TWEEN_UPDATE";
-	public const string _OPEN_SHARE_POPUP = "_OPEN_SHARE_POPUP";
+	// BaskStateController invokes its _OpenSharePopup by this name.
+	public const string _OPEN_SHARE_POPUP = "_OpenSharePopup";
 	public const string _OTHER_PVP_UI = "_OTHER_PVP_UI";
 	public const string _OTHER_PVP_UI_HEIGHT_APPEND = "_OTHER_PVP_UI_HEIGHT_APPEND";
 	public const string _OTHER_PVP_UI_NAME_APPEND = "_OTHER_PVP_UI_NAME_APPEND";

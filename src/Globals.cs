@@ -1,9 +1,12 @@
+/// <summary>
+/// iTween's own hashtable keys (TutorialWizardMoveStep hands them to iTween.MoveTo).
+/// </summary>
 public static class Globals
 {
-	public const string EASE_TYPE = "EASE_TYPE";
-	public const string ON_COMPLETE = "ON_COMPLETE";
-	public const string ON_COMPLETE_PARAMS = "ON_COMPLETE_PARAMS";
-	public const string ON_COMPLETE_TARGET = "ON_COMPLETE_TARGET";
-	public const string TIME = "TIME";
-	public const string X = "X";
+	public const string EASE_TYPE = "easetype";
+	public const string ON_COMPLETE = "oncomplete";
+	public const string ON_COMPLETE_PARAMS = "oncompleteparams";
+	public const string ON_COMPLETE_TARGET = "oncompletetarget";
+	public const string TIME = "time";
+	public const string X = "x";
 }

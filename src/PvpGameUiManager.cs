@@ -42,7 +42,7 @@ public class PvpGameUiManager : Singleton<PvpGameUiManager>
     /// Slot 0 is the own player and slots 1 to 3 are the others. Others past the third are ignored
     /// and unused slots are hidden. If Own is null, slot 0 is left as it was.
     /// </summary>
-    public void InitGameParty(GameData.PartyState info)
+    public void InitGameParty(GameData.PartyGroup info)
     {
         if (info.Own != null)
         {
@@ -69,7 +69,7 @@ public class PvpGameUiManager : Singleton<PvpGameUiManager>
     /// <summary>
     /// This never changes which slots are active, so InitGameParty must run first.
     /// </summary>
-    public void UpdateGameParty(GameData.PartyState info)
+    public void UpdateGameParty(GameData.PartyGroup info)
     {
         if (info.Own != null)
         {
@@ -93,7 +93,7 @@ public class PvpGameUiManager : Singleton<PvpGameUiManager>
     /// The parameter message hides the field, so this.message is the depth counter and message is
     /// the chat text. An id matching no shown player creates nothing.
     /// </summary>
-    public void OpenMessage(GameData.PartyState info, int id, string message)
+    public void OpenMessage(GameData.PartyGroup info, int id, string message)
     {
         NELogger.Log(id);
 

@@ -14,8 +14,6 @@ namespace g
 
 		public string id;
 
-		protected LevelResult parent;
-
 		private bool _isCompleted;
 
 		public ProgressTarget(string id)
@@ -35,7 +33,6 @@ namespace g
 
 		public virtual void Initialize(LevelResult otherParent)
 		{
-			parent = otherParent;
 		}
 
 		protected virtual bool _GetIsCompleted()

@@ -21,6 +21,7 @@ namespace Servers
 			Started("ads.example:8094", AdServer.Start(Option("--ad-port", 18094)).BaseUrl);
 			Started("gift.example", GiftServer.Start(Option("--gift-port", 18095), GiftCodes()).BaseUrl);
 			Started("report.example", BusinessServer.Start(Option("--business-port", 18096)).BaseUrl);
+			Started("127.0.0.1:20010", "tcp://127.0.0.1:" + PvpServer.Start(Option("--pvp-port", 20010)).Port);
 			Console.WriteLine("hosts: " + string.Join(",", _hosts));
 			Thread.Sleep(Timeout.Infinite);
 			return 0;

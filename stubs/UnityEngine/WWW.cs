@@ -1,4 +1,4 @@
-// Stand-in for Unity 4's WWW and WWWForm (no engine here): a real HTTP request through HttpClient
+// Stand-in for Unity 4's WWW and WWWForm (no engine here): a real HTTP request through HttpClient, answered within the frame that makes it (the clock is simulated)
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -18,18 +18,21 @@ namespace UnityEngine
 		{
 			this.url = url;
 			_task = Run(url, u => new HttpRequestMessage(HttpMethod.Get, u));
+			_task.Wait();
 		}
 
 		public WWW(string url, WWWForm form)
 		{
 			this.url = url;
 			_task = Run(url, u => new HttpRequestMessage(HttpMethod.Post, u) { Content = new FormUrlEncodedContent(form._fields) });
+			_task.Wait();
 		}
 
 		public WWW(string url, byte[] postData)
 		{
 			this.url = url;
 			_task = Run(url, u => new HttpRequestMessage(HttpMethod.Post, u) { Content = new ByteArrayContent(postData) });
+			_task.Wait();
 		}
 
 		// Only loopback is reached: an outside host goes where StandIn.Hosts maps it, or fails as offline.

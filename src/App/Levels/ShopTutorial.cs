@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace App.Levels
+{
+	/// <summary>
+	/// A tutorial of the menus; its kind adds no steps, so it ends as soon as it runs.
+	/// </summary>
+	public class ShopTutorial : Tutorial
+	{
+		public ShopTutorial(string id, List<ProgressTarget> conditions = null)
+			: base(id, conditions, null, false)
+		{
+			inMenu = true;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using GameData;
+
+namespace H
+{
+	/// <summary>
+	/// Told of a PvP room and its party.
+	/// </summary>
+	public delegate void PartyHandler(RoomState room);
+}

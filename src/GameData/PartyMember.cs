@@ -1,0 +1,8 @@
+namespace GameData
+{
+	public class PartyMember
+	{
+		public int UID;
+		public string Name;
+	}
+}

@@ -1,0 +1,8 @@
+namespace GameData
+{
+	public class PartyMemberUpdate
+	{
+		public int UID;
+		public int CurrentLen;
+	}
+}

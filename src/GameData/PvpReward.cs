@@ -1,0 +1,8 @@
+namespace GameData
+{
+	public class PvpReward
+	{
+		public string Name;
+		public int Count;
+	}
+}

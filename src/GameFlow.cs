@@ -1,0 +1,84 @@
+using App.Definitions;
+using App.Startup;
+using Commands;
+using UnityEngine;
+
+/// <summary>
+/// The first scene's game-logic object. It holds the settings, runs every startup task once, each
+/// after the one before is done, and then enters the main state.
+/// </summary>
+public class GameFlow : MonoBehaviour
+{
+	private CommandBase[] _tasks;
+	private int _next;
+
+	void Awake()
+	{
+		gameObject.AddComponent<SettingsManager>();
+	}
+
+	void Start()
+	{
+		_tasks = new CommandBase[] {
+			new GameStateInitializer(),
+			new SaveDataRegistrar(),
+			new ResourceRegistrationTask(),
+			new AudioRegistrar(),
+			new LanguageInitCommand(),
+			new PopupSetup(),
+			new RegisterWorldsCommand(),
+			new TowerLevelRegistrar(),
+			new InitColorsCommand(),
+			new HouseRegistrationCommand(),
+			new EnemyRegistrationCommand(),
+			new WardrobeInitializer(),
+			new StaffRegistrar(),
+			new PowerUpSetup(),
+			new MissionRegistrar(),
+			new InAppPurchaseInitCommand(),
+			new ShopMenuCommand(),
+			new PurchasesMenuCommand(),
+			new HousesMenuCommand(),
+			new SingleEntryMenuCommand(),
+			// Runs Upgrades, Extras, Customize, Staff, Wardrobe and ExtraShop menu commands.
+			new RunAllMenuCommands(),
+			new ManagersInitCommand(),
+			new TutorialRegistrar(),
+			new SuggestionRegistrar(),
+			new StatisticsRegistrar(),
+			new RatingsSetup(),
+			new RegisterAchievementsCommand(),
+			new SocialFeatureCheck(),
+			new LeaderboardInitCommand(),
+			new LeaderboardReportCommand(),
+			// Runs a LeaderboardScoreSyncCommand per world.
+			new LeaderboardSyncAllCommand(),
+			new CameraShakeSetupCommand(),
+			new NoOpStep(),
+			new SaveEventsCommand(),
+			new LoadPurchasesCommand()
+		};
+		_RunNext(null, null);
+	}
+
+	private void _RunNext(string result, object data)
+	{
+		if (_next < _tasks.Length)
+		{
+			_tasks[_next++].Execute(_RunNext);
+		}
+		else
+		{
+			Singleton<StateManager>.Instance.state = Constant._MAIN_STATE;
+		}
+	}
+
+	/// <summary>
+	/// Pauses play, or resumes it when unpause is true.
+	/// </summary>
+	public void pause(bool unpause)
+	{
+		Singleton<GameManager>.Instance.paused = !unpause;
+		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(unpause ? GameEvent.RESUME : GameEvent.PAUSE));
+	}
+}
