@@ -11,6 +11,7 @@ public static class Program
 	public static GameObject LoadFirstScene()
 	{
 		GameObject gameFlow = new GameObject("GameFlow");
+		gameFlow.AddComponent<GameFlow>();
 		return gameFlow;
 	}
 
