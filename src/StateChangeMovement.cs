@@ -53,7 +53,7 @@ public class StateChangeMovement : MonoBehaviour
 		}
 		else
 		{
-			iTween.MoveTo(gameObject, iTween.Hash("position", targetPosition, "islocal", true, "time", time));
+			iTween.MoveTo(gameObject, iTween.Hash("position", targetPosition, "islocal", true, "time", time, "easetype", iTween.EaseType.linear));
 		}
 	}
 

@@ -43,7 +43,9 @@ public class VarManager : Singleton<VarManager>
 		VariableEvent box;
 		if (!_vars.TryGetValue(name, out box))
 		{
-			return default(T);
+			// An unknown string var reads as empty: WardrobeManager looks its selections up before
+			// anything sets them.
+			return typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T);
 		}
 		return (T)_Convert(box.boxedValue, typeof(T));
 	}

@@ -37,6 +37,7 @@ namespace GameData
 		{
 			_Close();
 			_notify = notify;
+			NetClient.Instance.Clear();
 			NetClient.Instance.AddEventHandler(1.ToString(), onConnect, 0);
 			string to;
 			if (StandIn.Hosts.TryGetValue(host + ":" + port, out to))

@@ -15,7 +15,7 @@ public class UIButton : MonoBehaviour
 	public bool isEnabled
 	{
 		get { return enabled && _isEnabled; }
-		set { _isEnabled = value; }
+		set { _isEnabled = value; if (collider != null) collider.enabled = value; }
 	}
 
 	public string normalSprite
@@ -42,7 +42,7 @@ public class UIImageButton : MonoBehaviour
 	public bool isEnabled
 	{
 		get { return _isEnabled; }
-		set { _isEnabled = value; }
+		set { _isEnabled = value; if (collider != null) collider.enabled = value; }
 	}
 }
 

@@ -90,7 +90,8 @@ namespace UnityEngine
 		public static bool Click(string nameOrPath)
 		{
 			GameObject go = FindAny(nameOrPath);
-			if ((object)go == null)
+			// As NGUI's camera, a disabled collider takes no touch.
+			if ((object)go == null || (go.collider != null && !go.collider.enabled))
 				return false;
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);

@@ -202,8 +202,7 @@ public class iTween : MonoBehaviour
 		foreach (iTween item in target.GetComponents<iTween>())
 		{
 			string targetType = item._type + item._method;
-			targetType = targetType.Substring(0, type.Length);
-			if (targetType.ToLower() == type.ToLower())
+			if (targetType.StartsWith(type, System.StringComparison.OrdinalIgnoreCase))
 				item.Dispose();
 		}
 	}

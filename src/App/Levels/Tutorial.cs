@@ -62,8 +62,12 @@ namespace App.Levels
 			_NextStep();
 		}
 
+		/// <summary>
+		/// A step that still reports done after this moves nothing on.
+		/// </summary>
 		public void StopTutorial()
 		{
+			_steps.Clear();
 			Object.Destroy(_stepHolder);
 		}
 
