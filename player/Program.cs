@@ -74,13 +74,15 @@ public static class Program
 			StandIn.Step();
 			break;
 		case "click":
-			Console.WriteLine(StandIn.Click(w[1]) ? "clicked " + w[1] : "no object " + w[1]);
+			string name = string.Join(" ", w, 1, w.Length - 1);
+			Console.WriteLine(StandIn.Click(name) ? "clicked " + name : "no object " + name);
 			StandIn.Step();
 			break;
 		case "tap":
-			GameObject target = StandIn.FindAny(w[1]);
+			string tapped = string.Join(" ", w, 1, w.Length - 1);
+			GameObject target = StandIn.FindAny(tapped);
 			if (target == null) {
-				Console.WriteLine("no object " + w[1]);
+				Console.WriteLine("no object " + tapped);
 			} else {
 				FingerGestures.Tap(target);
 				StandIn.Step();

@@ -25,7 +25,7 @@ public static class CCC
 	public const string SCENE_NULL_SCORE_PANEL = "SCENE_NULL_SCORE_PANEL";
 	public const string ST_INGAME = "ST_INGAME";
 	public const string ST_INTHEVOID = "ST_INTHEVOID";
-	public const string ST_OXYGEN = "ST_OXYGEN";
+	public const string ST_OXYGEN = "GoldenBrickState"; // ScoreManager.cs:214 reads the golden levels 0-3 under it; Brick.ChangeState finds GoldenBrickStateController by state + "Controller", as StabilizeBrickStateController.cs:78 names "StabilizeBrickState"
 	public const string VN_BonusMultiplier = "VN_BonusMultiplier";
 	public const string VN_BuildingCount = "VN_BuildingCount";
 	public const string VN_ComboCount = "VN_ComboCount";

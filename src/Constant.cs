@@ -16,7 +16,8 @@ public static class Constant
 	public const string _EPIC_SCORE = "_EPIC_SCORE";
 	public const string _EPIC_SCORE_NEW_LABEL = "_EPIC_SCORE_NEW_LABEL";
 	public const string _EPIC_SLIDER_UI = "_EPIC_SLIDER_UI";
-	public const string _FIRST_ACTION_STATE = "_FIRST_ACTION_STATE";
+	// IntroStateController.cs:70,79 hands the round over to this state; BrickManager.cs:195, TowerLevelManager.cs:144 and SpecialTowerObstacleBird.cs:119 play on only in GAME_PLAY.
+	public const string _FIRST_ACTION_STATE = StateManager.GAME_PLAY;
 	public const string _GAME_CANVAS = "_GAME_CANVAS";
 	public const string _HEALTH = "_HEALTH";
 	public const string _HEIGHT_UNIT = "_HEIGHT_UNIT";
@@ -28,10 +29,10 @@ public static class Constant
 	public const string _MULTIPLE_SYMBOL = "_MULTIPLE_SYMBOL";
 	public const string _NEW_SCORE_BREAK = "_NEW_SCORE_BREAK";
 	public const string _NEW_SCORE_STAR_PARTICLE = "_NEW_SCORE_STAR_PARTICLE";
-	public const string _ON_COMPLETE_METAL_ANIM = "_ON_COMPLETE_METAL_ANIM";
-	public const string _ON_SCORE_TWEEN_COMPLETE = "_ON_SCORE_TWEEN_COMPLETE";
-	public const string _ON_SCORE_TWEEN_START = "_ON_SCORE_TWEEN_START";
-	public const string _ON_SCORE_TWEEN_UPDATE = "_ON_SCORE_TWEEN_UPDATE";
+	public const string _ON_COMPLETE_METAL_ANIM = "_OnCompleteMetalAnim"; // BaskStateController.cs:299 tweens to its _OnCompleteMetalAnim by this name
+	public const string _ON_SCORE_TWEEN_COMPLETE = "_ScoreTweenCompleteCallBack"; // BaskStateController.cs:270 tweens to its _ScoreTweenCompleteCallBack by this name
+	public const string _ON_SCORE_TWEEN_START = "_ScoreTweenStartCallBack"; // BaskStateController.cs:268 tweens to its _ScoreTweenStartCallBack by this name
+	public const string _ON_SCORE_TWEEN_UPDATE = "_ScoreTweenUpdateCallBack"; // BaskStateController.cs:266 tweens to its _ScoreTweenUpdateCallBack by this name
 	// BaskStateController invokes its _OpenSharePopup by this name.
 	public const string _OPEN_SHARE_POPUP = "_OpenSharePopup";
 	public const string _OTHER_PVP_UI = "_OTHER_PVP_UI";
@@ -60,8 +61,8 @@ public static class Constant
 	public const string _SCORE_FRAME_PARENT = "_SCORE_FRAME_PARENT";
 	public const string _SCORE_OUTLINE_LOOP_PARTICLE = "_SCORE_OUTLINE_LOOP_PARTICLE";
 	public const string _SCORE_VALUE = "_SCORE_VALUE";
-	public const string _SHOW_NEW_SCORE = "_SHOW_NEW_SCORE";
-	public const string _START_SEQUENCE = "_START_SEQUENCE";
+	public const string _SHOW_NEW_SCORE = "_ShowNewScore"; // BaskStateController.cs:279 invokes its _ShowNewScore by this name
+	public const string _START_SEQUENCE = "_StartEndSequence"; // BaskStateController.cs:237 invokes its _StartEndSequence by this name
 	public const string _TIME_LIMIT_VALUE = "_TIME_LIMIT_VALUE";
 	public const string _TOPMESSAGE_LABEL = "_TOPMESSAGE_LABEL";
 	public const string _TOTAL_COUNT = "_TOTAL_COUNT";

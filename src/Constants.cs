@@ -198,7 +198,7 @@ public static class Constants
 	public const string TOTAL_TINY_BRICKS_PLACED_COUNT = "TOTAL_TINY_BRICKS_PLACED_COUNT";
 	public const string TWEEN_COLOR = "TWEEN_COLOR";
 	public const string UnlockShownText = "UnlockShownText";
-	public const string VARS_CAMERA_TOP = "VARS_CAMERA_TOP";
+	public const string VARS_CAMERA_TOP = GC.cameraTop; // ZoomCamera.cs:67 stores the camera top under GC.cameraTop; BrickDistanceShaker.cs:61 reads it here
 	public static class StoreItemID
 	{
 		public const string BUNDLE_ONE_001 = "BUNDLE_ONE_001";

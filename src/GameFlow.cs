@@ -15,6 +15,10 @@ public class GameFlow : MonoBehaviour
 	void Awake()
 	{
 		gameObject.AddComponent<SettingsManager>();
+		// The scene held these; the achievement and leaderboard tasks only register when they exist.
+		new GameObject("RalmeTor").AddComponent<RalmeTor>();
+		_ = Singleton<AchievementManager>.Instance;
+		_ = Singleton<LeaderboardManager>.Instance;
 	}
 
 	void Start()

@@ -4,15 +4,14 @@ using UnityEngine;
 using App.Definitions;
 
 /// <summary>
-/// Popup stack: popups are registered by name with their prefab path, opened as children of the
-/// layer, and destroyed when closed. Dialogs opened here close on DIALOG_CLOSE.
+/// Popup stack: popups are registered by name with their prefab path, loaded and opened as children
+/// of the layer, and destroyed when closed. Dialogs opened here close on DIALOG_CLOSE.
 /// </summary>
 public class PopupManager : Singleton<PopupManager>
 {
 	public GameObject layer;
 
 	private Dictionary<string, string> _prefabPaths = new Dictionary<string, string>();
-	private Dictionary<string, GameObject> _prefabs = new Dictionary<string, GameObject>();
 	private List<GameObject> _openPopups = new List<GameObject>();
 	private List<string> _openNames = new List<string>();
 
@@ -28,22 +27,18 @@ public class PopupManager : Singleton<PopupManager>
 
 	public void Init()
 	{
-		foreach (KeyValuePair<string, string> popup in _prefabPaths)
-		{
-			_prefabs[popup.Key] = (GameObject)Resources.Load(popup.Value, typeof(GameObject));
-		}
 		Singleton<EventManager>.Instance.AddEventListener(AppKeyConstant.DIALOG_CLOSE, _HandleDialogClose);
 	}
 
 	public GameObject openPopup(string name, bool modal)
 	{
-		GameObject prefab;
-		if (!_prefabs.TryGetValue(name, out prefab))
+		string path;
+		if (!_prefabPaths.TryGetValue(name, out path))
 		{
 			Debug.LogError("popup not registered: " + name);
 			return null;
 		}
-		GameObject popup = NGUITools.AddChild(layer, prefab);
+		GameObject popup = NGUITools.AddChild(layer, (GameObject)Resources.Load(path, typeof(GameObject)));
 		_openPopups.Add(popup);
 		_openNames.Add(name);
 		Debug.Log("popup open: " + name);

@@ -20,6 +20,8 @@ public class SaveDataManager : Singleton<SaveDataManager>
 	public void Init()
 	{
 		_path = Path.Combine(Application.persistentDataPath, SAVE_FILE_NAME);
+		// Managers set up before SaveEventsCommand fire save events; writing then would overwrite the save with defaults.
+		_loading = true;
 	}
 
 	public void RegisterVar(string varName)
@@ -45,9 +47,9 @@ public class SaveDataManager : Singleton<SaveDataManager>
 	{
 		if (!saveData.Read(_path))
 		{
+			_loading = false;
 			return false;
 		}
-		_loading = true;
 		foreach (string varName in _vars)
 		{
 			object value;

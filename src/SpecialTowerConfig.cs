@@ -9,5 +9,5 @@ public static class SpecialTowerConfig
 	public const string SPECIAL_TOWER_LEVEL_LARGE_TALK_LINE1 = "SPECIAL_TOWER_LEVEL_LARGE_TALK_LINE1";
 	public const string SPECIAL_TOWER_LEVEL_LARGE_TALK_LINE2 = "SPECIAL_TOWER_LEVEL_LARGE_TALK_LINE2";
 	public const string SPECIAL_TOWER_LEVEL_LARGE_TALK_TITLE = "SPECIAL_TOWER_LEVEL_LARGE_TALK_TITLE";
-	public const string SPECIAL_TOWER_LEVEL_SEED_KEY_NAME = "SPECIAL_TOWER_LEVEL_SEED_KEY_NAME";
+	public const string SPECIAL_TOWER_LEVEL_SEED_KEY_NAME = "specialTowerLevel"; // SpecialTowerLevelManager.cs:89-91 reads the SettingsManager field of this name plus the level: specialTowerLevel1..20 (SettingsManager.cs:563-582)
 }

@@ -138,10 +138,9 @@ public class StoreKitManager : Singleton<StoreKitManager> {
 		if(CheatingManager.Instance.forbiddenPurchase){
 			return;
 		}
-		
+		orderingItem = productID;
         if (StoreKit.canMakePayments() && iAPMap.ContainsKey(productID))
         {
-			orderingItem = productID;
 			StoreKit.purchaseProduct(iAPMap[productID], 1);
 		}
         else

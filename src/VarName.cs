@@ -5,9 +5,9 @@ public static class VarName
 	public const string ITEM_MORE_LIFE = "ITEM_MORE_LIFE";
 	public const string ITEM_POTION_ENERGY = "ITEM_POTION_ENERGY";
 	public const string ITEM_YUANBAO_PURCHASED = "ITEM_YUANBAO_PURCHASED";
-	public const string MISSION1 = "MISSION1";
-	public const string MISSION2 = "MISSION2";
-	public const string MISSION3 = "MISSION3";
+	public const string MISSION1 = Constants.kMissionOneVarName; // Pause.cs:47 reads the slot WorldItemList.cs:236 reads as world.id + Constants.kMissionOneVarName
+	public const string MISSION2 = Constants.kMissionTwoVarName; // Pause.cs:52 reads the slot WorldItemList.cs:242 reads as world.id + Constants.kMissionTwoVarName
+	public const string MISSION3 = Constants.kMissionThreeVarName; // Pause.cs:57 reads the slot WorldItemList.cs:248 reads as world.id + Constants.kMissionThreeVarName
 	public const string PROPS_DASH = "PROPS_DASH";
 	public const string PROPS_DASH_TIME = "PROPS_DASH_TIME";
 	public const string PROPS_ENERGY = "PROPS_ENERGY";

@@ -907,7 +907,8 @@ namespace Strings
 		}
 		public static String BricksNumeric()
 		{
-			return CachedStrings[1912];
+			// BrickManager.cs:837,1275 read this zero-based level counter on CHECKPOINT_REACHED, which TowerLevelManager.cs:179-192 sends after raising TOWER_LEVEL; both add 1 for the level number as TowerLevelManager.cs:117 does
+			return global::VarNames.TOWER_LEVEL;
 		}
 		public static String CameraVerticalOffsetSpeed()
 		{
@@ -2749,7 +2750,8 @@ namespace Strings
 		}
 		public static String My()
 		{
-			return CachedStrings[2360];
+			// The mana: ManaPowerUp.cs:33 adds mana to My (capped by qZ) and sends EXTRA_MANA; PowerUp2 (PowerUp-Handling.cs:213) is offered while My > 0 as PowerUpManager.cs:544 offers the mana power-up when Vars.MANA <= 0
+			return global::Vars.MANA;
 		}
 		public static String Mz()
 		{
@@ -3975,7 +3977,7 @@ namespace Strings
 		}
 		public static String TowerActualHeight()
 		{
-			return CachedStrings[2666];
+			return global::CCC.VN_WorldHeight; // BrickManager.cs:310 writes the tower height here; ClassicSubject/LifeSubject and ScoreManager.cs:144, 266 read it under CCC.VN_WorldHeight
 		}
 		public static String TowerBaseHeight()
 		{
@@ -4356,7 +4358,7 @@ namespace Strings
 		}
 		public static String defaultPlayerUID()
 		{
-			return CachedStrings[2761];
+			return global::Constant._VOID_INDEX_ID; // BaskUserInfo.cs:16 hides the ID when playerUID gives this no-ID default (SettingsManager.cs:255)
 		}
 		public static String eventAddedDoubleScore()
 		{
@@ -6979,7 +6981,7 @@ namespace Strings
 		}
 		public static String varSelfDataName()
 		{
-			return CachedStrings[3415];
+			return global::Definitions.VAR_NAME; // RalmeTorButton.cs:18 sends the name read under VAR_NAME through SettingsManager.nickname, whose setter stores it here (SettingsManager.cs:218)
 		}
 		public static String varSpentPickUps()
 		{
@@ -7083,7 +7085,7 @@ namespace Strings
 		}
 		public static String yA()
 		{
-			return CachedStrings[3441];
+			return global::CCC.ST_OXYGEN; // RewardStage.cs, BrickStatePowerUp.cs:39 and PowerUp-Bricks.cs:254 set the golden state with LevelData levels that ScoreManager.cs:214 reads under CCC.ST_OXYGEN
 		}
 		public static String yB()
 		{

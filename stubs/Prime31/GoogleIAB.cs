@@ -52,26 +52,36 @@ public class GoogleIABManager : MonoBehaviour
 
 	internal static void RaiseBillingSupported()
 	{
-		if (billingSupportedEvent != null)
-			billingSupportedEvent();
+		foreach (Action handler in Live(billingSupportedEvent))
+			handler();
 	}
 
 	internal static void RaiseQueryInventorySucceeded(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus)
 	{
-		if (queryInventorySucceededEvent != null)
-			queryInventorySucceededEvent(purchases, skus);
+		foreach (Action<List<GooglePurchase>, List<GoogleSkuInfo>> handler in Live(queryInventorySucceededEvent))
+			handler(purchases, skus);
 	}
 
 	internal static void RaisePurchaseSucceeded(GooglePurchase purchase)
 	{
-		if (purchaseSucceededEvent != null)
-			purchaseSucceededEvent(purchase);
+		foreach (Action<GooglePurchase> handler in Live(purchaseSucceededEvent))
+			handler(purchase);
 	}
 
 	internal static void RaisePurchaseFailed(string error)
 	{
-		if (purchaseFailedEvent != null)
-			purchaseFailedEvent(error);
+		foreach (Action<string> handler in Live(purchaseFailedEvent))
+			handler(error);
+	}
+
+	// A handler whose object went with an earlier scene (StandIn.Reset: a new run of the player) hears nothing.
+	static IEnumerable<Delegate> Live(Delegate handlers)
+	{
+		if (handlers == null)
+			yield break;
+		foreach (Delegate handler in handlers.GetInvocationList())
+			if (!(handler.Target is UnityEngine.Object owner) || owner != null)
+				yield return handler;
 	}
 
 	void Update()
@@ -91,6 +101,13 @@ public static class GoogleIAB
 	public static void TestSetPaid(string sku)
 	{
 		_paid.Add(sku);
+	}
+
+	// The store forgets every payment and owned product (between tests).
+	public static void TestReset()
+	{
+		_paid.Clear();
+		_owned.Clear();
 	}
 
 	public static void init(string publicKey)

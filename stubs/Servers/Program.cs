@@ -6,7 +6,7 @@ using System.Threading;
 namespace Servers
 {
 	/// <summary>
-	/// Options: --ad-port N (18094), --gift-port N (18095), --business-port N (18096), and
+	/// Options: --ad-port N (18094), --gift-port N (18095), --business-port N (18096), --pvp-port N (20010), and
 	/// --gift CODE=coin,diamond,brick,score,energy (repeatable; replaces GiftServer.DefaultCodes).
 	/// Runs until stopped.
 	/// </summary>

@@ -13,6 +13,11 @@ public static class StoreKit
 		_paid.Add(productId);
 	}
 
+	public static void TestReset()
+	{
+		_paid.Clear();
+	}
+
 	public static bool canMakePayments()
 	{
 		return true;

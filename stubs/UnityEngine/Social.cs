@@ -15,6 +15,7 @@ namespace UnityEngine
 
 		public static void ReportScore(long score, string board, Action<bool> callback)
 		{
+			StandIn.Print("social: report score " + score + " to " + board + ": signed out");
 			callback?.Invoke(false);
 		}
 
@@ -48,6 +49,7 @@ namespace UnityEngine
 
 			public void LoadScores(Action<bool> callback)
 			{
+				StandIn.Print("social: load scores of " + id + ": signed out");
 				callback?.Invoke(false);
 			}
 		}

@@ -67,6 +67,9 @@ namespace UnityEngine
 			_deltaTime = FrameTime;
 			Input.Clear();
 			Physics.Clear();
+			Output = null;
+			Application.OpenedUrls.Clear();
+			Application.Screenshots.Clear();
 		}
 
 		public static void Step(int frames = 1)

@@ -1,0 +1,104 @@
+using App.Definitions;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// J4: sounds on events, camera shakes, scenery and colours following the tower.
+public class PresentationTests
+{
+	[Fact]
+	public void EventsPlayTheirSoundsAndAPlacedBrickShakesTheCamera()
+	{
+		TestGame.Start();
+		AudioSource dropSound = AudioManager.Instance.transform.Find(StringTable.Gs()).gameObject.audio;
+		Assert.False(dropSound.isPlaying);
+		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_DROPPED));
+		Assert.True(dropSound.isPlaying);
+
+		Transform camera = GameObject.Find(StringTable.Ie()).transform;
+		Vector3 rest = camera.localPosition;
+		StateManager.Instance.state = Constants.STATE_PROCESS_BLANK;
+		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
+		StandIn.Step(2);
+		Assert.NotEqual(rest, camera.localPosition);
+		StandIn.RunFor(0.5f);
+		Assert.Equal(rest, camera.localPosition);
+	}
+
+	[Fact]
+	public void APlacedBrickShakesNothingOutsideTheProcessingStates()
+	{
+		TestGame.Start();
+		Transform camera = GameObject.Find(StringTable.Ie()).transform;
+		Vector3 rest = camera.localPosition;
+		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
+		StandIn.Step(3);
+		Assert.Equal(rest, camera.localPosition);
+	}
+
+	[Fact]
+	public void CameraAndParallaxLayerFollowTheTowerHeight()
+	{
+		TestGame.Start();
+		GameObject main = new GameObject("MainCamera");
+		main.AddComponent<Camera>();
+		main.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
+		GameObject far = new GameObject("FarLayerCamera");
+		far.AddComponent<Camera>();
+		far.AddComponent<ParallaxCamera>().distance = 2f;
+		StandIn.Step(2);
+		float restY = main.transform.localPosition.y;
+
+		VarManager.Instance.SetVar(GC.towerHeight, 60f);
+		StandIn.RunFor(1f);
+		float y = main.transform.localPosition.y;
+		Assert.True(y > restY + 30f);
+		Assert.Equal((y - 13f) / 2f + 13f, far.transform.localPosition.y, 3);
+	}
+
+	[Fact]
+	public void ColourLevelsPastTheLastKeepTheLastAndTheLoopLevelHasNoSunRays()
+	{
+		TestGame.Start();
+		ColorManager colours = ColorManager.Instance;
+		Assert.NotEqual(colours.GetColorForLevel(0, ColorMap.CHECKPOINTCOLOR), colours.GetColorForLevel(1, ColorMap.CHECKPOINTCOLOR));
+		Assert.Equal(colours.GetColorForLevel(7, ColorMap.CHECKPOINTCOLOR), colours.GetColorForLevel(50, ColorMap.CHECKPOINTCOLOR));
+		Assert.True(colours.HasColorForLevel(6, ColorMap.SUNRAY));
+		Assert.False(colours.HasColorForLevel(50, ColorMap.SUNRAY));
+	}
+
+	// J19: the share button's request on the results screen.
+	[Fact]
+	public void ShareOnTheResultsScreenTakesAScreenshotThenOpensTheSharePopup()
+	{
+		EnterResultsScreen();
+		int popups = PopupManager.Instance.openPopupCount, shots = Application.Screenshots.Count;
+
+		EventManager.Instance.DispatchEvent(new MenuEvent(MenuEvent.SHARE_REQUEST));
+		StandIn.Step(2);
+		Assert.Equal(shots + 1, Application.Screenshots.Count);
+		Assert.Equal(ScreenshotManager.Instance.screenshotFilePath, Application.Screenshots[shots]);
+		Assert.Equal(popups, PopupManager.Instance.openPopupCount);
+		Assert.True(AudioManager.Instance.transform.Find(StringTable.go()).gameObject.audio.isPlaying);
+		StandIn.RunFor(1.5f);
+		Assert.Equal(popups + 1, PopupManager.Instance.openPopupCount);
+	}
+
+	// The results screen as the game enters it; the scene held its camera, the prefabs' names are hidden strings.
+	internal static void EnterResultsScreen()
+	{
+		TestGame.Start();
+		GameObject camera = new GameObject("MainCamera");
+		camera.AddComponent<Camera>();
+		camera.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
+		foreach (string prefab in new[] { Constant._BASK_UI_PREFAB, Constant._RATE_UI_PREFAB, Constant._CAMERA_FLASH_PREFAB })
+			ResourceManager.Instance.RegisterResource(prefab, prefab);
+		GameObject baskUi = Resources.Load<GameObject>(Constant._BASK_UI_PREFAB);
+		foreach (string child in new[] { Constant._TOTAL_COUNT, Constant._SCORE_VALUE, Constant._SCORE_FRAME_PARENT, Constant._SCORE_OUTLINE_LOOP_PARTICLE })
+			baskUi.transform.Find(child);
+		PopupManager.Instance.RegisterPopup(Constant._POPUP_SHARE, Constant._POPUP_SHARE, false);
+		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
+		StateManager.Instance.state = Constant._BASK_STATE;
+		StandIn.Step();
+	}
+}
