@@ -9,7 +9,7 @@ public static class AppKeyConstant
 	public const string PREFAB_GRADIENT_NUMBER = "PREFAB_GRADIENT_NUMBER";
 	public const string PROTOCOL_BACKGROUND_VISIBLE_KEY = "PROTOCOL_BACKGROUND_VISIBLE_KEY";
 	public const string STATE_DOWNLOAD_DATA = "STATE_DOWNLOAD_DATA";
-	public const string STATE_IN_GAME = "STATE_IN_GAME";
+	public const string STATE_IN_GAME = Constant._FIRST_ACTION_STATE; // EndGameDialog.cs:132 continues the round "in the game state"; the round plays in GameStateController's state (IntroStateController.cs:79)
 	public const string STR_MORE = "STR_MORE";
 	public const string TIP_EXCHANGE_AFTER_0 = "TIP_EXCHANGE_AFTER_0";
 	public const string TIP_EXCHANGE_AFTER_1 = "TIP_EXCHANGE_AFTER_1";

@@ -15,10 +15,12 @@ public class GameFlow : MonoBehaviour
 	void Awake()
 	{
 		gameObject.AddComponent<SettingsManager>();
-		// The scene held these; the achievement and leaderboard tasks only register when they exist.
+		// The scene held these; the achievement and leaderboard tasks only register when they exist,
+		// and the reward stage sets the first continue price when a round starts.
 		new GameObject("RalmeTor").AddComponent<RalmeTor>();
 		_ = Singleton<AchievementManager>.Instance;
 		_ = Singleton<LeaderboardManager>.Instance;
+		_ = Singleton<RewardStage>.Instance;
 	}
 
 	void Start()

@@ -20,6 +20,9 @@ namespace UnityEngine
 			{ "CALL_RestoreData", "{\"OpCode\":9,\"ErrCode\":3,\"ErrMsg\":\"\",\"Content\":null}" }
 		};
 
+		// Nobody is signed in; only a test's own call may set a signed-in account (GetAccountInfo's answer).
+		public static string TestAccountInfo = "";
+
 		public AndroidJavaObject(string className, params object[] args)
 		{
 		}
@@ -40,11 +43,11 @@ namespace UnityEngine
 				host.StartCoroutine(Send(receiver, method, reply));
 		}
 
-		// IsEnable and IsActive answer false, GetDeviceInfo and GetAccountInfo an empty string.
+		// IsEnable and IsActive answer false, GetDeviceInfo an empty string, GetAccountInfo the test's account.
 		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
 		{
 			if (typeof(ReturnType) == typeof(string))
-				return (ReturnType)(object)"";
+				return (ReturnType)(object)(methodName == "CALL_GetAccountInfo" ? TestAccountInfo : "");
 			return default(ReturnType);
 		}
 

@@ -67,7 +67,7 @@ namespace UnityEngine
 			_deltaTime = FrameTime;
 			Input.Clear();
 			Physics.Clear();
-			Output = null;
+			AndroidJavaObject.TestAccountInfo = "";
 			Application.OpenedUrls.Clear();
 			Application.Screenshots.Clear();
 		}

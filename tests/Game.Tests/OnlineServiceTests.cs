@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using App.Definitions;
+using GameData;
+using Servers;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// J32 ad ping, J33 leaderboards, J34 nickname, J36 gift code, J37 agreement and reports: against the stand-in servers on 127.0.0.1.
+public class OnlineServiceTests : IDisposable
+{
+	readonly BusinessServer _reports = BusinessServer.Start(0);
+	readonly AdServer _ads = AdServer.Start(0);
+	readonly GiftServer _gifts = GiftServer.Start(0);
+	readonly List<string> _printed = new List<string>();
+	GiftExchangeDialog _gift;
+
+	public OnlineServiceTests()
+	{
+		StandIn.Output += _printed.Add;
+		TestGame.Start();
+		StandIn.Hosts["report.example"] = "127.0.0.1:" + _reports.Port;
+		StandIn.Hosts["ads.example:8094"] = "127.0.0.1:" + _ads.Port;
+		StandIn.Hosts["gift.example"] = "127.0.0.1:" + _gifts.Port;
+	}
+
+	public void Dispose()
+	{
+		StandIn.Output -= _printed.Add;
+		StandIn.Hosts.Clear();
+		_reports.Stop();
+		_ads.Stop();
+		_gifts.Stop();
+	}
+
+	// A part of a dialog as its prefab held it: a child named after its field.
+	static T Part<T>(Component dialog, string name) where T : Component
+	{
+		GameObject part = new GameObject(name);
+		part.transform.parent = dialog.transform;
+		return part.AddComponent<T>();
+	}
+
+	string[] Reported()
+	{
+		return _reports.Reports.Select(r => r.Event).ToArray();
+	}
+
+	static void AcceptAgreement()
+	{
+		ProtocolAgreedDialog dialog = new GameObject("ProtocolAgreedDialog").AddComponent<ProtocolAgreedDialog>();
+		dialog.bkgContainer = new GameObject("Background");
+		dialog.submitButton = Part<UIDialogButton>(dialog, "AgreeButton");
+		dialog.textLabel = Part<UILabel>(dialog, "Text");
+		dialog.Open();
+		StandIn.Click("AgreeButton");
+		StandIn.Step();
+		UnityEngine.Object.DestroyImmediate(dialog.gameObject);
+	}
+
+	[Fact]
+	public void AcceptingTheAgreementPostsActivationCreateRoleAndLogin()
+	{
+		AcceptAgreement();
+		Assert.Equal(new[] { AnalyticsEventNames.Activation, AnalyticsEventNames.CreateRole, AnalyticsEventNames.Login }, Reported());
+		Assert.True(VarManager.Instance.GetVar<bool>(AppKeyConstant.PROTOCOL_BACKGROUND_VISIBLE_KEY));
+	}
+
+	[Fact]
+	public void CheatingReportIsPostedAtStartAndEveryFiveMinutes()
+	{
+		new GameObject("buzzButton").AddComponent<UIButton>();
+		_ = CheatingManager.Instance;
+		StandIn.Step();
+		Assert.Equal(new[] { "cheating" }, Reported());
+		StandIn.RunFor(300);
+		Assert.Equal(new[] { "cheating", "cheating" }, Reported());
+	}
+
+	[Fact]
+	public void AdPingIsSentOnceAndRetriedAfterAFailure()
+	{
+		_ads.FailNext = 1;
+		AcceptAgreement();
+		Assert.Single(_ads.Pings);
+		Assert.False(VarManager.Instance.GetVar<bool>(Definitions.AD_NUMBER_FINISH));
+		StandIn.RunFor(61);
+		Assert.Equal(2, _ads.Pings.Count);
+		Assert.True(VarManager.Instance.GetVar<bool>(Definitions.AD_NUMBER_FINISH));
+		StandIn.RunFor(61);
+		AcceptAgreement();
+		Assert.Equal(2, _ads.Pings.Count);
+	}
+
+	void SubmitGiftCode(string code)
+	{
+		if (_gift != null)
+			UnityEngine.Object.DestroyImmediate(_gift.gameObject);
+		_gift = new GameObject("GiftExchangeDialog").AddComponent<GiftExchangeDialog>();
+		_gift.closeBtn = Part<UIDialogButton>(_gift, "CloseButton");
+		_gift.submitBtn = Part<UIDialogButton>(_gift, "SubmitButton");
+		_gift.codeInput = Part<UIInput>(_gift, "CodeInput");
+		_gift.bonusContainer = new GameObject("Bonus");
+		foreach (string label in new[] { "msg1Label", "msg2Label", "coinLabel", "diamondLabel", "bashLabel", "scoreLabel", "energyLabel" })
+			typeof(GiftExchangeDialog).GetField(label).SetValue(_gift, Part<UILabel>(_gift, label));
+		_gift.Open();
+		_gift.codeInput.value = code;
+		StandIn.Click("SubmitButton");
+		StandIn.Step();
+	}
+
+	static int Var(string name)
+	{
+		return VarManager.Instance.GetVar<int>(name);
+	}
+
+	[Fact]
+	public void GiftCodeRewardIsAddedToTheVariablesAndShown()
+	{
+		SubmitGiftCode("GIFT0003");
+		Assert.Equal(new[] { 1000, 10, 3, 2, 2 }, new[] { Var(Definitions.PC_Money), Var(Definitions.PC_Diamond), Var(Definitions.PC_BrickDash), Var(Definitions.PC_MoreScore), Var(Definitions.PC_MoreLifePower) });
+		Assert.Equal("1000", _gift.coinLabel.text);
+		Assert.True(_gift.bonusContainer.activeSelf);
+		Assert.False(_gift.codeInput.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void UsedUnknownOrShortGiftCodeGivesNothing()
+	{
+		SubmitGiftCode("GIFT0001");
+		// Each refusal then stops at its tip: nothing registers AppKeyConstant.PREFAB_GRADIENT_NUMBER.
+		foreach (string code in new[] { "GIFT0001", "NOTACODE", "GIFT1", "" })
+		{
+			SubmitGiftCode(code);
+			Assert.False(_gift.bonusContainer.activeSelf);
+		}
+		Assert.Equal(500, Var(Definitions.PC_Money));
+		Assert.Equal(3, _gifts.Requests.Count);
+	}
+
+	[Fact]
+	public void NewBestHeightIsReportedToItsWorldLeaderboard()
+	{
+		// Nothing in the game sets this variable (its name is hidden); the report waits on its change.
+		VarManager.Instance.SetVar(StringTable.StringAt603() + StringTable.StringAt619(), 42f);
+		string board = StringTable.StringAt603() + SettingsManager.Instance.worldHeightLeaderboardBaseId;
+		Assert.Contains("social: load scores of " + board + ": signed out", _printed);
+		Assert.Contains("social: report score 42 to " + board + ": signed out", _printed);
+	}
+
+	[Fact]
+	public void NicknameIsKeptSentToThePlatformAndShownWithoutAnId()
+	{
+		SettingsManager.Instance.nickname = "Tester";
+		StandIn.Step(2);
+		new GameObject("RalmeTorButton").AddComponent<RalmeTorButton>();
+		StandIn.Step();
+		StandIn.Click("RalmeTorButton");
+		StandIn.Step(2);
+		Assert.Equal("Tester", SettingsManager.Instance.nickname);
+		BaskUserInfo info = new GameObject("BaskUserInfo").AddComponent<BaskUserInfo>();
+		info.idLabel = Part<UILabel>(info, "Id");
+		info.nameLabel = Part<UILabel>(info, "Name");
+		StandIn.Step();
+		Assert.Equal("Tester", info.nameLabel.text);
+		Assert.False(info.idLabel.gameObject.activeSelf);
+	}
+}

@@ -1,0 +1,192 @@
+using System.Collections.Generic;
+using App.Definitions;
+using Game.Progression;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+public class RoundTests
+{
+	// What the absent scene held for a round: the state controllers, the camera, the floor and its
+	// platform, a brick prefab, the score, input and brick managers.
+	static BrickManager StartRound(float brickHeight = 1f, LevelType firstLevel = LevelType.None)
+	{
+		TestGame.Start();
+		if (firstLevel != LevelType.None)
+		{
+			// The settings' inspector value: the special types tower level 1 draws from.
+			Singleton<SettingsManager>.Instance.specialTowerLevel1 = ((int)firstLevel).ToString();
+		}
+		Singleton<GameManager>.Instance.gameType = GameType.INFINITE;
+		// A player who has seen the round's tutorials.
+		foreach (string tutorial in new[] { StringTable.qq(), StringTable.qR(), StringTable.qr() })
+		{
+			Singleton<VarManager>.Instance.SetVar<bool>(tutorial, true);
+		}
+		new GameObject("Intro").AddComponent<IntroStateController>().stateName = StringTable.StateStart();
+		new GameObject("Play").AddComponent<GameStateController>().stateName = Constant._FIRST_ACTION_STATE;
+		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
+		GameObject camera = new GameObject("Camera", typeof(Camera));
+		camera.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
+		GameObject floor = new GameObject("Floor");
+		floor.AddComponent<Floor>();
+		GameObject platform = new GameObject("Platform");
+		platform.transform.parent = floor.transform;
+		platform.transform.position = new Vector3(0f, 0f, 5f);
+		platform.AddComponent<BoxCollider>().size = new Vector3(8f, 1f, 1f);
+		platform.AddComponent<PlatformCollider>();
+		GameObject prefab = Resources.Load<GameObject>("Brick");
+		prefab.AddComponent<Rigidbody>();
+		prefab.AddComponent<Brick>();
+		prefab.AddComponent<BrickCollisionController>();
+		prefab.AddComponent<NormalBrickStateController>();
+		prefab.transform.Find("colliders").gameObject.AddComponent<BoxCollider>().size = new Vector3(2f, brickHeight, 1f);
+		new GameObject("Score").AddComponent<ScoreManager>();
+		GameObject managers = new GameObject("Bricks");
+		InputManager input = managers.AddComponent<InputManager>();
+		BrickManager bricks = managers.AddComponent<BrickManager>();
+		bricks.objectPrefabs = new[] { prefab };
+		bricks.floor = floor;
+		bricks._inputManager = input;
+		input.brickManager = bricks;
+		input.gameLogic = GameObject.Find("GameFlow").GetComponent<GameFlow>();
+		// Nothing in src gives a round its lives but a finished tutorial (IntroStateController.cs:68).
+		Singleton<VarManager>.Instance.SetVar<int>(Constant._HEALTH, Singleton<SettingsManager>.Instance.startHealth);
+		StandIn.Step();
+		// The absent menu's play button.
+		Singleton<StateManager>.Instance.state = StringTable.StateStart();
+		StandIn.Step();
+		return bricks;
+	}
+
+	static List<string> Record(params string[] events)
+	{
+		List<string> seen = new List<string>();
+		foreach (string name in events)
+		{
+			Singleton<EventManager>.Instance.AddEventListener(name, e => seen.Add(e.type));
+		}
+		return seen;
+	}
+
+	[Fact]
+	public void ABrickSpawnsMovesTurnsDropsAndLandsAndTheNextOneSpawns()
+	{
+		BrickManager bricks = StartRound();
+		List<string> seen = Record(GameEvent.BRICK_MOVED, GameEvent.ROTATE, GameEvent.BRICK_PLACED, GameEvent.BRICK_SPAWNED);
+		Brick brick = bricks.currentBrick;
+
+		Input.SetAxis(GetLocalizedText.LMR, 1f);
+		StandIn.Step();
+		Input.SetAxis(GetLocalizedText.LMR, 0f);
+		Input.SetAxis(GetLocalizedText.VMR, 1f);
+		StandIn.Step();
+		Assert.Equal(new[] { GameEvent.BRICK_MOVED, GameEvent.ROTATE }, seen);
+		Assert.Equal(0.5f, brick.transform.position.x, 3);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(3f);
+		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		StandIn.Step(2);
+
+		Assert.True(brick.placed);
+		Assert.Equal(brick.GetRealHeight(), Singleton<VarManager>.Instance.GetVar<float>(StringTable.TowerActualHeight()), 3);
+		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
+		Assert.Equal(GameEvent.BRICK_SPAWNED, seen[seen.Count - 1]);
+		Assert.NotSame(brick, bricks.currentBrick);
+		Assert.False(bricks.currentBrick.placed);
+	}
+
+	[Fact]
+	public void ABrickSteeredPastThePlatformSinksBelowTheBaseAndIsDiscarded()
+	{
+		BrickManager bricks = StartRound();
+		List<string> seen = Record(GameEvent.BRICK_REMOVED, GameEvent.BRICK_DISCARDED);
+		Brick brick = bricks.currentBrick;
+
+		Input.SetAxis(GetLocalizedText.LMR, 1f);
+		StandIn.RunFor(1.5f);
+		Input.SetAxis(GetLocalizedText.LMR, 0f);
+		Assert.Equal(Singleton<SettingsManager>.Instance.maxBrickPosition, brick.transform.position.x, 3);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(3.5f);
+
+		Assert.True(brick == null);
+		Assert.Equal(new[] { GameEvent.BRICK_REMOVED, GameEvent.BRICK_DISCARDED }, seen);
+		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
+		Assert.NotNull(bricks.currentBrick);
+	}
+
+	[Fact]
+	public void EachBrickThatRaisesTheTowerScoresAndCountsTheComboAndABetterScoreIsANewBest()
+	{
+		BrickManager bricks = StartRound();
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(8.5f);
+
+		Assert.Equal(3, bricks.bricks.FindAll(b => b.placed).Count);
+		VarManager vars = Singleton<VarManager>.Instance;
+		Assert.Equal(3, vars.GetVar<int>(CCC.VN_ComboCount));
+		Assert.Equal(3, vars.GetVar<int>(CCC.VN_MaxCombineCount));
+		Assert.Equal(Singleton<WorldManager>.Instance.sumOfWorldLevel * 0.5f + 1f, vars.GetVar<float>(CCC.VN_BonusMultiplier));
+		Assert.Equal(3, vars.GetVar<int>(CCC.VN_TotalScore));
+		Assert.True(Singleton<ScoreManager>.Instance.UpdateMaxScore());
+		Assert.Equal(3, vars.GetVar<int>(CCC.VN_LastLevel));
+		Assert.True(vars.GetVar<bool>(CCC.VN_NewRecord));
+		Assert.False(Singleton<ScoreManager>.Instance.UpdateMaxScore());
+	}
+
+	[Fact]
+	public void ReachingTheFirstLevelHeightRaisesTheTowerLevelAndFreezesTheTower()
+	{
+		BrickManager bricks = StartRound(10f);
+		List<string> seen = Record(GameEvent.GAME_OVER, GameEvent.CHECKPOINT_REACHED, GameEvent.CHECKPOINT_BEGIN_FREEZING, GameEvent.CHECKPOINT_SOLIDIFIED);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(5f);
+		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		StandIn.RunFor(2f);
+
+		VarManager vars = Singleton<VarManager>.Instance;
+		Assert.Equal(1, vars.GetVar<int>(VarNames.TOWER_LEVEL));
+		Assert.Equal(1, vars.GetVar<int>(VarNames.CHECKPOINTS_REACHED));
+		// AUTO_CHECKPOINT is set nowhere, so each checkpoint is a manual one.
+		Assert.Equal(StateNames.checkpoint, Singleton<StateManager>.Instance.state);
+		Assert.Equal(new[] { GameEvent.GAME_OVER, GameEvent.CHECKPOINT_REACHED, GameEvent.CHECKPOINT_BEGIN_FREEZING, GameEvent.CHECKPOINT_SOLIDIFIED }, seen);
+		Assert.True(bricks.bricks.FindAll(b => b.placed).TrueForAll(b => b.frozen));
+		Assert.Equal(2, bricks.brickCountOfLastTowerLevel);
+		SettingsManager settings = Singleton<SettingsManager>.Instance;
+		Assert.Equal(Mathf.RoundToInt(2 * settings.coinCheckpoint * settings.coinCheckpointAddition), Singleton<TowerLevelManager>.Instance.GetCurrentCoinReward());
+		// The brick speed of level 2: A * B^2 * 2 + C.
+		Assert.Equal(settings.dropDownSpeedParameterA * settings.dropDownSpeedParameterB * settings.dropDownSpeedParameterB * 2 + settings.dropDownSpeedParameterC, vars.GetVar<float>(StringTable.CurrentBrickSpeed()), 3);
+	}
+
+	[Fact]
+	public void ALargeBrickLevelEnlargesEveryBrick()
+	{
+		BrickManager bricks = StartRound(1f, LevelType.Large);
+		Assert.Equal(LevelType.Large, Singleton<SpecialTowerLevelManager>.Instance.levelType);
+		Assert.True(bricks.currentBrick.large);
+		Assert.Equal(new Vector3(2f, 2f, 1f), bricks.currentBrick.transform.localScale);
+	}
+
+	[Fact]
+	public void LosingTheLastLifeEndsTheRoundShowsTheResultsAndNextGoesBackToTheMenu()
+	{
+		BrickManager bricks = StartRound();
+		List<string> seen = Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(3f);
+		// The round's lives are kept by code that is not in src; the last one is lost.
+		Singleton<VarManager>.Instance.SetVar<int>(Constant._HEALTH, 0);
+		StandIn.RunFor(5f);
+
+		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
+		Assert.Equal(new[] { GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED }, seen);
+		Assert.True(bricks.currentBrick == null);
+		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.NEXT));
+		// The absent curtain closes.
+		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.CURTAIN_CLOSED));
+		Assert.Equal(GameEvent.RESET_GAME, seen[seen.Count - 1]);
+		// A new player has no mission done to collect.
+		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);
+	}
+}
