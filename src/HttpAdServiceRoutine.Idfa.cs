@@ -1,8 +1,5 @@
 #if !UNITY_IPHONE
-/// <summary>
-/// The advertising identifier comes from a native plugin only the iOS player has; elsewhere it
-/// reads as iOS gives it with ad tracking limited, all zeros.
-/// </summary>
+// The ad id needs an iOS-only native plugin; elsewhere it reads all zeros, as with ad tracking limited.
 partial class HttpAdServiceRoutine
 {
 	private static string GetDeviceInfoIdfa()

@@ -138,6 +138,7 @@ public class StoreKitManager : Singleton<StoreKitManager> {
 		if(CheatingManager.Instance.forbiddenPurchase){
 			return;
 		}
+		
 		orderingItem = productID;
         if (StoreKit.canMakePayments() && iAPMap.ContainsKey(productID))
         {

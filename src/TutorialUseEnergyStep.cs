@@ -11,10 +11,7 @@ public class TutorialUseEnergyStep : TutorialPanelStep
 		base.StartStep();
 		Singleton<RewardStage>.Instance.SetFullEnergy();
 		EnergyProgressController energy = (EnergyProgressController)FindObjectOfType(typeof(EnergyProgressController));
-		if (energy != null)
-		{
-			energy.EnableEnergyTutorial();
-		}
+		energy.EnableEnergyTutorial();
 		Singleton<BrickManager>.Instance.ResumeSpawn();
 		_WaitForEvent(GameEvent.REWARD_STAGE_ENTER);
 	}

@@ -1,8 +1,8 @@
 using App.Startup;
 
 /// <summary>
-/// The tutorial wizard's animation names: the wizard's own (IDLE, ACTION, POSE...) under the
-/// short names the tutorial code uses for waving and talking.
+/// The tutorial wizard's animation names: TutorialWizardAnimator plays the wizard's own clips of
+/// App.Startup.WizardAnimations (IDLE, ACTION, POSE, WAVING, TALKING), two under shorter names.
 /// </summary>
 public class TutorialWizardAnimation : WizardAnimations
 {

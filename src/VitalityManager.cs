@@ -59,7 +59,6 @@ public class VitalityManager : Singleton<VitalityManager>
 			_seconds = 0;
 		}
 
-		// Start runs again on every resume: one listener only, or a game would cost one per resume.
 		Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.START_GAME, OnStartStage);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.START_GAME, OnStartStage);
 

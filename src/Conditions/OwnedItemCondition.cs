@@ -1,32 +1,17 @@
-using Authentication;
-
 namespace Conditions
 {
 	/// <summary>
 	/// Completed while the item var reads true: an owned shop item, or a world with a level done.
 	/// </summary>
-	public class OwnedItemCondition : ProgressTarget
+	public class OwnedItemCondition : VarCondition
 	{
-		private string _itemVarName;
-
-		public OwnedItemCondition(string itemVarName, string id = null) : base(id)
+		public OwnedItemCondition(string itemVarName, string id = null) : base(itemVarName, id)
 		{
-			_itemVarName = itemVarName;
 		}
 
-		public override void Initialize(LevelResult otherParent)
+		protected override bool _Holds()
 		{
-			base.Initialize(otherParent);
-			Singleton<EventManager>.Instance.AddEventListener(_itemVarName, _HandleVarChange);
-			_HandleVarChange(null);
-		}
-
-		private void _HandleVarChange(EventData e)
-		{
-			if (Singleton<VarManager>.Instance.GetVar<bool>(_itemVarName))
-				_TargetCompleted();
-			else
-				_TargetFailed();
+			return Singleton<VarManager>.Instance.GetVar<bool>(_varName);
 		}
 	}
 }

@@ -1,29 +1,18 @@
-using Authentication;
-
 namespace Conditions
 {
 	/// <summary>
 	/// Holds while a number var compares with a threshold, such as the levels done in the world
 	/// before.
 	/// </summary>
-	public class UnlockRequirement : ProgressTarget
+	public class UnlockRequirement : VarCondition
 	{
-		private string _varName;
 		private float _value;
 		private ComparisonOp _comparison;
 
-		public UnlockRequirement(string varName, float value, ComparisonOp comparison, bool consume, string id, CostType costType) : base(id)
+		public UnlockRequirement(string varName, float value, ComparisonOp comparison, bool consume, string id, CostType costType) : base(varName, id)
 		{
-			_varName = varName;
 			_value = value;
 			_comparison = comparison;
-		}
-
-		public override void Initialize(LevelResult otherParent)
-		{
-			base.Initialize(otherParent);
-			Singleton<EventManager>.Instance.AddEventListener(_varName, _HandleVarChange);
-			_HandleVarChange(null);
 		}
 
 		protected override bool _GetIsCompleted()
@@ -43,14 +32,6 @@ namespace Conditions
 				return isCompleted ? 1f : 0f;
 			}
 			return Singleton<VarManager>.Instance.GetVar<float>(_varName) / _value;
-		}
-
-		private void _HandleVarChange(EventData e)
-		{
-			if (isCompleted)
-				_TargetCompleted();
-			else
-				_TargetFailed();
 		}
 	}
 }

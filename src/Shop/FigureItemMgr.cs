@@ -4,16 +4,13 @@ using g;
 namespace Shop
 {
 	/// <summary>
-	/// The figure catalogue, by group (plaza, park, station, convenience) and slot. Its data is not
-	/// in the project; what the code shows is kept: group 0 has slots 0-10, slots 1-8 and 10 start
-	/// locked (FigureShopPanel unlocks them), group 2 slot 0 is the no-name-card choice, and the
-	/// real-money figures are Constants.FIGURE_ITEM_001-004 (StoreKitManager, ItemDelivery). Other
-	/// names and the prices are stand-in values. Each figure's state var is saved.
+	/// The figure catalogue by group and slot. FigureShopPanel shows group 0's slots 0-10 with 1-8
+	/// and 10 locked, and group 2's slot 0; StoreKitManager and ItemDelivery the real-money figures
+	/// FIGURE_ITEM_001-004. Their places, the other names and the prices are stand-in values.
 	/// </summary>
 	public class FigureItemMgr : Singleton<FigureItemMgr>
 	{
 		private const int GOLD = 0;
-		private const int COINS = 1;
 		private const int REAL_MONEY = 2;
 
 		private List<List<FigureItemBase>> _items;
@@ -34,8 +31,7 @@ namespace Shop
 			for (int type = 1; type <= 3; type++)
 			{
 				_Add(type, 0, GOLD, 0, null, 2);
-				_Add(type, 1, COINS, 5000, null, 0);
-				_Add(type, 2, REAL_MONEY, 6, realMoneyFigures[type - 1], 0);
+				_Add(type, 1, REAL_MONEY, 6, realMoneyFigures[type - 1], 0);
 			}
 		}
 

@@ -35,7 +35,7 @@ namespace UnityEngine
 			_task.Wait();
 		}
 
-		// Only loopback is reached: an outside host goes where StandIn.Hosts maps it, or fails as offline.
+		// Only loopback is reached: a host goes where StandIn.Hosts maps it; one not on loopback fails as offline.
 		async Task Run(string url, Func<Uri, HttpRequestMessage> request)
 		{
 			Uri uri;
@@ -47,7 +47,7 @@ namespace UnityEngine
 			}
 			if (StandIn.Hosts.TryGetValue(uri.Authority, out to))
 				uri = new Uri(uri.Scheme + "://" + to + uri.PathAndQuery);
-			else if (!uri.IsLoopback)
+			if (!uri.IsLoopback)
 			{
 				_error = "Could not resolve host: " + uri.Host;
 				return;

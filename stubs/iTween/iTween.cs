@@ -126,14 +126,12 @@ public class iTween : MonoBehaviour
 
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
-		args = CleanArgs(args);
-		Launch(target, args, "move", "to");
+		Launch(target, CleanArgs(args), "move", "to");
 	}
 
 	public static void MoveAdd(GameObject target, Hashtable args)
 	{
-		args = CleanArgs(args);
-		Launch(target, args, "move", "add");
+		Launch(target, CleanArgs(args), "move", "add");
 	}
 
 	public static void ScaleTo(GameObject target, Vector3 scale, float time)
@@ -143,26 +141,22 @@ public class iTween : MonoBehaviour
 
 	public static void ScaleTo(GameObject target, Hashtable args)
 	{
-		args = CleanArgs(args);
-		Launch(target, args, "scale", "to");
+		Launch(target, CleanArgs(args), "scale", "to");
 	}
 
 	public static void RotateTo(GameObject target, Hashtable args)
 	{
-		args = CleanArgs(args);
-		Launch(target, args, "rotate", "to");
+		Launch(target, CleanArgs(args), "rotate", "to");
 	}
 
 	public static void RotateBy(GameObject target, Hashtable args)
 	{
-		args = CleanArgs(args);
-		Launch(target, args, "rotate", "by");
+		Launch(target, CleanArgs(args), "rotate", "by");
 	}
 
 	public static void ShakePosition(GameObject target, Hashtable args)
 	{
-		args = CleanArgs(args);
-		Launch(target, args, "shake", "position");
+		Launch(target, CleanArgs(args), "shake", "position");
 	}
 
 	public static void ValueTo(GameObject target, Hashtable args)
