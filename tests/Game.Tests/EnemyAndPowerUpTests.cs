@@ -33,22 +33,6 @@ public class EnemyAndPowerUpTests
 		new GameObject("WindEffect").AddComponent<ParticleSystem>();
 	}
 
-	// The round's brick manager as the scene held it, with one brick prefab.
-	static BrickManager MakeBrickManager()
-	{
-		GameObject prefab = Resources.Load<GameObject>("TestBrick");
-		prefab.AddComponent<Rigidbody>();
-		prefab.AddComponent<BrickCollisionController>();
-		prefab.AddComponent<Brick>();
-		prefab.transform.Find("colliders/box").gameObject.AddComponent<BoxCollider>();
-		BrickManager manager = new GameObject("BrickManager").AddComponent<BrickManager>();
-		manager.objectPrefabs = new GameObject[] { prefab, prefab, prefab, prefab, prefab, prefab, prefab };
-		manager._inputManager = manager.gameObject.AddComponent<InputManager>();
-		manager._inputManager.brickManager = manager;
-		StandIn.Step();
-		return manager;
-	}
-
 	// A round at the given floor with the first enemy's settings as the scene's settings held them.
 	void StartEnemyRound(int floor)
 	{
@@ -73,7 +57,7 @@ public class EnemyAndPowerUpTests
 	public void EnemyComesAtItsHeightCastsWindOnTheTowerAndLeaves()
 	{
 		StartEnemyRound(4);
-		Brick placed = MakeBrickManager().CreateBrick(0, new Vector3(0f, 5f, 5f));
+		Brick placed = TestScene.Bricks().CreateBrick(0, new Vector3(0f, 5f, 5f));
 		placed.PlaceAsTutorialBrick();
 		TowerHeight(40f, 0.1f);
 		Assert.Empty(_events);
@@ -111,7 +95,7 @@ public class EnemyAndPowerUpTests
 	{
 		StartEnemyRound(4);
 		MakeEnemyPrefab<EnemySmallController, TinyBricks>(StringTable.zV());
-		BrickManager bricks = MakeBrickManager();
+		BrickManager bricks = TestScene.Bricks();
 		Singleton<StateManager>.Instance.state = StateManager.GAME_PLAY;
 		StandIn.Step(2);
 		Brick held = bricks.currentBrick;
@@ -138,7 +122,7 @@ public class EnemyAndPowerUpTests
 	Brick StartRoundWithMana(int mana)
 	{
 		TestGame.Start();
-		BrickManager bricks = MakeBrickManager();
+		BrickManager bricks = TestScene.Bricks();
 		MakePowerUpPrefabs();
 		Singleton<VarManager>.Instance.SetVar<int>(Vars.MANA, mana);
 		Singleton<VarManager>.Instance.SetVar<int>(StringTable.GD(), 0);
@@ -211,7 +195,7 @@ public class EnemyAndPowerUpTests
 	public void UndoPerkTakesTheTopPlacedBrick()
 	{
 		TestGame.Start();
-		BrickManager bricks = MakeBrickManager();
+		BrickManager bricks = TestScene.Bricks();
 		UndoPerk undo = MakePerk<UndoPerk>(PREF.STACK_UNDO, 2);
 		bricks.CreateBrick(0, new Vector3(0f, 1f, 5f)).ForcePlaceBrick();
 		Brick top = bricks.CreateBrick(0, new Vector3(0f, 2f, 5f));
@@ -227,7 +211,7 @@ public class EnemyAndPowerUpTests
 	public void UndoPerkIsRefusedOutsidePlayAndWithoutStock()
 	{
 		TestGame.Start();
-		BrickManager bricks = MakeBrickManager();
+		BrickManager bricks = TestScene.Bricks();
 		UndoPerk undo = MakePerk<UndoPerk>(PREF.STACK_UNDO, 1);
 		bricks.CreateBrick(0, new Vector3(0f, 1f, 5f)).ForcePlaceBrick();
 		Record(GameEvent.UNDO_USED);

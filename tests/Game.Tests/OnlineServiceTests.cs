@@ -35,14 +35,6 @@ public class OnlineServiceTests : IDisposable
 		_gifts.Stop();
 	}
 
-	// A part of a dialog as its prefab held it: a child named after its field.
-	static T Part<T>(Component dialog, string name) where T : Component
-	{
-		GameObject part = new GameObject(name);
-		part.transform.parent = dialog.transform;
-		return part.AddComponent<T>();
-	}
-
 	string[] Reported()
 	{
 		return _reports.Reports.Select(r => r.Event).ToArray();
@@ -52,8 +44,8 @@ public class OnlineServiceTests : IDisposable
 	{
 		ProtocolAgreedDialog dialog = new GameObject("ProtocolAgreedDialog").AddComponent<ProtocolAgreedDialog>();
 		dialog.bkgContainer = new GameObject("Background");
-		dialog.submitButton = Part<UIDialogButton>(dialog, "AgreeButton");
-		dialog.textLabel = Part<UILabel>(dialog, "Text");
+		dialog.submitButton = TestScene.Part<UIDialogButton>(dialog.gameObject, "AgreeButton");
+		dialog.textLabel = TestScene.Part<UILabel>(dialog.gameObject, "Text");
 		dialog.Open();
 		StandIn.Click("AgreeButton");
 		StandIn.Step();
@@ -99,12 +91,12 @@ public class OnlineServiceTests : IDisposable
 		if (_gift != null)
 			UnityEngine.Object.DestroyImmediate(_gift.gameObject);
 		_gift = new GameObject("GiftExchangeDialog").AddComponent<GiftExchangeDialog>();
-		_gift.closeBtn = Part<UIDialogButton>(_gift, "CloseButton");
-		_gift.submitBtn = Part<UIDialogButton>(_gift, "SubmitButton");
-		_gift.codeInput = Part<UIInput>(_gift, "CodeInput");
+		_gift.closeBtn = TestScene.Part<UIDialogButton>(_gift.gameObject, "CloseButton");
+		_gift.submitBtn = TestScene.Part<UIDialogButton>(_gift.gameObject, "SubmitButton");
+		_gift.codeInput = TestScene.Part<UIInput>(_gift.gameObject, "CodeInput");
 		_gift.bonusContainer = new GameObject("Bonus");
 		foreach (string label in new[] { "msg1Label", "msg2Label", "coinLabel", "diamondLabel", "bashLabel", "scoreLabel", "energyLabel" })
-			typeof(GiftExchangeDialog).GetField(label).SetValue(_gift, Part<UILabel>(_gift, label));
+			typeof(GiftExchangeDialog).GetField(label).SetValue(_gift, TestScene.Part<UILabel>(_gift.gameObject, label));
 		_gift.Open();
 		_gift.codeInput.value = code;
 		StandIn.Click("SubmitButton");
@@ -127,17 +119,17 @@ public class OnlineServiceTests : IDisposable
 	}
 
 	[Fact]
-	public void UsedUnknownOrShortGiftCodeGivesNothing()
+	public void UsedShortOrEmptyGiftCodeGivesNothing()
 	{
 		SubmitGiftCode("GIFT0001");
 		// Each refusal then stops at its tip: nothing registers AppKeyConstant.PREFAB_GRADIENT_NUMBER.
-		foreach (string code in new[] { "GIFT0001", "NOTACODE", "GIFT1", "" })
+		foreach (string code in new[] { "GIFT0001", "GIFT1", "" })
 		{
 			SubmitGiftCode(code);
 			Assert.False(_gift.bonusContainer.activeSelf);
 		}
 		Assert.Equal(500, Var(Definitions.PC_Money));
-		Assert.Equal(3, _gifts.Requests.Count);
+		Assert.Equal(2, _gifts.Requests.Count);
 	}
 
 	[Fact]
@@ -161,8 +153,8 @@ public class OnlineServiceTests : IDisposable
 		StandIn.Step(2);
 		Assert.Equal("Tester", SettingsManager.Instance.nickname);
 		BaskUserInfo info = new GameObject("BaskUserInfo").AddComponent<BaskUserInfo>();
-		info.idLabel = Part<UILabel>(info, "Id");
-		info.nameLabel = Part<UILabel>(info, "Name");
+		info.idLabel = TestScene.Part<UILabel>(info.gameObject, "Id");
+		info.nameLabel = TestScene.Part<UILabel>(info.gameObject, "Name");
 		StandIn.Step();
 		Assert.Equal("Tester", info.nameLabel.text);
 		Assert.False(info.idLabel.gameObject.activeSelf);

@@ -7,7 +7,7 @@ using Xunit;
 public class PresentationTests
 {
 	[Fact]
-	public void EventsPlayTheirSoundsAndAPlacedBrickShakesTheCamera()
+	public void EventsPlayTheirSoundsAndAPlacedBrickShakesTheCameraOnlyInTheProcessingStates()
 	{
 		TestGame.Start();
 		AudioSource dropSound = AudioManager.Instance.transform.Find(StringTable.Gs()).gameObject.audio;
@@ -17,22 +17,14 @@ public class PresentationTests
 
 		Transform camera = GameObject.Find(StringTable.Ie()).transform;
 		Vector3 rest = camera.localPosition;
+		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
+		StandIn.Step(3);
+		Assert.Equal(rest, camera.localPosition);
 		StateManager.Instance.state = Constants.STATE_PROCESS_BLANK;
 		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
 		StandIn.Step(2);
 		Assert.NotEqual(rest, camera.localPosition);
 		StandIn.RunFor(0.5f);
-		Assert.Equal(rest, camera.localPosition);
-	}
-
-	[Fact]
-	public void APlacedBrickShakesNothingOutsideTheProcessingStates()
-	{
-		TestGame.Start();
-		Transform camera = GameObject.Find(StringTable.Ie()).transform;
-		Vector3 rest = camera.localPosition;
-		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
-		StandIn.Step(3);
 		Assert.Equal(rest, camera.localPosition);
 	}
 
@@ -67,26 +59,11 @@ public class PresentationTests
 		Assert.False(colours.HasColorForLevel(50, ColorMap.SUNRAY));
 	}
 
-	// J19: the share button's request on the results screen.
+	// J19: the share button's request on the results screen; a second request reuses the saved screenshot.
 	[Fact]
 	public void ShareOnTheResultsScreenTakesAScreenshotThenOpensTheSharePopup()
 	{
-		EnterResultsScreen();
-		int popups = PopupManager.Instance.openPopupCount, shots = Application.Screenshots.Count;
-
-		EventManager.Instance.DispatchEvent(new MenuEvent(MenuEvent.SHARE_REQUEST));
-		StandIn.Step(2);
-		Assert.Equal(shots + 1, Application.Screenshots.Count);
-		Assert.Equal(ScreenshotManager.Instance.screenshotFilePath, Application.Screenshots[shots]);
-		Assert.Equal(popups, PopupManager.Instance.openPopupCount);
-		Assert.True(AudioManager.Instance.transform.Find(StringTable.go()).gameObject.audio.isPlaying);
-		StandIn.RunFor(1.5f);
-		Assert.Equal(popups + 1, PopupManager.Instance.openPopupCount);
-	}
-
-	// The results screen as the game enters it; the scene held its camera, the prefabs' names are hidden strings.
-	internal static void EnterResultsScreen()
-	{
+		// The results screen as the game enters it; the scene held its camera, the prefabs' names are hidden strings.
 		TestGame.Start();
 		GameObject camera = new GameObject("MainCamera");
 		camera.AddComponent<Camera>();
@@ -100,5 +77,20 @@ public class PresentationTests
 		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
 		StateManager.Instance.state = Constant._BASK_STATE;
 		StandIn.Step();
+
+		EventManager.Instance.DispatchEvent(new MenuEvent(MenuEvent.SHARE_REQUEST));
+		StandIn.Step(2);
+		Assert.Single(Application.Screenshots);
+		Assert.Equal(ScreenshotManager.Instance.screenshotFilePath, Application.Screenshots[0]);
+		Assert.Equal(0, PopupManager.Instance.openPopupCount);
+		Assert.True(AudioManager.Instance.transform.Find(StringTable.go()).gameObject.audio.isPlaying);
+		StandIn.RunFor(1.5f);
+		Assert.Equal(1, PopupManager.Instance.openPopupCount);
+
+		PopupManager.Instance._CloseTopPopup();
+		EventManager.Instance.DispatchEvent(new MenuEvent(MenuEvent.SHARE_REQUEST));
+		StandIn.RunFor(1.5f);
+		Assert.Equal(1, PopupManager.Instance.openPopupCount);
+		Assert.Single(Application.Screenshots);
 	}
 }

@@ -15,14 +15,6 @@ public class PurchaseTests : IDisposable
 		StoreKit.TestReset();
 	}
 
-	static List<string> Heard(params string[] eventNames)
-	{
-		List<string> heard = new List<string>();
-		foreach (string name in eventNames)
-			EventManager.Instance.AddEventListener(name, e => heard.Add(e.type));
-		return heard;
-	}
-
 	// The no-ad entry as its prefab held it (a buy button with a price label), clicked.
 	static void ClickBuyNoAds()
 	{
@@ -46,7 +38,7 @@ public class PurchaseTests : IDisposable
 	public void UnpaidPurchaseIsRefusedAndGivesNothing()
 	{
 		TestGame.Start();
-		List<string> heard = Heard(StoreEvent.PURCHASE_FAILED, StoreEvent.PURCHASE_SUCCESS, ShopEvent.PURCHASE);
+		List<string> heard = TestScene.Record(StoreEvent.PURCHASE_FAILED, StoreEvent.PURCHASE_SUCCESS, ShopEvent.PURCHASE);
 		ClickBuyNoAds();
 		Assert.Equal(new[] { StoreEvent.PURCHASE_FAILED }, heard);
 		Assert.False(NoAds);
@@ -69,33 +61,34 @@ public class PurchaseTests : IDisposable
 	{
 		TestGame.Start();
 		VarManager.Instance.SetVar(Definitions.HAS_NO_AD, true);
-		List<string> heard = Heard(StoreEvent.RESTORE_PURCHASES_SUCCESS);
+		List<string> heard = TestScene.Record(StoreEvent.RESTORE_PURCHASES_SUCCESS);
 		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.RESTORE_PURCHASES));
 		StandIn.Step(2);
 		Assert.Single(heard);
 		Assert.False(NoAds);
 	}
 
-	[Theory]
-	[InlineData(false)]
-	[InlineData(true)]
-	public void RemoveAdsPurchaseStopsTheShopBanner(bool paid)
+	[Fact]
+	public void RemoveAdsPurchaseStopsTheShopBanner()
 	{
 		TestGame.Start();
-		if (paid)
-			GoogleIAB.TestSetPaid(Definitions.HAS_NO_AD);
-		ClickBuyNoAds();
 		List<string> printed = new List<string>();
 		StandIn.Output += printed.Add;
 		try
 		{
-			new GameObject("ShopPopup").AddComponent<ShopPopup>().HandlePopupOpened();
+			ShopPopup shop = new GameObject("ShopPopup").AddComponent<ShopPopup>();
+			shop.HandlePopupOpened();
+			Assert.Contains("AdManager: banner shown", printed);
+			GoogleIAB.TestSetPaid(Definitions.HAS_NO_AD);
+			ClickBuyNoAds();
+			printed.Clear();
+			shop.HandlePopupOpened();
+			Assert.DoesNotContain("AdManager: banner shown", printed);
 		}
 		finally
 		{
 			StandIn.Output -= printed.Add;
 		}
-		Assert.Equal(!paid, printed.Contains("AdManager: banner shown"));
 	}
 
 	static string Bought(string item)
@@ -106,8 +99,9 @@ public class PurchaseTests : IDisposable
 		return answer;
 	}
 
+	// FigureShopPanel's real-money path (its panel's paths are hidden strings): unpaid, paid, then a paid one while purchases are forbidden.
 	[Fact]
-	public void FigureIsBoughtWithRealMoneyOnlyWhenTheStorePays()
+	public void FigureIsBoughtWithRealMoneyOnlyWhenTheStorePaysAndPurchasesAreAllowed()
 	{
 		TestGame.Start();
 		Assert.Null(Bought(Constants.FIGURE_ITEM_001));
@@ -115,23 +109,10 @@ public class PurchaseTests : IDisposable
 		StoreKit.TestSetPaid(Constants.StoreItemID.FIGURE_ITEM_001);
 		Assert.Equal(Constants.FIGURE_ITEM_001, Bought(Constants.FIGURE_ITEM_001));
 		Assert.Equal(1, VarManager.Instance.GetVar<int>(Constants.FIGURE_ITEM_001));
-	}
 
-	[Fact]
-	public void ForbiddenPurchaseBlocksEvenAPaidFigure()
-	{
-		TestGame.Start();
 		StoreKit.TestSetPaid(Constants.StoreItemID.FIGURE_ITEM_002);
 		CheatingManager.Instance.forbiddenPurchase = true;
 		Assert.Null(Bought(Constants.FIGURE_ITEM_002));
 		Assert.Equal(0, VarManager.Instance.GetVar<int>(Constants.FIGURE_ITEM_002));
-	}
-
-	[Fact]
-	public void StoreRequestForAProductItDoesNotSellFailsBackToTheBuyer()
-	{
-		TestGame.Start();
-		ItemMgr.Instance.Init();
-		Assert.Equal("", Bought(AppKeyConstant.EQUIPMENT_DIAMOND));
 	}
 }

@@ -84,6 +84,7 @@ public class PvpTests : IDisposable
 	public void Dispose()
 	{
 		_server.Stop();
+		StandIn.Hosts.Clear();
 	}
 
 	// As far as the code goes: the stand-in sign-in service has nobody signed in, so after the key
@@ -155,7 +156,7 @@ public class PvpTests : IDisposable
 	}
 
 	[Fact]
-	public void MatchNeedsTheFeeInCoins()
+	public void MatchNeedsTheFeeInCoinsAndARoomCodeFourDigits()
 	{
 		int fee = (DateTime.Now.Hour == 12 || DateTime.Now.Hour == 21) ? 500 : 2000;
 		OpenHall(fee - 1);
@@ -164,11 +165,7 @@ public class PvpTests : IDisposable
 		Singleton<VarManager>.Instance.SetVar<int>(VarConfig.Money, fee);
 		StandIn.Click("hall/matchBtn0");
 		Assert.Equal(LanguageManager.Gets(LanguageText.MatchingMsg), HallMessage());
-	}
 
-	[Fact]
-	public void RoomCodeNeedsFourDigits()
-	{
 		OpenHall(0);
 		foreach (int digit in new[] { 1, 2, 3, 4, 10 })
 			StandIn.Click("hall/numsBtn" + digit);

@@ -20,13 +20,6 @@ public class RewardAndItemTests
 		get { return Singleton<VarManager>.Instance; }
 	}
 
-	static T Part<T>(GameObject parent, string name) where T : Component
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		return child.AddComponent<T>();
-	}
-
 	static T Button<T>(string name) where T : Component
 	{
 		GameObject button = new GameObject(name);
@@ -34,16 +27,6 @@ public class RewardAndItemTests
 		button.AddComponent<UIButton>();
 		button.AddComponent<UIImageButton>();
 		return button.AddComponent<T>();
-	}
-
-	static List<string> Record(params string[] events)
-	{
-		List<string> seen = new List<string>();
-		foreach (string name in events)
-		{
-			Singleton<EventManager>.Instance.AddEventListener(name, e => seen.Add(e.type));
-		}
-		return seen;
 	}
 
 	// The game with the daily task table the project lacks: one task and the sign-in coins of 7 days.
@@ -89,7 +72,7 @@ public class RewardAndItemTests
 		Singleton<BrickManager>.Instance._inputManager = new GameObject("Input").AddComponent<InputManager>();
 		GameObject popup = Resources.Load<GameObject>("goldenBrickMultiSession");
 		popup.AddComponent<GoldenMultiplier>();
-		Part<UILabel>(popup, "Label");
+		TestScene.Part<UILabel>(popup, "Label");
 		Singleton<ResourceManager>.Instance.RegisterResource("goldenBrickMultiSession", "goldenBrickMultiSession");
 		_ = Singleton<RewardStage>.Instance;
 		Singleton<StateManager>.Instance.state = StringTable.StateStart();
@@ -105,7 +88,7 @@ public class RewardAndItemTests
 		Button<EnergyPotionProps>("EnergyPotion");
 		Vars.SetVar<int>(VarName.PROPS_ENERGY, 1);
 		StartRound();
-		List<string> seen = Record(GameEvent.REWARD_STAGE_ENTER, GameEvent.REWARD_STAGE_EXIT);
+		List<string> seen = TestScene.Record(GameEvent.REWARD_STAGE_ENTER, GameEvent.REWARD_STAGE_EXIT);
 
 		StandIn.Click("EnergyButton");
 		Assert.False(Singleton<RewardStage>.Instance.inStage);
@@ -134,7 +117,7 @@ public class RewardAndItemTests
 		Button<MoreLifeProps>("MoreLife");
 		Vars.SetVar<int>(VarName.GOLD, 2500);
 		Vars.SetVar<int>(VarName.ITEM_YUANBAO_PURCHASED, 3);
-		List<string> seen = Record(ItemEvent.ADD_LIFE);
+		List<string> seen = TestScene.Record(ItemEvent.ADD_LIFE);
 		StandIn.Step();
 
 		StandIn.Click("EnergyPotion");
@@ -154,15 +137,15 @@ public class RewardAndItemTests
 		boosts.AddMenuItem(new ConsumableShopItem(PREF.STACK_UNDO, 50));
 		Singleton<MenuManager>.Instance.AddMenuGroup(boosts);
 		UIConsumableButton undo = Button<UIConsumableButton>("UndoBoost");
-		Part<UISprite>(undo.gameObject, TAG.BOOST_ICON);
-		UILabel label = Part<UILabel>(undo.gameObject, "Label");
+		TestScene.Part<UISprite>(undo.gameObject, TAG.BOOST_ICON);
+		UILabel label = TestScene.Part<UILabel>(undo.gameObject, "Label");
 		undo.eventName = GameEvent.UNDO_USED;
 		undo.enableInsufficientCoins = true;
 		undo.boostStackVarPicker.selected = PREF.STACK_UNDO;
 		undo.activeStates = new[] { new StatePicker { selected = StateManager.GAME_PLAY } };
 		Vars.SetVar<int>(PREF.STACK_UNDO, 1);
 		Vars.SetVar<int>(ShopEvent.MAIN_COINS, 60);
-		List<string> seen = Record(GameEvent.UNDO_USED, ShopEvent.PURCHASE, CastStartEvent.NOT_ENOUGH_COINS);
+		List<string> seen = TestScene.Record(GameEvent.UNDO_USED, ShopEvent.PURCHASE, CastStartEvent.NOT_ENOUGH_COINS);
 		StandIn.Step();
 		Assert.EndsWith("1", label.text);
 
@@ -245,7 +228,7 @@ public class RewardAndItemTests
 		Singleton<PopupManager>.Instance.RegisterPopup(EffectNames.DAILY_TASK_DIALOG, "DailyTaskDialog", false);
 		Singleton<PopupManager>.Instance.openPopup(EffectNames.DAILY_TASK_DIALOG, false);
 		Assert.Contains("TASK_1", GameObject.Find("TaskLabel").GetComponent<UILabel>().text);
-		List<string> seen = Record(GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER);
+		List<string> seen = TestScene.Record(GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER);
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
 
 		StandIn.Click("StartTask");
@@ -262,7 +245,7 @@ public class RewardAndItemTests
 	public void TimeLimitEndlessAndPvpRoundsFollowTheirOwnRules()
 	{
 		TestGame.Start();
-		List<string> seen = Record(GameEvent.TIME_LIMIT_GAME_START, GameEvent.GAME_OVER, Constant._ADS_SCENE);
+		List<string> seen = TestScene.Record(GameEvent.TIME_LIMIT_GAME_START, GameEvent.GAME_OVER, Constant._ADS_SCENE);
 		Singleton<GameManager>.Instance.gameType = GameType.TIME_LIMIT;
 		StartRound();
 		StandIn.RunFor(4);
@@ -344,10 +327,10 @@ public class RewardAndItemTests
 		List<SignReward> days = new List<SignReward>();
 		for (int i = 1; i <= 7; i++)
 		{
-			SignReward day = Part<SignReward>(panel, "Day" + i);
-			day.activeIconSprite = Part<UISprite>(day.gameObject, "Icon");
-			day.dayLabel = Part<UILabel>(day.gameObject, "DayLabel");
-			day.coinLabel = Part<UILabel>(day.gameObject, "CoinLabel");
+			SignReward day = TestScene.Part<SignReward>(panel, "Day" + i);
+			day.activeIconSprite = TestScene.Part<UISprite>(day.gameObject, "Icon");
+			day.dayLabel = TestScene.Part<UILabel>(day.gameObject, "DayLabel");
+			day.coinLabel = TestScene.Part<UILabel>(day.gameObject, "CoinLabel");
 			days.Add(day);
 		}
 		SignRewardController controller = panel.AddComponent<SignRewardController>();

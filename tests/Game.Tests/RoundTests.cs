@@ -59,21 +59,11 @@ public class RoundTests
 		return bricks;
 	}
 
-	static List<string> Record(params string[] events)
-	{
-		List<string> seen = new List<string>();
-		foreach (string name in events)
-		{
-			Singleton<EventManager>.Instance.AddEventListener(name, e => seen.Add(e.type));
-		}
-		return seen;
-	}
-
 	[Fact]
 	public void ABrickSpawnsMovesTurnsDropsAndLandsAndTheNextOneSpawns()
 	{
 		BrickManager bricks = StartRound();
-		List<string> seen = Record(GameEvent.BRICK_MOVED, GameEvent.ROTATE, GameEvent.BRICK_PLACED, GameEvent.BRICK_SPAWNED);
+		List<string> seen = TestScene.Record(GameEvent.BRICK_MOVED, GameEvent.ROTATE, GameEvent.BRICK_PLACED, GameEvent.BRICK_SPAWNED);
 		Brick brick = bricks.currentBrick;
 
 		Input.SetAxis(GetLocalizedText.LMR, 1f);
@@ -100,7 +90,7 @@ public class RoundTests
 	public void ABrickSteeredPastThePlatformSinksBelowTheBaseAndIsDiscarded()
 	{
 		BrickManager bricks = StartRound();
-		List<string> seen = Record(GameEvent.BRICK_REMOVED, GameEvent.BRICK_DISCARDED);
+		List<string> seen = TestScene.Record(GameEvent.BRICK_REMOVED, GameEvent.BRICK_DISCARDED);
 		Brick brick = bricks.currentBrick;
 
 		Input.SetAxis(GetLocalizedText.LMR, 1f);
@@ -139,7 +129,7 @@ public class RoundTests
 	public void ReachingTheFirstLevelHeightRaisesTheTowerLevelAndFreezesTheTower()
 	{
 		BrickManager bricks = StartRound(10f);
-		List<string> seen = Record(GameEvent.GAME_OVER, GameEvent.CHECKPOINT_REACHED, GameEvent.CHECKPOINT_BEGIN_FREEZING, GameEvent.CHECKPOINT_SOLIDIFIED);
+		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.CHECKPOINT_REACHED, GameEvent.CHECKPOINT_BEGIN_FREEZING, GameEvent.CHECKPOINT_SOLIDIFIED);
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
 		StandIn.RunFor(5f);
 		Input.SetAxis(GetLocalizedText.VMR, 0f);
@@ -172,7 +162,7 @@ public class RoundTests
 	public void LosingTheLastLifeEndsTheRoundShowsTheResultsAndNextGoesBackToTheMenu()
 	{
 		BrickManager bricks = StartRound();
-		List<string> seen = Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
+		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
 		StandIn.RunFor(3f);
 		// The round's lives are kept by code that is not in src; the last one is lost.

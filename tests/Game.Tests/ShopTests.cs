@@ -15,13 +15,6 @@ public class ShopTests
 
 	static int Coins { get { return Vars.GetVar<int>(StringTable.varCoins()); } }
 
-	static GameObject Child(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		return child;
-	}
-
 	static T Item<T>(System.Collections.IEnumerable items, string varName) where T : ShopItem
 	{
 		foreach (object item in items) {
@@ -37,14 +30,14 @@ public class ShopTests
 	static T ItemRenderer<T>(MenuItem item) where T : MenuItemRenderer
 	{
 		GameObject entry = new GameObject("entry");
-		Child(entry, Constants.NAME_BUTTON);
-		GameObject content = Child(entry, Constants.NAME_CONTENT);
-		Child(content, Constants.NAME_ICON);
-		Child(content, Constants.NAME_EQUIPPED);
-		Child(entry, Constants.NAME_SELECT_GRAPHIC);
-		GameObject level = Child(entry, "level1");
-		Child(level, "on");
-		Child(level, "off");
+		TestScene.Child(entry, Constants.NAME_BUTTON);
+		GameObject content = TestScene.Child(entry, Constants.NAME_CONTENT);
+		TestScene.Child(content, Constants.NAME_ICON);
+		TestScene.Child(content, Constants.NAME_EQUIPPED);
+		TestScene.Child(entry, Constants.NAME_SELECT_GRAPHIC);
+		GameObject level = TestScene.Child(entry, "level1");
+		TestScene.Child(level, "on");
+		TestScene.Child(level, "off");
 		level.AddComponent<UpgradeLevel>();
 		entry.AddComponent<UIDelegateButton>();
 		T renderer = entry.AddComponent<T>();
@@ -60,9 +53,7 @@ public class ShopTests
 		MenuGroup upgrades = MenuManager.Instance.GetMenuByName(StringTable.StringAt1721());
 		UpgradableShopItem item = Item<UpgradableShopItem>(upgrades.menuItems, StringTable.StringAt1576());
 		BuyableShopListItemRenderer renderer = ItemRenderer<BuyableShopListItemRenderer>(item);
-		List<string> events = new List<string>();
-		EventManager.Instance.AddEventListener(GameEvent.POWERUP_UPGRADED, e => events.Add(e.type));
-		EventManager.Instance.AddEventListener(ShopEvent.PURCHASE, e => events.Add(e.type));
+		List<string> events = TestScene.Record(GameEvent.POWERUP_UPGRADED, ShopEvent.PURCHASE);
 
 		Vars.SetVar<int>(StringTable.varCoins(), 5500);
 		renderer.BuyItem();
@@ -96,7 +87,7 @@ public class ShopTests
 		GameObject wizard = new GameObject("wizard");
 		Dictionary<string, tk2dSpriteAnimator> parts = new Dictionary<string, tk2dSpriteAnimator>();
 		foreach (string part in new[] { StringTable.BodyPartName(), StringTable.HatPartName(), StringTable.MaskPartName(), StringTable.StaffPartName() }) {
-			parts[part] = Child(wizard, part).AddComponent<tk2dSpriteAnimator>();
+			parts[part] = TestScene.Child(wizard, part).AddComponent<tk2dSpriteAnimator>();
 			parts[part].Library = new GameObject("library").AddComponent<tk2dSpriteAnimation>();
 		}
 		OutfitData outfit = Item<OutfitData>(WardrobeManager.Instance.outfits, StringTable.rf());

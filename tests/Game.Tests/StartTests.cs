@@ -52,10 +52,7 @@ public class StartTests
 	public void PauseResumeAndQuitATaskRoundToTheMainMenu()
 	{
 		GameFlow flow = TestGame.Start().GetComponent<GameFlow>();
-		List<string> heard = new List<string>();
-		foreach (string name in new[] { GameEvent.PAUSE, GameEvent.RESUME, GameEvent.CLOSE_CURTAIN, GameEvent.END_GAME }) {
-			Singleton<EventManager>.Instance.AddEventListener(name, e => heard.Add(e.type));
-		}
+		List<string> heard = TestScene.Record(GameEvent.PAUSE, GameEvent.RESUME, GameEvent.CLOSE_CURTAIN, GameEvent.END_GAME);
 		// The scene's input manager holds the game flow; its pause button calls pause().
 		InputManager input = new GameObject("InputManager").AddComponent<InputManager>();
 		input.gameLogic = flow;
@@ -64,41 +61,36 @@ public class StartTests
 		flow.pause(true);
 		Assert.False(Singleton<GameManager>.Instance.paused);
 
-		// A daily task round in play, with the scene's camera and game state controller.
+		// A daily task round in play, with the scene's camera and game state controller, and the pause dialog's prefab.
 		Singleton<GameManager>.Instance.gameType = GameType.TASK;
 		GameObject scene = new GameObject("Game");
 		scene.AddComponent<Camera>();
 		scene.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
 		scene.AddComponent<GameStateController>().stateName = Constant._FIRST_ACTION_STATE;
 		Singleton<StateManager>.Instance.state = Constant._FIRST_ACTION_STATE;
-		PauseTaskDialog dialog = _PauseTaskDialog();
-		dialog.Open();
+		GameObject prefab = Resources.Load<GameObject>("PauseTaskDialog");
+		PauseTaskDialog dialog = prefab.AddComponent<PauseTaskDialog>();
+		dialog.startTaskGameBtn = prefab.transform.Find("Start").gameObject.AddComponent<UIDialogButton>();
+		dialog.switchTaskBtn = prefab.transform.Find("Switch").gameObject.AddComponent<UIDialogButton>();
+		dialog.quitBtn = prefab.transform.Find("Quit").gameObject.AddComponent<UIDialogButton>();
+		dialog.resumeBtn = prefab.transform.Find("Resume").gameObject.AddComponent<UIDialogButton>();
+		prefab.transform.Find(AppKeyConstant.CLOSE_BTN_CHILD).gameObject.AddComponent<UIDialogButton>();
+		prefab.transform.Find(AppKeyConstant.PAUSE_TITLE_CHILD);
+		PopupManager.Instance.RegisterPopup("PauseTask", "PauseTaskDialog", false);
+
+		PopupManager.Instance.openPopup("PauseTask", false);
 		Assert.True(Singleton<GameManager>.Instance.paused);
+		Assert.True(StandIn.Click("Resume"));
+		Assert.Equal(0, PopupManager.Instance.openPopupCount);
+		Assert.False(Singleton<GameManager>.Instance.paused);
+		StandIn.Step();
+		PopupManager.Instance.openPopup("PauseTask", false);
 		StandIn.Click("Quit");
 		// The curtain (a scene object) reports closed once its animation ends.
 		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.CURTAIN_CLOSED));
 		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);
+		Assert.Equal(0, PopupManager.Instance.openPopupCount);
 		Assert.False(Singleton<GameManager>.Instance.paused);
 		Assert.Equal(new[] { GameEvent.PAUSE, GameEvent.RESUME, GameEvent.CLOSE_CURTAIN, GameEvent.END_GAME }, heard);
-	}
-
-	// The pause dialog as its prefab holds it.
-	static PauseTaskDialog _PauseTaskDialog()
-	{
-		GameObject go = new GameObject("PauseTaskDialog");
-		PauseTaskDialog dialog = go.AddComponent<PauseTaskDialog>();
-		UIDialogButton[] buttons = new UIDialogButton[5];
-		string[] names = { "Start", "Switch", "Resume", "Quit", AppKeyConstant.CLOSE_BTN_CHILD };
-		for (int i = 0; i < names.Length; i++) {
-			GameObject button = new GameObject(names[i]);
-			button.transform.parent = go.transform;
-			buttons[i] = button.AddComponent<UIDialogButton>();
-		}
-		new GameObject(AppKeyConstant.PAUSE_TITLE_CHILD).transform.parent = go.transform;
-		dialog.startTaskGameBtn = buttons[0];
-		dialog.switchTaskBtn = buttons[1];
-		dialog.resumeBtn = buttons[2];
-		dialog.quitBtn = buttons[3];
-		return dialog;
 	}
 }

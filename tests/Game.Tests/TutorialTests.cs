@@ -15,17 +15,7 @@ public class TutorialTests
 	void StartRound(params string[] flagsSet)
 	{
 		TestGame.Start();
-		GameObject prefab = Resources.Load<GameObject>("TestBrick");
-		prefab.AddComponent<Rigidbody>();
-		prefab.AddComponent<BrickCollisionController>();
-		prefab.AddComponent<Brick>();
-		prefab.transform.Find("colliders/box").gameObject.AddComponent<BoxCollider>();
-		GameObject bricks = new GameObject("BrickManager");
-		BrickManager manager = bricks.AddComponent<BrickManager>();
-		manager.objectPrefabs = new GameObject[] { prefab, prefab, prefab, prefab, prefab, prefab, prefab };
-		_input = bricks.AddComponent<InputManager>();
-		_input.brickManager = manager;
-		manager._inputManager = _input;
+		_input = TestScene.Bricks()._inputManager;
 		GameObject platform = new GameObject("Platform");
 		platform.transform.position = new Vector3(0f, 0f, 5f);
 		platform.transform.localScale = new Vector3(6f, 1f, 1f);

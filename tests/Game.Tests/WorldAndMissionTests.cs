@@ -42,9 +42,7 @@ public class WorldAndMissionTests
 		WorldManager.Instance.SelectFirstWorld();
 		World world = WorldManager.Instance.currentWorld;
 		string kills = world.id + Constants.EnemyKilledVarKey;
-		List<string> events = new List<string>();
-		EventManager.Instance.AddEventListener(GameEvent.LEVEL_UP, e => events.Add(e.type));
-		EventManager.Instance.AddEventListener(GameEvent.SHOW_NEXT_STAR, e => events.Add(e.type));
+		List<string> events = TestScene.Record(GameEvent.LEVEL_UP, GameEvent.SHOW_NEXT_STAR);
 
 		Vars.AddToVar<int>(kills, 4);
 		Assert.Equal(0, Vars.GetVar<int>(world.id));
@@ -71,8 +69,7 @@ public class WorldAndMissionTests
 		string slot = StringTable.fp() + Constants.kMissionOneVarName;
 		Mission mission = MissionManager.Instance.GetMissionByVarName(slot);
 		TargetGoal goal = (TargetGoal)mission.goals[0];
-		List<string> events = new List<string>();
-		EventManager.Instance.AddEventListener(StarEvent.COMPLETED, e => events.Add(e.type));
+		List<string> events = TestScene.Record(StarEvent.COMPLETED);
 
 		Vars.AddToVar<float>(goal.varName, goal.target - 1);
 		MissionManager.Instance.FinishMission(mission);
