@@ -57,7 +57,7 @@ public static class Constant
 	public const string _REWARD_MESSAGE1 = "_REWARD_MESSAGE1";
 	public const string _REWARD_STAGE_STATE = "_REWARD_STAGE_STATE";
 	public const string _REWARD_VALUE = "_REWARD_VALUE";
-	public const string _SCORE = "_SCORE";
+	public const string _SCORE = CCC.VN_TotalScore; // BaskStateController.cs:262 shows the round's score, which UpdateMaxScore (:278, ScoreManager.cs:89) then reads as VN_TotalScore
 	public const string _SCORE_FRAME_PARENT = "_SCORE_FRAME_PARENT";
 	public const string _SCORE_OUTLINE_LOOP_PARTICLE = "_SCORE_OUTLINE_LOOP_PARTICLE";
 	public const string _SCORE_VALUE = "_SCORE_VALUE";

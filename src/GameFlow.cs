@@ -1,11 +1,14 @@
 using App.Definitions;
 using App.Startup;
 using Commands;
+using G;
+using Strings;
 using UnityEngine;
 
 /// <summary>
 /// The first scene's game-logic object. It holds the settings, runs every startup task once, each
-/// after the one before is done, and then enters the main state.
+/// after the one before is done, and then enters the main state. It starts the rounds that
+/// START_WORLD asks for and keeps a round's lives.
 /// </summary>
 public class GameFlow : MonoBehaviour
 {
@@ -21,6 +24,16 @@ public class GameFlow : MonoBehaviour
 		_ = Singleton<AchievementManager>.Instance;
 		_ = Singleton<LeaderboardManager>.Instance;
 		_ = Singleton<RewardStage>.Instance;
+		new GameObject("Curtain").AddComponent<Curtain>();
+		EventManager events = Singleton<EventManager>.Instance;
+		events.AddEventListener(GameEvent.START_WORLD, _HandleStartWorld);
+		// Constant._HEALTH ends a round at 0 (GameStateController.cs:94); LifeSubject.cs counts a dropped
+		// or discarded brick as a life lost.
+		events.AddEventListener(GameEvent.START_GAME, _HandleStartGame);
+		events.AddEventListener(GameEvent.BRICK_DROPPED, _HandleLifeLost);
+		events.AddEventListener(GameEvent.BRICK_DISCARDED, _HandleLifeLost);
+		events.AddEventListener(GameEvent.EXTRA_LIFE, _HandleExtraLife);
+		events.AddEventListener(ItemEvent.ADD_LIFE, _HandleExtraLife);
 	}
 
 	void Start()
@@ -77,6 +90,30 @@ public class GameFlow : MonoBehaviour
 		{
 			Singleton<StateManager>.Instance.state = Constant._MAIN_STATE;
 		}
+	}
+
+	/// <summary>
+	/// DailyTaskDialog.cs:41-46 and PvpManager.cs:866-871 set the game type and send START_WORLD; a
+	/// round begins in the intro state (BrickManager.cs:195).
+	/// </summary>
+	private void _HandleStartWorld(EventData e)
+	{
+		Singleton<StateManager>.Instance.state = StringTable.StateStart();
+	}
+
+	private void _HandleStartGame(EventData e)
+	{
+		Singleton<VarManager>.Instance.SetVar<int>(Constant._HEALTH, Singleton<SettingsManager>.Instance.startHealth);
+	}
+
+	private void _HandleLifeLost(EventData e)
+	{
+		Singleton<VarManager>.Instance.AddToVar<int>(Constant._HEALTH, -1);
+	}
+
+	private void _HandleExtraLife(EventData e)
+	{
+		Singleton<VarManager>.Instance.AddToVar<int>(Constant._HEALTH, 1);
 	}
 
 	/// <summary>

@@ -55,7 +55,13 @@ public class ResourceManager : Singleton<ResourceManager>
 
 	public GameObject InstantiateByName(string name, Vector3 position, GameObject parent, Quaternion rotation)
 	{
-		GameObject go = (GameObject)Object.Instantiate(GetByName(name), position, rotation);
+		// A name nobody registered gives null, as SpecialTowerBrickLimit.cs:170 expects.
+		GameObject prefab = GetByName(name);
+		if (prefab == null)
+		{
+			return null;
+		}
+		GameObject go = (GameObject)Object.Instantiate(prefab, position, rotation);
 		if (parent != null)
 		{
 			go.transform.parent = parent.transform;

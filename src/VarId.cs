@@ -12,7 +12,8 @@ public static class VarId
 	}
 	public static string GetCurrentTowerLevelIndex()
 	{
-		return "GetCurrentTowerLevelIndex";
+		// Checkpoint.cs:355,410,424,438,453 read the tower level that TowerLevelManager.cs:73,179 writes
+		return VarNames.TOWER_LEVEL;
 	}
 	public static string GetStartingY()
 	{

@@ -1,6 +1,6 @@
 public static class VarName
 {
-	public const string GOLD = "GOLD";
+	public const string GOLD = "gold"; // the items charge gold (Props.cs, BrickDashProps.cs:20) that bricks and the reward stage pay into "gold" (BrickStateController.cs:46, Brick.cs:349)
 	public const string ITEM_BRICK_DASH = "ITEM_BRICK_DASH";
 	public const string ITEM_MORE_LIFE = "ITEM_MORE_LIFE";
 	public const string ITEM_POTION_ENERGY = "ITEM_POTION_ENERGY";

@@ -3896,7 +3896,8 @@ namespace Strings
 		}
 		public static String SN()
 		{
-			return CachedStrings[2646];
+			// The play state: EnemyManager.cs:232,265 and the perks act in it as PowerUpManager.cs:374 does in GameStates.RUNNING, the state IntroStateController.cs:70,79 hands the round to
+			return global::Constant._FIRST_ACTION_STATE;
 		}
 		public static String SR()
 		{
@@ -3920,7 +3921,8 @@ namespace Strings
 		}
 		public static String Sm()
 		{
-			return CachedStrings[2652];
+			// The intro state, where tutorials run: MinibasePowerUp.cs:102 checks hasActiveTutorial in it, as IntroStateController.cs:32 starts them
+			return StateStart();
 		}
 		public static String SpawnEffectEnabled()
 		{
@@ -4406,7 +4408,8 @@ namespace Strings
 		}
 		public static String fk()
 		{
-			return CachedStrings[2773];
+			// Read as the tower height (EnemyManager.cs:95, InGameEvent.cs:56, EvaluationAnime.cs:44), which BrickManager.cs:310 writes
+			return TowerActualHeight();
 		}
 		public static String fo()
 		{

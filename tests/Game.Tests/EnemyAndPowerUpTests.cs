@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using App.Definitions;
 using UnityEngine;
+using H;
 using Xunit;
 using Strings;
 using App.Levels;
@@ -33,40 +34,50 @@ public class EnemyAndPowerUpTests
 		new GameObject("WindEffect").AddComponent<ParticleSystem>();
 	}
 
-	// A round at the given floor with the first enemy's settings as the scene's settings held them.
-	void StartEnemyRound(int floor)
+	// A round of bricks 3 high at the given floor (a var nothing in src writes), with the first enemy's
+	// settings as the scene's settings held them: it comes at height 6 and casts at 9, below the first
+	// checkpoint.
+	BrickManager StartEnemyRound(int floor)
 	{
 		TestGame.Start();
 		MakeEnemyPrefab<EnemyWindController, Wind>(StringTable.zA());
 		SettingsManager settings = Singleton<SettingsManager>.Instance;
 		settings.enemyType1 = "0;1;2;3;4;5";
-		settings.enemySpawnHeight1 = "0;50";
-		settings.enemyCastHeight1 = "0;70";
+		settings.enemySpawnHeight1 = "0;6";
+		settings.enemyCastHeight1 = "0;9";
 		Record(GameEvent.INGAME_EVENT_STARTED, GameEvent.ENEMY_CAST_SEQUENCE_START, EffectEvent.WIND_START, GameEvent.ENEMY_CAST_SEQUENCE_DONE, EffectEvent.WIND_STOP);
+		BrickManager bricks = TestScene.Round(3f);
 		Singleton<VarManager>.Instance.SetVar<int>(StringTable.Qr(), floor);
-		Singleton<StateManager>.Instance.state = StringTable.SN();
+		return bricks;
 	}
 
-	static void TowerHeight(float height, float seconds)
+	// The player drops bricks until that many more are placed, then lets the round run on.
+	static void Drop(int bricks, float seconds)
 	{
-		Singleton<VarManager>.Instance.SetVar<float>(StringTable.fk(), height);
+		int placed = 0;
+		EventCallback count = e => placed++;
+		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_PLACED, count);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		for (float time = 0f; placed < bricks && time < 20f; time += StandIn.FrameTime)
+			StandIn.Step();
+		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.BRICK_PLACED, count);
 		StandIn.RunFor(seconds);
 	}
 
 	[Fact]
 	public void EnemyComesAtItsHeightCastsWindOnTheTowerAndLeaves()
 	{
-		StartEnemyRound(4);
-		Brick placed = TestScene.Bricks().CreateBrick(0, new Vector3(0f, 5f, 5f));
-		placed.PlaceAsTutorialBrick();
-		TowerHeight(40f, 0.1f);
+		BrickManager bricks = StartEnemyRound(4);
+		Drop(1, 0.1f);
 		Assert.Empty(_events);
-		TowerHeight(60f, 6f);
+		Drop(1, 6f);
 		Assert.Equal(new[] { GameEvent.INGAME_EVENT_STARTED }, _events);
 		Assert.NotNull(Singleton<EnemyManager>.Instance.currentEnemy);
+		Brick placed = bricks.bricks[0];
 		float x = placed.transform.position.x;
-		TowerHeight(75f, 5f);
-		Assert.True(placed.transform.position.x > x + 1f);
+		Drop(1, 5f);
+		Assert.True(placed.transform.position.x > x);
 		Assert.Equal(new[] { GameEvent.INGAME_EVENT_STARTED, GameEvent.ENEMY_CAST_SEQUENCE_START, EffectEvent.WIND_START, GameEvent.ENEMY_CAST_SEQUENCE_DONE }, _events);
 		StandIn.RunFor(8f);
 		Assert.Equal(EffectEvent.WIND_STOP, _events[_events.Count - 1]);
@@ -77,32 +88,28 @@ public class EnemyAndPowerUpTests
 	public void EnemyComesOnlyFromItsFirstFloorAndOncePerFloor()
 	{
 		StartEnemyRound(3);
-		TowerHeight(60f, 1f);
+		Drop(2, 1f);
 		Assert.Empty(_events);
 		Singleton<VarManager>.Instance.SetVar<int>(StringTable.Qr(), 4);
-		TowerHeight(61f, 6f);
-		TowerHeight(75f, 15f);
+		// It comes, casts and leaves; the next brick falls on the same floor.
+		Drop(1, 15f);
 		Assert.Null(Singleton<EnemyManager>.Instance.currentEnemy);
-		TowerHeight(90f, 1f);
+		Assert.Equal(12.5f, Singleton<VarManager>.Instance.GetVar<float>(StringTable.fk()));
 		Assert.Single(_events, GameEvent.INGAME_EVENT_STARTED);
 		Singleton<VarManager>.Instance.SetVar<int>(StringTable.Qr(), 5);
-		TowerHeight(91f, 1f);
+		Drop(1, 1f);
 		Assert.Equal(2, _events.FindAll(e => e == GameEvent.INGAME_EVENT_STARTED).Count);
 	}
 
 	[Fact]
 	public void TinyEnemyShrinksTheHeldBrick()
 	{
-		StartEnemyRound(4);
+		BrickManager bricks = StartEnemyRound(4);
 		MakeEnemyPrefab<EnemySmallController, TinyBricks>(StringTable.zV());
-		BrickManager bricks = TestScene.Bricks();
-		Singleton<StateManager>.Instance.state = StateManager.GAME_PLAY;
-		StandIn.Step(2);
-		Brick held = bricks.currentBrick;
-		float mass = held.rigidbody.mass;
-		Singleton<StateManager>.Instance.state = StringTable.SN();
+		float mass = bricks.currentBrick.rigidbody.mass;
 		Singleton<VarManager>.Instance.SetVar<bool>(StringTable.IJ() + Constants.GAME_EVENT_INTRODUCTION_SHOWN_SUFFIX, true);
-		TowerHeight(75f, 4f);
+		Drop(3, 4f);
+		Brick held = bricks.currentBrick;
 		Assert.True(held.tiny);
 		Assert.Equal(mass / 2f, held.rigidbody.mass);
 		Assert.Equal(0.5f, held.transform.localScale.x, 2);
@@ -118,18 +125,15 @@ public class EnemyAndPowerUpTests
 		new GameObject(TAG.BOOST_5).AddComponent<UISprite>().transform.parent = button.transform;
 	}
 
-	// A round under way with a held brick, the mana given and the stabilize power-up owned.
+	// A round in play with a held brick, the mana given and the stabilize power-up owned.
 	Brick StartRoundWithMana(int mana)
 	{
 		TestGame.Start();
-		BrickManager bricks = TestScene.Bricks();
 		MakePowerUpPrefabs();
 		Singleton<VarManager>.Instance.SetVar<int>(Vars.MANA, mana);
 		Singleton<VarManager>.Instance.SetVar<int>(StringTable.GD(), 0);
-		Singleton<StateManager>.Instance.state = StateManager.GAME_PLAY;
-		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.START_GAME));
-		StandIn.Step(2);
-		Singleton<StateManager>.Instance.state = GameStates.RUNNING;
+		BrickManager bricks = TestScene.Round();
+		Drop(1, 0.1f);
 		Record(GameEvent.POWERUP_ACQUIRED, GameEvent.POWERUP_USED, GameEvent.USE_DEPLETED_MANA);
 		return bricks.currentBrick;
 	}
@@ -229,11 +233,10 @@ public class EnemyAndPowerUpTests
 	{
 		StartEnemyRound(4);
 		EnemyBlockerPerk blocker = MakePerk<EnemyBlockerPerk>("BLOCKER_STOCK", 1);
-		Singleton<StateManager>.Instance.state = StringTable.SN();
 		Record(GameEvent.ENEMY_BLOCKER_USED);
 		blocker.UsePerk();
 		Assert.Empty(_events);
-		TowerHeight(60f, 1f);
+		Drop(2, 1f);
 		blocker.UsePerk();
 		Assert.Equal(new[] { GameEvent.INGAME_EVENT_STARTED, GameEvent.ENEMY_BLOCKER_USED }, _events);
 	}

@@ -48,6 +48,25 @@ public class PresentationTests
 		Assert.Equal((y - 13f) / 2f + 13f, far.transform.localPosition.y, 3);
 	}
 
+	// The scene's sky camera and cloud layer, the cloud prefabs and the background cloud manager;
+	// nothing in src turns BG_CLOUDS_ENABLED on.
+	[Fact]
+	public void BackgroundCloudsTakeTheLevelsFrontAndBackCloudColours()
+	{
+		TestGame.Start();
+		VarManager.Instance.SetVar<bool>(VarConstants.BG_CLOUDS_ENABLED, true);
+		GameObject layer = new GameObject(VarConstants.NGUI_BACKGROUND_CLOUDS);
+		new GameObject(VarConstants.NGUI_BACKGROUND_SKY, typeof(Camera));
+		for (int i = 1; i <= 4; i++)
+			Resources.Load<GameObject>(VarConstants.RESOURCES_BACKGROUND_CLOUD_BASE + i).AddComponent<BackgroundCloudBehaviour>();
+		new GameObject("Clouds").AddComponent<BackgroundCloudManager>();
+		StandIn.Step();
+
+		Assert.Equal(11, layer.transform.childCount);
+		foreach (Transform cloud in layer.transform)
+			Assert.Equal(ColorManager.Instance.GetColorForLevel(0, cloud.localPosition.z > 0 ? ColorName.CLOUD_FRONT : ColorName.CLOUD_BACK), cloud.GetComponent<tk2dSprite>().color);
+	}
+
 	[Fact]
 	public void ColourLevelsPastTheLastKeepTheLastAndTheLoopLevelHasNoSunRays()
 	{

@@ -117,6 +117,7 @@ public class PvpTests : IDisposable
 		Assert.Equal(5000 - fee, Singleton<VarManager>.Instance.GetVar<int>(VarConfig.Money));
 		StandIn.RunFor(4);
 		Assert.Equal(RoomState2.InTheGame, pvp.State);
+		Assert.Equal(Strings.StringTable.StateStart(), Singleton<StateManager>.Instance.state);
 		Build(800);
 		StepUntil(() => pvp.GameHallDate.Party.Other[0].Height > 0);
 		Assert.Contains("5002 {\"BRICK\":1,\"CUR_LEN\":800}", _server.Received);

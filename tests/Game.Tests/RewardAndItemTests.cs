@@ -47,7 +47,7 @@ public class RewardAndItemTests
 	// What the game scene holds for a round: the intro and play states' controllers, the camera, a
 	// platform, a brick prefab, the golden bricks' pop-up, the reward stage; the absent menu's play
 	// button enters the intro state (a player past the round's tutorials), who holds the drop key.
-	static void StartRound()
+	static void StartRound(bool play = true)
 	{
 		foreach (string tutorial in new[] { StringTable.qq(), StringTable.qR(), StringTable.qr() })
 		{
@@ -75,7 +75,8 @@ public class RewardAndItemTests
 		TestScene.Part<UILabel>(popup, "Label");
 		Singleton<ResourceManager>.Instance.RegisterResource("goldenBrickMultiSession", "goldenBrickMultiSession");
 		_ = Singleton<RewardStage>.Instance;
-		Singleton<StateManager>.Instance.state = StringTable.StateStart();
+		if (play)
+			Singleton<StateManager>.Instance.state = StringTable.StateStart();
 		Input.SetAxis(GetLocalizedText.VMR, -1);
 		StandIn.Step();
 	}
@@ -99,11 +100,11 @@ public class RewardAndItemTests
 		Assert.Equal(0, Vars.GetVar<int>(VarName.PROPS_ENERGY));
 		Assert.True(StandIn.Click("EnergyButton"));
 		Assert.True(Singleton<RewardStage>.Instance.inStage);
-		int gold = Vars.GetVar<int>("gold");
+		int gold = Vars.GetVar<int>(VarName.GOLD);
 
 		StandIn.RunFor(5.5f);
 		Assert.Equal(CCC.ST_OXYGEN, Singleton<BrickManager>.Instance.currentBrick.state);
-		Assert.True(Vars.GetVar<int>("gold") > gold + Singleton<SettingsManager>.Instance.coinsPerBrick);
+		Assert.True(Vars.GetVar<int>(VarName.GOLD) > gold + Singleton<SettingsManager>.Instance.coinsPerBrick);
 		StandIn.RunFor(1.5f);
 		Assert.Equal(new[] { GameEvent.REWARD_STAGE_ENTER, GameEvent.REWARD_STAGE_EXIT }, seen);
 		Assert.False(Singleton<RewardStage>.Instance.inStage);
@@ -115,6 +116,7 @@ public class RewardAndItemTests
 		TestGame.Start();
 		Button<EnergyPotionProps>("EnergyPotion");
 		Button<MoreLifeProps>("MoreLife");
+		StartRound();
 		Vars.SetVar<int>(VarName.GOLD, 2500);
 		Vars.SetVar<int>(VarName.ITEM_YUANBAO_PURCHASED, 3);
 		List<string> seen = TestScene.Record(ItemEvent.ADD_LIFE);
@@ -127,6 +129,7 @@ public class RewardAndItemTests
 		Assert.Equal(StageLevel.LV2, Singleton<RewardStage>.Instance.stageLevel);
 		Assert.Equal(2, Vars.GetVar<int>(VarName.ITEM_YUANBAO_PURCHASED));
 		Assert.Equal(new[] { ItemEvent.ADD_LIFE }, seen);
+		Assert.Equal(Singleton<SettingsManager>.Instance.startHealth + 1, Vars.GetVar<int>(Constant._HEALTH));
 	}
 
 	[Fact]
@@ -231,9 +234,10 @@ public class RewardAndItemTests
 		List<string> seen = TestScene.Record(GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER);
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
 
+		StartRound(false);
 		StandIn.Click("StartTask");
 		Assert.Equal(GameType.TASK, Singleton<GameManager>.Instance.gameType);
-		StartRound();
+		Assert.Equal(StringTable.StateStart(), Singleton<StateManager>.Instance.state);
 		StandIn.RunFor(12);
 		Assert.True(Singleton<TaskManager>.Instance.TaskAccomplished());
 		Assert.Equal(new[] { GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER }, seen);
@@ -251,17 +255,16 @@ public class RewardAndItemTests
 		StandIn.RunFor(4);
 		Assert.Equal(new[] { GameEvent.TIME_LIMIT_GAME_START }, seen);
 
+		// An endless round of a player past the endless tutorial: the last life lost hands over to the ads scene.
 		Singleton<StateManager>.Instance.state = Constant._MAIN_STATE;
 		Singleton<GameManager>.Instance.gameType = GameType.INFINITE;
-		Singleton<StateManager>.Instance.state = Constant._FIRST_ACTION_STATE;
-		Vars.SetVar<int>(Constant._HEALTH, 0);
-		StandIn.RunFor(5);
-		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
-
 		Vars.SetVar<bool>(Constant._TUTORIAL_INFINITE_PLAYED, true);
-		Singleton<StateManager>.Instance.state = Constant._FIRST_ACTION_STATE;
-		StandIn.Step();
-		Assert.Equal(new[] { GameEvent.TIME_LIMIT_GAME_START, GameEvent.GAME_OVER, Constant._ADS_SCENE }, seen);
+		Singleton<StateManager>.Instance.state = StringTable.StateStart();
+		for (int lives = Singleton<SettingsManager>.Instance.startHealth; lives > 0; lives--)
+			TestScene.LoseBrick();
+		Assert.Contains(Constant._ADS_SCENE, seen);
+		Assert.DoesNotContain(GameEvent.GAME_OVER, seen);
+		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
 
 		Singleton<StateManager>.Instance.state = Constant._MAIN_STATE;
 		Singleton<GameManager>.Instance.gameType = GameType.PVP;

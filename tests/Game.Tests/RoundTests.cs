@@ -7,8 +7,6 @@ using Xunit;
 
 public class RoundTests
 {
-	// What the absent scene held for a round: the state controllers, the camera, the floor and its
-	// platform, a brick prefab, the score, input and brick managers.
 	static BrickManager StartRound(float brickHeight = 1f, LevelType firstLevel = LevelType.None)
 	{
 		TestGame.Start();
@@ -18,45 +16,7 @@ public class RoundTests
 			Singleton<SettingsManager>.Instance.specialTowerLevel1 = ((int)firstLevel).ToString();
 		}
 		Singleton<GameManager>.Instance.gameType = GameType.INFINITE;
-		// A player who has seen the round's tutorials.
-		foreach (string tutorial in new[] { StringTable.qq(), StringTable.qR(), StringTable.qr() })
-		{
-			Singleton<VarManager>.Instance.SetVar<bool>(tutorial, true);
-		}
-		new GameObject("Intro").AddComponent<IntroStateController>().stateName = StringTable.StateStart();
-		new GameObject("Play").AddComponent<GameStateController>().stateName = Constant._FIRST_ACTION_STATE;
-		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
-		GameObject camera = new GameObject("Camera", typeof(Camera));
-		camera.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
-		GameObject floor = new GameObject("Floor");
-		floor.AddComponent<Floor>();
-		GameObject platform = new GameObject("Platform");
-		platform.transform.parent = floor.transform;
-		platform.transform.position = new Vector3(0f, 0f, 5f);
-		platform.AddComponent<BoxCollider>().size = new Vector3(8f, 1f, 1f);
-		platform.AddComponent<PlatformCollider>();
-		GameObject prefab = Resources.Load<GameObject>("Brick");
-		prefab.AddComponent<Rigidbody>();
-		prefab.AddComponent<Brick>();
-		prefab.AddComponent<BrickCollisionController>();
-		prefab.AddComponent<NormalBrickStateController>();
-		prefab.transform.Find("colliders").gameObject.AddComponent<BoxCollider>().size = new Vector3(2f, brickHeight, 1f);
-		new GameObject("Score").AddComponent<ScoreManager>();
-		GameObject managers = new GameObject("Bricks");
-		InputManager input = managers.AddComponent<InputManager>();
-		BrickManager bricks = managers.AddComponent<BrickManager>();
-		bricks.objectPrefabs = new[] { prefab };
-		bricks.floor = floor;
-		bricks._inputManager = input;
-		input.brickManager = bricks;
-		input.gameLogic = GameObject.Find("GameFlow").GetComponent<GameFlow>();
-		// Nothing in src gives a round its lives but a finished tutorial (IntroStateController.cs:68).
-		Singleton<VarManager>.Instance.SetVar<int>(Constant._HEALTH, Singleton<SettingsManager>.Instance.startHealth);
-		StandIn.Step();
-		// The absent menu's play button.
-		Singleton<StateManager>.Instance.state = StringTable.StateStart();
-		StandIn.Step();
-		return bricks;
+		return TestScene.Round(brickHeight);
 	}
 
 	[Fact]
@@ -87,21 +47,19 @@ public class RoundTests
 	}
 
 	[Fact]
-	public void ABrickSteeredPastThePlatformSinksBelowTheBaseAndIsDiscarded()
+	public void ABrickSteeredPastThePlatformSinksBelowTheBaseIsDiscardedAndCostsALife()
 	{
 		BrickManager bricks = StartRound();
 		List<string> seen = TestScene.Record(GameEvent.BRICK_REMOVED, GameEvent.BRICK_DISCARDED);
 		Brick brick = bricks.currentBrick;
+		int lives = Singleton<SettingsManager>.Instance.startHealth;
+		Assert.Equal(lives, Singleton<VarManager>.Instance.GetVar<int>(Constant._HEALTH));
 
-		Input.SetAxis(GetLocalizedText.LMR, 1f);
-		StandIn.RunFor(1.5f);
-		Input.SetAxis(GetLocalizedText.LMR, 0f);
-		Assert.Equal(Singleton<SettingsManager>.Instance.maxBrickPosition, brick.transform.position.x, 3);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
-		StandIn.RunFor(3.5f);
+		TestScene.LoseBrick();
 
 		Assert.True(brick == null);
 		Assert.Equal(new[] { GameEvent.BRICK_REMOVED, GameEvent.BRICK_DISCARDED }, seen);
+		Assert.Equal(lives - 1, Singleton<VarManager>.Instance.GetVar<int>(Constant._HEALTH));
 		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
 		Assert.NotNull(bricks.currentBrick);
 	}
@@ -165,16 +123,20 @@ public class RoundTests
 		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
 		StandIn.RunFor(3f);
-		// The round's lives are kept by code that is not in src; the last one is lost.
-		Singleton<VarManager>.Instance.SetVar<int>(Constant._HEALTH, 0);
-		StandIn.RunFor(5f);
+		for (int lives = Singleton<SettingsManager>.Instance.startHealth; lives > 0; lives--)
+		{
+			Assert.Empty(seen);
+			TestScene.LoseBrick();
+		}
+		StandIn.RunFor(2f);
 
 		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
 		Assert.Equal(new[] { GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED }, seen);
 		Assert.True(bricks.currentBrick == null);
+		// The results' Next button.
 		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.NEXT));
-		// The absent curtain closes.
-		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.CURTAIN_CLOSED));
+		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
+		StandIn.RunFor(1f);
 		Assert.Equal(GameEvent.RESET_GAME, seen[seen.Count - 1]);
 		// A new player has no mission done to collect.
 		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);

@@ -86,8 +86,9 @@ public class StartTests
 		StandIn.Step();
 		PopupManager.Instance.openPopup("PauseTask", false);
 		StandIn.Click("Quit");
-		// The curtain (a scene object) reports closed once its animation ends.
-		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.CURTAIN_CLOSED));
+		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
+		// The curtain closes.
+		StandIn.RunFor(1f);
 		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);
 		Assert.Equal(0, PopupManager.Instance.openPopupCount);
 		Assert.False(Singleton<GameManager>.Instance.paused);

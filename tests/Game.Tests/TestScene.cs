@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Strings;
 using UnityEngine;
 
 // Scene parts several test files build as the absent scene or prefabs held them, and an event log.
@@ -38,5 +39,58 @@ public static class TestScene
 		manager._inputManager.brickManager = manager;
 		StandIn.Step();
 		return manager;
+	}
+
+	// What the absent scene held for a round: the state controllers, the camera, the floor and its
+	// platform, a brick prefab, the score, input and brick managers; a player past the round's
+	// tutorials presses the absent menu's play button.
+	public static BrickManager Round(float brickHeight = 1f)
+	{
+		foreach (string tutorial in new[] { StringTable.qq(), StringTable.qR(), StringTable.qr() })
+		{
+			Singleton<VarManager>.Instance.SetVar<bool>(tutorial, true);
+		}
+		new GameObject("Intro").AddComponent<IntroStateController>().stateName = StringTable.StateStart();
+		new GameObject("Play").AddComponent<GameStateController>().stateName = Constant._FIRST_ACTION_STATE;
+		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
+		GameObject camera = new GameObject("Camera", typeof(Camera));
+		camera.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
+		GameObject floor = new GameObject("Floor");
+		floor.AddComponent<Floor>();
+		GameObject platform = new GameObject("Platform");
+		platform.transform.parent = floor.transform;
+		platform.transform.position = new Vector3(0f, 0f, 5f);
+		platform.AddComponent<BoxCollider>().size = new Vector3(8f, 1f, 1f);
+		platform.AddComponent<PlatformCollider>();
+		GameObject prefab = Resources.Load<GameObject>("Brick");
+		prefab.AddComponent<Rigidbody>();
+		prefab.AddComponent<Brick>();
+		prefab.AddComponent<BrickCollisionController>();
+		prefab.AddComponent<NormalBrickStateController>();
+		prefab.transform.Find("colliders").gameObject.AddComponent<BoxCollider>().size = new Vector3(2f, brickHeight, 1f);
+		new GameObject("Score").AddComponent<ScoreManager>();
+		GameObject managers = new GameObject("Bricks");
+		InputManager input = managers.AddComponent<InputManager>();
+		BrickManager bricks = managers.AddComponent<BrickManager>();
+		bricks.objectPrefabs = new[] { prefab };
+		bricks.floor = floor;
+		bricks._inputManager = input;
+		input.brickManager = bricks;
+		input.gameLogic = GameObject.Find("GameFlow").GetComponent<GameFlow>();
+		StandIn.Step();
+		Singleton<StateManager>.Instance.state = StringTable.StateStart();
+		StandIn.Step();
+		return bricks;
+	}
+
+	// The held brick is steered to the edge, past the platform, and dropped.
+	public static void LoseBrick()
+	{
+		Input.SetAxis(GetLocalizedText.LMR, 1f);
+		StandIn.RunFor(1.5f);
+		Input.SetAxis(GetLocalizedText.LMR, 0f);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(3.5f);
+		Input.SetAxis(GetLocalizedText.VMR, 0f);
 	}
 }

@@ -397,8 +397,10 @@ namespace App.Definitions {
 		public const string LEVEL_UP = "LEVEL_UP";
 		public const string LEVEL_UP_DONE = "LEVEL_UP_DONE";
 		public const string TERMINATING = "TERMINATING";
-		public const string RUNNING = "RUNNING";
-		public const string INTRO_RUNNING = "INTRO_RUNNING";
+		// PowerUpManager.cs:374,456 play in the state IntroStateController hands the round to, and in the
+		// intro state (StringTable.StateStart(), BrickManager.cs:195) where tutorials run.
+		public const string RUNNING = global::Constant._FIRST_ACTION_STATE;
+		public static readonly string INTRO_RUNNING = Strings.StringTable.StateStart();
 		
 		/// <summary>
 		/// Static and not readonly: the array and its entries can be reassigned at runtime, and
