@@ -79,10 +79,10 @@ public static class Constants
 	public const string kBestScoreItemXVarName = "kBestScoreItemXVarName";
 	public const string kBestScoreItemXVarNameSuffix = "kBestScoreItemXVarNameSuffix";
 	public const string kCurrentWorldSceneVarName = "kCurrentWorldSceneVarName";
-	public const string kDestroyLockBodyMethod = "kDestroyLockBodyMethod";
-	public const string kDestroyLockChainsMethod = "kDestroyLockChainsMethod";
+	public const string kDestroyLockBodyMethod = "_DestroyLockBody"; // WorldRenderer.cs:178 invokes its _DestroyLockBody by this name once the chains are gone
+	public const string kDestroyLockChainsMethod = "_DestroyLockChain"; // WorldRenderer.cs:113,174 invoke its _DestroyLockChain by this name, one chain a call
 	public const string kEvolveStateVarName = "kEvolveStateVarName";
-	public const string kFadeInHouseMethod = "kFadeInHouseMethod";
+	public const string kFadeInHouseMethod = "_FadeInHouse"; // WorldRenderer.cs:190 invokes its _FadeInHouse by this name after the lock body
 	public const string kHasViewedDailyVarName = "kHasViewedDailyVarName";
 	public const string kHowToPlayModalPopupVarName = "kHowToPlayModalPopupVarName";
 	public const string kLockBreakEffectResource = "kLockBreakEffectResource";

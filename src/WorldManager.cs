@@ -97,6 +97,10 @@ public class WorldManager : Singleton<WorldManager> {
 		_floorWidthRanges.Add (Strings.StringTable.fs (), new BrickManager.WidthRange (-3.5f, 3.5f));
 		_floorWidthRanges.Add (Strings.StringTable.ft (), new BrickManager.WidthRange (-4f, 4f));
 		_floorWidthRanges.Add (Strings.StringTable.IK (), new BrickManager.WidthRange (-3.1f, 3.1f));
+
+		// WorldNavigation.cs:102,110 send these on the arrows' clicks, checking hasPreviousWorld/hasNextWorld first
+		Singleton<EventManager>.Instance.AddEventListener (App.Definitions.GameEvent.PREV_WORLD, _HandlePrevWorld);
+		Singleton<EventManager>.Instance.AddEventListener (App.Definitions.GameEvent.NEXT_WORLD, _HandleNextWorld);
 	}
 
 	public void Init() {
@@ -104,7 +108,18 @@ public class WorldManager : Singleton<WorldManager> {
 	}
             
 	void OnDestroy() {
-		if (Singleton<EventManager>.exists) {}
+		if (Singleton<EventManager>.exists) {
+			Singleton<EventManager>.Instance.RemoveEventListener (App.Definitions.GameEvent.PREV_WORLD, _HandlePrevWorld);
+			Singleton<EventManager>.Instance.RemoveEventListener (App.Definitions.GameEvent.NEXT_WORLD, _HandleNextWorld);
+		}
+	}
+
+	void _HandlePrevWorld(EventData e) {
+		SelectPrevWorld ();
+	}
+
+	void _HandleNextWorld(EventData e) {
+		SelectNextWorld ();
 	}
 		
     #region World Registration

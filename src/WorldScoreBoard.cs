@@ -29,6 +29,9 @@ public class WorldScoreBoard : MonoBehaviour
 			_Init();
 		}
 		
+		// Looked up first: _HandleAuthenticationResult below sets the title on it
+		_worldBestLabel = ChildFinder.FindInChildrenByName <UILanguageLabel>(this.gameObject, "World Best Text");
+		
 		if (Singleton<LeaderboardManager>.Instance.leaderboardManagerImplementation != null && 
 		    Singleton<LeaderboardManager>.Instance.leaderboardManagerImplementation is LeaderboardImplementation)
 		{
@@ -39,8 +42,6 @@ public class WorldScoreBoard : MonoBehaviour
 			// result.
 			_HandleAuthenticationResult(!_platform.authenticationFailed);
 		}
-		
-		_worldBestLabel = ChildFinder.FindInChildrenByName <UILanguageLabel>(this.gameObject, "World Best Text");
 	}
 	
 	void _Init()

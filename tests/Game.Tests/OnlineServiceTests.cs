@@ -143,6 +143,19 @@ public class OnlineServiceTests : IDisposable
 	}
 
 	[Fact]
+	public void TheWorldBestTitleReadsTheLocalBestWhileSignedOut()
+	{
+		// A world's score board as the world menu held it: its title and best score labels.
+		GameObject board = new GameObject("ScoreBoard");
+		UILabel title = TestScene.Part<UILabel>(board, "World Best Text");
+		title.gameObject.AddComponent<UILanguageLabel>();
+		TestScene.Part<UILabel>(board, "Best Score").gameObject.AddComponent<UIVarOutput>();
+		board.AddComponent<WorldScoreBoard>().world = WorldManager.Instance.GetWorldByName(StringTable.StringAt603());
+		StandIn.Step();
+		Assert.Equal(Constants.kWorldLocalBestTextWrapperVarName, title.text);
+	}
+
+	[Fact]
 	public void NicknameIsKeptSentToThePlatformAndShownWithoutAnId()
 	{
 		SettingsManager.Instance.nickname = "Tester";

@@ -4,6 +4,7 @@ using App.Levels;
 using Conditions;
 using G;
 using Strings;
+using UnityEngine;
 using Xunit;
 
 // J21 worlds, J22 wizard level-up, J23 missions, achievements and statistics.
@@ -12,7 +13,7 @@ public class WorldAndMissionTests
 	static VarManager Vars { get { return VarManager.Instance; } }
 
 	[Fact]
-	public void FirstWorldIsChosenAndTheNextUnlocksWhenThePreviousIsPlayed()
+	public void FirstWorldIsChosenTheNextUnlocksWithItsAnimationAndTheArrowsMoveBetweenThem()
 	{
 		TestGame.Start();
 		WorldManager worlds = WorldManager.Instance;
@@ -28,9 +29,38 @@ public class WorldAndMissionTests
 		Assert.True(second.unlocked);
 		Assert.False(worlds.GetWorldByName(StringTable.StringAt607()).unlocked);
 		Assert.Equal(1, worlds.newlyUnlockedWorldIndex);
-		worlds.SelectNextWorld();
+
+		// The second world's house as the scene held it: a sprite, the lock with its body and one
+		// chain. The lock break effect's prefab is registered under a hidden name: here under the
+		// name WorldRenderer asks for.
+		GameObject house = new GameObject("House");
+		tk2dSprite wall = TestScene.Part<tk2dSprite>(house, "Wall");
+		GameObject lockContainer = TestScene.Child(house, "Lock Container");
+		GameObject lockBody = TestScene.Child(lockContainer, "Lock Body");
+		GameObject chain = TestScene.Child(TestScene.Child(lockContainer, "Lock Chain 1"), "Chain Body");
+		ResourceManager.Instance.RegisterResource(Constants.kLockBreakEffectResource, "LockBreak");
+		WorldRenderer renderer = house.AddComponent<WorldRenderer>();
+		renderer.world = second;
+		List<string> events = TestScene.Record(CastStartEvent.LOCK_CHAIN_DESTROY, CastStartEvent.LOCK_BODY_DESTROY, CastStartEvent.WORLD_UNLOCKED);
+		renderer.PlayUnlockAnimation();
+		StandIn.RunFor(2);
+		Assert.Equal(new[] { CastStartEvent.LOCK_CHAIN_DESTROY, CastStartEvent.LOCK_BODY_DESTROY, CastStartEvent.WORLD_UNLOCKED }, events);
+		Assert.False(chain.activeSelf || lockBody.activeSelf);
+		Assert.Equal(Color.white, wall.color);
+		Assert.True(second.unlockShown);
+		Assert.Equal(-1, worlds.newlyUnlockedWorldIndex);
+
+		// The world menu's arrows.
+		GameObject navigation = new GameObject("WorldNavigation");
+		TestScene.Child(navigation, "Prev Nav Arrow");
+		TestScene.Child(navigation, "Next Nav Arrow");
+		navigation.AddComponent<WorldNavigation>();
+		StandIn.Step();
+		StandIn.Click("Next Nav Arrow");
 		Assert.Same(second, worlds.currentWorld);
 		Assert.Equal(second.houseName, Vars.GetVar<string>(StringTable.Pi()));
+		StandIn.Click("Prev Nav Arrow");
+		Assert.Same(first, worlds.currentWorld);
 	}
 
 	// The popup it then opens, Constants.PopupLevelUpPopup, is none of the names PopupSetup registers
