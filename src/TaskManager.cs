@@ -15,8 +15,8 @@ using Game.Progression;
 /// or within a number of lives) and a pass pays the task's coins. The sign-in pays the coins of
 /// the day of its run once a day; the run restarts after maxSigningDays days.
 /// The table is the text asset TASK_DATA: {"tasks": [{"id", "subject" (Difficult), "brickLimit",
-/// "lifeLimit", "sucHeight", "coins"}...], "signCoins": [coins of day 1.. at index 1..]}; the game's
-/// own table is not in the project, so without that asset there are no tasks and no sign-in coins.
+/// "lifeLimit", "sucHeight", "coins"}...], "signCoins": [coins of day 1.. at index 1..]}, shipped as
+/// Resources/TaskData.json.
 /// </summary>
 public class TaskManager : Singleton<TaskManager>
 {

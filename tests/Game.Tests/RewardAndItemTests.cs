@@ -12,9 +12,6 @@ using Xunit;
 
 public class RewardAndItemTests
 {
-	const string TASKS = "{\"tasks\": [{\"id\": \"TASK_1\", \"subject\": 0, \"brickLimit\": 4, \"lifeLimit\": 0, \"sucHeight\": 2, \"coins\": 100}],"
-		+ " \"signCoins\": [0, 10, 20, 30, 40, 50, 60, 70]}";
-
 	static VarManager Vars
 	{
 		get { return Singleton<VarManager>.Instance; }
@@ -27,21 +24,6 @@ public class RewardAndItemTests
 		button.AddComponent<UIButton>();
 		button.AddComponent<UIImageButton>();
 		return button.AddComponent<T>();
-	}
-
-	// The game with the daily task table the project lacks: one task and the sign-in coins of 7 days.
-	static void StartWithTasks()
-	{
-		string file = Path.Combine(StandIn.ResourcesRoot, "TaskData.json");
-		File.WriteAllText(file, TASKS);
-		try
-		{
-			TestGame.Start();
-		}
-		finally
-		{
-			File.Delete(file);
-		}
 	}
 
 	// What the game scene holds for a round: the intro and play states' controllers, the camera, a
@@ -218,7 +200,7 @@ public class RewardAndItemTests
 	[Fact]
 	public void DailyTaskRoundPassesAtItsHeightAndGoesThroughTheRewardStageToTheResults()
 	{
-		StartWithTasks();
+		TestGame.Start();
 		GameObject prefab = Resources.Load<GameObject>("DailyTaskDialog");
 		DailyTaskDialog dialog = prefab.AddComponent<DailyTaskDialog>();
 		dialog.startTaskGameBtn = On<UIDialogButton>(prefab, "StartTask");
@@ -227,14 +209,14 @@ public class RewardAndItemTests
 		dialog.taskLabel = On<UILabel>(prefab, "TaskLabel");
 		Singleton<PopupManager>.Instance.RegisterPopup(EffectNames.DAILY_TASK_DIALOG, "DailyTaskDialog", false);
 		Singleton<PopupManager>.Instance.openPopup(EffectNames.DAILY_TASK_DIALOG, false);
-		Assert.Contains("TASK_1", GameObject.Find("TaskLabel").GetComponent<UILabel>().text);
+		Assert.StartsWith("TASK_", GameObject.Find("TaskLabel").GetComponent<UILabel>().text);
 		List<string> seen = TestScene.Record(GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER);
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
 
 		StandIn.Click("StartTask");
 		Assert.Equal(GameType.TASK, Singleton<GameManager>.Instance.gameType);
 		StartRound();
-		StandIn.RunFor(12);
+		StandIn.RunFor(13);
 		Assert.True(Singleton<TaskManager>.Instance.TaskAccomplished());
 		Assert.Equal(new[] { GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER }, seen);
 		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
@@ -322,7 +304,7 @@ public class RewardAndItemTests
 	[Fact]
 	public void DailySignInShowsTheWeekAndPaysTodaysCoinsOnceADay()
 	{
-		StartWithTasks();
+		TestGame.Start();
 		GameObject panel = new GameObject("SignPanel");
 		List<SignReward> days = new List<SignReward>();
 		for (int i = 1; i <= 7; i++)
@@ -337,12 +319,12 @@ public class RewardAndItemTests
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
 
 		controller.Init(Singleton<TaskManager>.Instance.signSnapShot);
-		Assert.Equal("20", days[1].coinLabel.text);
+		Assert.Equal("200", days[1].coinLabel.text);
 		Assert.Equal("今天", days[0].dayLabel.text);
 		Assert.False(days[0].activeIconSprite.enabled);
 		Assert.True(Singleton<TaskManager>.Instance.SignIn());
 		Assert.False(Singleton<TaskManager>.Instance.SignIn());
-		Assert.Equal(coins + 10, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
+		Assert.Equal(coins + 100, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
 		controller.Init(Singleton<TaskManager>.Instance.signSnapShot);
 		Assert.True(days[0].activeIconSprite.enabled);
 
@@ -350,6 +332,6 @@ public class RewardAndItemTests
 		controller.Init(Singleton<TaskManager>.Instance.signSnapShot);
 		Assert.Equal("今天", days[1].dayLabel.text);
 		Assert.True(Singleton<TaskManager>.Instance.SignIn());
-		Assert.Equal(coins + 30, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
+		Assert.Equal(coins + 300, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
 	}
 }

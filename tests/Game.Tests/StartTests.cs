@@ -74,6 +74,7 @@ public class StartTests
 		dialog.switchTaskBtn = prefab.transform.Find("Switch").gameObject.AddComponent<UIDialogButton>();
 		dialog.quitBtn = prefab.transform.Find("Quit").gameObject.AddComponent<UIDialogButton>();
 		dialog.resumeBtn = prefab.transform.Find("Resume").gameObject.AddComponent<UIDialogButton>();
+		dialog.taskLabel = prefab.transform.Find("TaskLabel").gameObject.AddComponent<UILabel>();
 		prefab.transform.Find(AppKeyConstant.CLOSE_BTN_CHILD).gameObject.AddComponent<UIDialogButton>();
 		prefab.transform.Find(AppKeyConstant.PAUSE_TITLE_CHILD);
 		PopupManager.Instance.RegisterPopup("PauseTask", "PauseTaskDialog", false);
