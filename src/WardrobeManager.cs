@@ -26,6 +26,10 @@ public class WardrobeManager : Singleton<WardrobeManager>
 	/// each kind is chosen, and an empty list throws.
 	/// </summary>
 	public void Init() {
+		// Saved as StaffManager.cs:53 saves the wand's selection var
+		Singleton<SaveDataManager>.Instance.RegisterVar(Varname.currOutfitVar);
+		Singleton<SaveDataManager>.Instance.RegisterVar(Varname.currHatVar);
+		Singleton<SaveDataManager>.Instance.RegisterVar(Varname.currMaskVar);
 		if (selectedOutfit == null) {
 			selectedOutfit = _outfits[0] as Shop.OutfitData;
 		}

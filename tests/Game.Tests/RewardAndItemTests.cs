@@ -197,10 +197,9 @@ public class RewardAndItemTests
 		Assert.Equal(1, Singleton<PopupManager>.Instance.openPopupCount);
 	}
 
-	[Fact]
-	public void DailyTaskRoundPassesAtItsHeightAndGoesThroughTheRewardStageToTheResults()
+	// The daily task dialog's prefab, opened as the absent menu's task button would.
+	static void OpenDailyTaskDialog()
 	{
-		TestGame.Start();
 		GameObject prefab = Resources.Load<GameObject>("DailyTaskDialog");
 		DailyTaskDialog dialog = prefab.AddComponent<DailyTaskDialog>();
 		dialog.startTaskGameBtn = On<UIDialogButton>(prefab, "StartTask");
@@ -209,6 +208,23 @@ public class RewardAndItemTests
 		dialog.taskLabel = On<UILabel>(prefab, "TaskLabel");
 		Singleton<PopupManager>.Instance.RegisterPopup(EffectNames.DAILY_TASK_DIALOG, "DailyTaskDialog", false);
 		Singleton<PopupManager>.Instance.openPopup(EffectNames.DAILY_TASK_DIALOG, false);
+	}
+
+	// Today's task, started from its dialog and played to the results: either task of the shipped
+	// table passes at its height within its bricks and lives.
+	internal static void PlayTaskRound()
+	{
+		OpenDailyTaskDialog();
+		StandIn.Click("StartTask");
+		StartRound();
+		StandIn.RunFor(13);
+	}
+
+	[Fact]
+	public void DailyTaskRoundPassesAtItsHeightAndGoesThroughTheRewardStageToTheResults()
+	{
+		TestGame.Start();
+		OpenDailyTaskDialog();
 		Assert.StartsWith("TASK_", GameObject.Find("TaskLabel").GetComponent<UILabel>().text);
 		List<string> seen = TestScene.Record(GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER);
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
@@ -253,7 +269,7 @@ public class RewardAndItemTests
 		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);
 	}
 
-	// The scene's stamina label and countdown; a round's START_GAME is sent as IntroStateController sends it.
+	// The scene's stamina label and countdown.
 	static UILabel StaminaCountdown()
 	{
 		UILabel countdown = new GameObject("VitalityTime").AddComponent<UILabel>();
@@ -263,20 +279,28 @@ public class RewardAndItemTests
 		return countdown;
 	}
 
-	[Fact]
-	public void AGameCostsOneStaminaWhichRefillsOneEveryTenMinutesUpToFive()
+	static string Stamina()
 	{
-		TestGame.Start();
-		Vars.SetVar<int>(VarManager.Key.VM_Vitality, 4);
+		return GameObject.Find("VitalityLabel").GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void ANewPlayerHasFullStaminaAGameCostsOneKeptAcrossARestartAndItRefillsInTenMinutes()
+	{
+		string folder = TestGame.NewDataFolder();
+		TestGame.Start(folder);
 		UILabel countdown = StaminaCountdown();
-		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.START_GAME));
-		Assert.Equal("3", GameObject.Find("VitalityLabel").GetComponent<UILabel>().text);
-		StandIn.RunFor(300);
-		Assert.Equal("04:59", countdown.text);
-		StandIn.RunFor(301);
-		Assert.Equal(4, Vars.GetVar<int>(VarManager.Key.VM_Vitality));
-		StandIn.RunFor(600);
-		Assert.Equal("5", GameObject.Find("VitalityLabel").GetComponent<UILabel>().text);
+		Assert.Equal("5", Stamina());
+		Assert.False(countdown.gameObject.activeSelf);
+		PlayTaskRound();
+		Assert.Equal("4", Stamina());
+
+		TestGame.Start(folder);
+		countdown = StaminaCountdown();
+		Assert.Equal("4", Stamina());
+		Assert.True(countdown.gameObject.activeSelf);
+		StandIn.RunFor(601);
+		Assert.Equal("5", Stamina());
 		Assert.False(countdown.gameObject.activeSelf);
 	}
 

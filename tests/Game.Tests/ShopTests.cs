@@ -80,9 +80,10 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void OutfitHouseAndWandAreBoughtAndChosenAndTheWizardsLookChanges()
+	public void OutfitHouseAndWandAreBoughtAndChosenTheWizardsLookChangesAndTheOutfitIsKeptAcrossARestart()
 	{
-		TestGame.Start();
+		string folder = TestGame.NewDataFolder();
+		TestGame.Start(folder);
 		// The wizard as the scene holds it, and the new outfit's and wand's animations.
 		GameObject wizard = new GameObject("wizard");
 		Dictionary<string, tk2dSpriteAnimator> parts = new Dictionary<string, tk2dSpriteAnimator>();
@@ -118,5 +119,10 @@ public class ShopTests
 		Assert.NotSame(body, parts[StringTable.BodyPartName()].Library);
 		Assert.True(parts[StringTable.BodyPartName()].gameObject.activeSelf);
 		Assert.NotSame(staff, parts[StringTable.StaffPartName()].Library);
+
+		// A round's end saves the game.
+		RewardAndItemTests.PlayTaskRound();
+		TestGame.Start(folder);
+		Assert.Equal(outfit.varName, WardrobeManager.Instance.selectedOutfit.varName);
 	}
 }

@@ -485,6 +485,9 @@ namespace App.Startup
 
             Singleton<VarManager>.Instance.RegisterVar(new ValueBox<int>(StringTable.Qd(), 0));
 
+            // VitalityManager.cs:65,102,123 read the stamina under this key; a new player starts at its cap
+            Singleton<VarManager>.Instance.RegisterVar(new ValueBox<int>(VarManager.Key.VM_Vitality, VitalityManager.vitalityLimit));
+
             // The last key registered, a string that starts empty.
             Singleton<VarManager>.Instance.RegisterVar(new ValueBox<string>(StringTable.QE(), string.Empty));
         }    

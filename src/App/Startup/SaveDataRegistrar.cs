@@ -140,6 +140,9 @@ namespace App.Startup
 			saveDataManager.RegisterVar(StringTable.QD());
 			saveDataManager.RegisterVar(StringTable.Qd());
 			saveDataManager.RegisterVar(StringTable.QE());
+			// VitalityManager.cs:84,114,132-133 write the stamina and its last refill time; its Start (:36-50) refills from them at the next start
+			saveDataManager.RegisterVar(VarManager.Key.VM_Vitality);
+			saveDataManager.RegisterVar(VarManager.Key.VM_LastTime);
 			// Last registration; this task never calls _CommandDone, unlike the social and
 			// suggestion tasks.
 			saveDataManager.RegisterVar(StringTable.Qe());
