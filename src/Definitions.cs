@@ -38,11 +38,11 @@ public static class Definitions
 	public const string MENU_MISSION = "MENU_MISSION";
 	public const string MENU_PET = "MENU_PET";
 	public const string MENU_SHOP = "MENU_SHOP";
-	public const string PC_BrickDash = "PC_BrickDash";
-	public const string PC_Diamond = "PC_Diamond";
-	public const string PC_Money = "PC_Money";
-	public const string PC_MoreLifePower = "PC_MoreLifePower";
-	public const string PC_MoreScore = "PC_MoreScore";
+	public const string PC_BrickDash = VarName.PROPS_DASH; // HttpAndroidGiftRoutine.cs:139 adds the gift's brick dashes; BrickDashProps.cs:19 counts and spends the owned ones under this var (Props.cs:34,103-112)
+	public const string PC_Diamond = AppKeyConstant.VAR_KEY_USER_HASDIAMOND; // HttpAndroidGiftRoutine.cs:136 adds the gift's diamonds; EndGameDialog.cs:51,136 spends the continue's diamonds from this var
+	public static readonly string PC_Money = PREF.COINS; // HttpAndroidGiftRoutine.cs:135 adds the gift's coin; BuyableShopItem.cs:31-36 pays the shop's prices from StringTable.varCoins()
+	public const string PC_MoreLifePower = VarName.PROPS_MORE_LIFE; // HttpAndroidGiftRoutine.cs:138 adds the gift's extra lives; MoreLifeProps.cs:14 counts and spends the owned ones under this var
+	public const string PC_MoreScore = VarName.PROPS_SCORE; // HttpAndroidGiftRoutine.cs:137 adds the gift's score boosts; ScoreProps.cs:14 counts and spends the owned ones under this var
 	public const string UID = "UID";
 	public const string VAR_NAME = "VAR_NAME";
 }

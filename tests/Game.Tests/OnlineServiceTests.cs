@@ -112,7 +112,8 @@ public class OnlineServiceTests : IDisposable
 	public void GiftCodeRewardIsAddedToTheVariablesAndShown()
 	{
 		SubmitGiftCode("GIFT0003");
-		Assert.Equal(new[] { 1000, 10, 3, 2, 2 }, new[] { Var(Definitions.PC_Money), Var(Definitions.PC_Diamond), Var(Definitions.PC_BrickDash), Var(Definitions.PC_MoreScore), Var(Definitions.PC_MoreLifePower) });
+		// Each lands where it is spent: the shop's coins, the continue's diamonds, the items' owned counts.
+		Assert.Equal(new[] { 1000, 10, 3, 2, 2 }, new[] { Var(StringTable.varCoins()), Var(AppKeyConstant.VAR_KEY_USER_HASDIAMOND), Var(VarName.PROPS_DASH), Var(VarName.PROPS_SCORE), Var(VarName.PROPS_MORE_LIFE) });
 		Assert.Equal("1000", _gift.coinLabel.text);
 		Assert.True(_gift.bonusContainer.activeSelf);
 		Assert.False(_gift.codeInput.gameObject.activeSelf);
@@ -128,7 +129,7 @@ public class OnlineServiceTests : IDisposable
 			SubmitGiftCode(code);
 			Assert.False(_gift.bonusContainer.activeSelf);
 		}
-		Assert.Equal(500, Var(Definitions.PC_Money));
+		Assert.Equal(500, Var(StringTable.varCoins()));
 		Assert.Equal(2, _gifts.Requests.Count);
 	}
 

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using App.Definitions;
 using GameData;
+using Strings;
 using UnityEngine;
 using Xunit;
 
@@ -43,7 +44,7 @@ public class PvpTests : IDisposable
 		_hall = Scene<PvpGameHallDialog>("hall");
 		StandIn.Step();
 		_hall.Open();
-		Singleton<VarManager>.Instance.SetVar<int>(VarConfig.Money, coins);
+		Singleton<VarManager>.Instance.SetVar<int>(StringTable.varCoins(), coins);
 	}
 
 	string HallMessage()
@@ -114,7 +115,7 @@ public class PvpTests : IDisposable
 		PvpManager pvp = SignInAndConnect();
 		StandIn.Click("hall/matchBtn0");
 		StepUntil(() => pvp.State == RoomState2.WaitingGameStart);
-		Assert.Equal(5000 - fee, Singleton<VarManager>.Instance.GetVar<int>(VarConfig.Money));
+		Assert.Equal(5000 - fee, Singleton<VarManager>.Instance.GetVar<int>(StringTable.varCoins()));
 		StandIn.RunFor(4);
 		Assert.Equal(RoomState2.InTheGame, pvp.State);
 		Build(800);
@@ -152,7 +153,7 @@ public class PvpTests : IDisposable
 		StepUntil(() => pvp.State == RoomState2.None);
 		Assert.Equal(Localization.ConnectServerFailly, HallMessage());
 		Assert.False(_hall.friendRoom[0].activeSelf);
-		Assert.Equal(5000, Singleton<VarManager>.Instance.GetVar<int>(VarConfig.Money));
+		Assert.Equal(5000, Singleton<VarManager>.Instance.GetVar<int>(StringTable.varCoins()));
 	}
 
 	[Fact]
@@ -162,7 +163,7 @@ public class PvpTests : IDisposable
 		OpenHall(fee - 1);
 		StandIn.Click("hall/matchBtn0");
 		Assert.Equal(LanguageText.OverView, HallMessage());
-		Singleton<VarManager>.Instance.SetVar<int>(VarConfig.Money, fee);
+		Singleton<VarManager>.Instance.SetVar<int>(StringTable.varCoins(), fee);
 		StandIn.Click("hall/matchBtn0");
 		Assert.Equal(LanguageManager.Gets(LanguageText.MatchingMsg), HallMessage());
 
