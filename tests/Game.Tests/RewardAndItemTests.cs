@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using App.Definitions;
 using App.Levels;
 using Conditions;
@@ -12,9 +11,6 @@ using Xunit;
 
 public class RewardAndItemTests
 {
-	const string TASKS = "{\"tasks\": [{\"id\": \"TASK_1\", \"subject\": 0, \"brickLimit\": 4, \"lifeLimit\": 0, \"sucHeight\": 2, \"coins\": 100}],"
-		+ " \"signCoins\": [0, 10, 20, 30, 40, 50, 60, 70]}";
-
 	static VarManager Vars
 	{
 		get { return Singleton<VarManager>.Instance; }
@@ -27,21 +23,6 @@ public class RewardAndItemTests
 		button.AddComponent<UIButton>();
 		button.AddComponent<UIImageButton>();
 		return button.AddComponent<T>();
-	}
-
-	// The game with the daily task table the project lacks: one task and the sign-in coins of 7 days.
-	static void StartWithTasks()
-	{
-		string file = Path.Combine(StandIn.ResourcesRoot, "TaskData.json");
-		File.WriteAllText(file, TASKS);
-		try
-		{
-			TestGame.Start();
-		}
-		finally
-		{
-			File.Delete(file);
-		}
 	}
 
 	// What the game scene holds for a round: the intro and play states' controllers, the camera, a
@@ -218,10 +199,9 @@ public class RewardAndItemTests
 		Assert.Equal(1, Singleton<PopupManager>.Instance.openPopupCount);
 	}
 
-	[Fact]
-	public void DailyTaskRoundPassesAtItsHeightAndGoesThroughTheRewardStageToTheResults()
+	// The daily task dialog's prefab, opened as the absent menu's task button would.
+	static void OpenDailyTaskDialog()
 	{
-		StartWithTasks();
 		GameObject prefab = Resources.Load<GameObject>("DailyTaskDialog");
 		DailyTaskDialog dialog = prefab.AddComponent<DailyTaskDialog>();
 		dialog.startTaskGameBtn = On<UIDialogButton>(prefab, "StartTask");
@@ -230,7 +210,24 @@ public class RewardAndItemTests
 		dialog.taskLabel = On<UILabel>(prefab, "TaskLabel");
 		Singleton<PopupManager>.Instance.RegisterPopup(EffectNames.DAILY_TASK_DIALOG, "DailyTaskDialog", false);
 		Singleton<PopupManager>.Instance.openPopup(EffectNames.DAILY_TASK_DIALOG, false);
-		Assert.Contains("TASK_1", GameObject.Find("TaskLabel").GetComponent<UILabel>().text);
+	}
+
+	// Today's task, started from its dialog and played to the results: either task of the shipped
+	// table passes at its height within its bricks and lives.
+	internal static void PlayTaskRound()
+	{
+		OpenDailyTaskDialog();
+		StartRound(false);
+		StandIn.Click("StartTask");
+		StandIn.RunFor(13);
+	}
+
+	[Fact]
+	public void DailyTaskRoundPassesAtItsHeightAndGoesThroughTheRewardStageToTheResults()
+	{
+		TestGame.Start();
+		OpenDailyTaskDialog();
+		Assert.StartsWith("TASK_", GameObject.Find("TaskLabel").GetComponent<UILabel>().text);
 		List<string> seen = TestScene.Record(GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER);
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
 
@@ -238,7 +235,7 @@ public class RewardAndItemTests
 		StandIn.Click("StartTask");
 		Assert.Equal(GameType.TASK, Singleton<GameManager>.Instance.gameType);
 		Assert.Equal(StringTable.StateStart(), Singleton<StateManager>.Instance.state);
-		StandIn.RunFor(12);
+		StandIn.RunFor(13);
 		Assert.True(Singleton<TaskManager>.Instance.TaskAccomplished());
 		Assert.Equal(new[] { GameEvent.START_WORLD, GameEvent.GAME_OVER, GameEvent.TERMINATION_STAGE_ENTER }, seen);
 		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
@@ -274,7 +271,7 @@ public class RewardAndItemTests
 		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);
 	}
 
-	// The scene's stamina label and countdown; a round's START_GAME is sent as IntroStateController sends it.
+	// The scene's stamina label and countdown.
 	static UILabel StaminaCountdown()
 	{
 		UILabel countdown = new GameObject("VitalityTime").AddComponent<UILabel>();
@@ -284,20 +281,28 @@ public class RewardAndItemTests
 		return countdown;
 	}
 
-	[Fact]
-	public void AGameCostsOneStaminaWhichRefillsOneEveryTenMinutesUpToFive()
+	static string Stamina()
 	{
-		TestGame.Start();
-		Vars.SetVar<int>(VarManager.Key.VM_Vitality, 4);
+		return GameObject.Find("VitalityLabel").GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void ANewPlayerHasFullStaminaAGameCostsOneKeptAcrossARestartAndItRefillsInTenMinutes()
+	{
+		string folder = TestGame.NewDataFolder();
+		TestGame.Start(folder);
 		UILabel countdown = StaminaCountdown();
-		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.START_GAME));
-		Assert.Equal("3", GameObject.Find("VitalityLabel").GetComponent<UILabel>().text);
-		StandIn.RunFor(300);
-		Assert.Equal("04:59", countdown.text);
-		StandIn.RunFor(301);
-		Assert.Equal(4, Vars.GetVar<int>(VarManager.Key.VM_Vitality));
-		StandIn.RunFor(600);
-		Assert.Equal("5", GameObject.Find("VitalityLabel").GetComponent<UILabel>().text);
+		Assert.Equal("5", Stamina());
+		Assert.False(countdown.gameObject.activeSelf);
+		PlayTaskRound();
+		Assert.Equal("4", Stamina());
+
+		TestGame.Start(folder);
+		countdown = StaminaCountdown();
+		Assert.Equal("4", Stamina());
+		Assert.True(countdown.gameObject.activeSelf);
+		StandIn.RunFor(601);
+		Assert.Equal("5", Stamina());
 		Assert.False(countdown.gameObject.activeSelf);
 	}
 
@@ -325,7 +330,7 @@ public class RewardAndItemTests
 	[Fact]
 	public void DailySignInShowsTheWeekAndPaysTodaysCoinsOnceADay()
 	{
-		StartWithTasks();
+		TestGame.Start();
 		GameObject panel = new GameObject("SignPanel");
 		List<SignReward> days = new List<SignReward>();
 		for (int i = 1; i <= 7; i++)
@@ -340,12 +345,12 @@ public class RewardAndItemTests
 		int coins = Vars.GetVar<int>(ShopEvent.MAIN_COINS);
 
 		controller.Init(Singleton<TaskManager>.Instance.signSnapShot);
-		Assert.Equal("20", days[1].coinLabel.text);
+		Assert.Equal("200", days[1].coinLabel.text);
 		Assert.Equal("今天", days[0].dayLabel.text);
 		Assert.False(days[0].activeIconSprite.enabled);
 		Assert.True(Singleton<TaskManager>.Instance.SignIn());
 		Assert.False(Singleton<TaskManager>.Instance.SignIn());
-		Assert.Equal(coins + 10, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
+		Assert.Equal(coins + 100, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
 		controller.Init(Singleton<TaskManager>.Instance.signSnapShot);
 		Assert.True(days[0].activeIconSprite.enabled);
 
@@ -353,6 +358,6 @@ public class RewardAndItemTests
 		controller.Init(Singleton<TaskManager>.Instance.signSnapShot);
 		Assert.Equal("今天", days[1].dayLabel.text);
 		Assert.True(Singleton<TaskManager>.Instance.SignIn());
-		Assert.Equal(coins + 30, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
+		Assert.Equal(coins + 300, Vars.GetVar<int>(ShopEvent.MAIN_COINS));
 	}
 }
