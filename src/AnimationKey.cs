@@ -1,19 +1,23 @@
+/// <summary>
+/// iTween's own hashtable keys and the linear ease's name (Checkpoint, CheckpointCoinGenerator and
+/// CheckpointHeartAnimator hand them to iTween.MoveTo, ScaleTo and ValueTo).
+/// </summary>
 public static class AnimationKey
 {
-	public const string DELAY = "DELAY";
-	public const string EASE_TYPE = "EASE_TYPE";
-	public const string FROM = "FROM";
-	public const string ISLOCAL = "ISLOCAL";
-	public const string LINEAR = "LINEAR";
-	public const string ON_COMPLETE = "ON_COMPLETE";
-	public const string ON_COMPLETE_TARGET = "ON_COMPLETE_TARGET";
-	public const string ON_START = "ON_START";
-	public const string ON_START_TARGET = "ON_START_TARGET";
-	public const string ON_UPDATE = "ON_UPDATE";
-	public const string ON_UPDATE_PARAMS = "ON_UPDATE_PARAMS";
-	public const string ON_UPDATE_TARGET = "ON_UPDATE_TARGET";
-	public const string POSITION = "POSITION";
-	public const string SCALE = "SCALE";
-	public const string TIME = "TIME";
-	public const string TO = "TO";
+	public const string DELAY = "delay";
+	public const string EASE_TYPE = "easetype";
+	public const string FROM = "from";
+	public const string ISLOCAL = "islocal";
+	public const string LINEAR = "linear";
+	public const string ON_COMPLETE = "oncomplete";
+	public const string ON_COMPLETE_TARGET = "oncompletetarget";
+	public const string ON_START = "onstart";
+	public const string ON_START_TARGET = "onstarttarget";
+	public const string ON_UPDATE = "onupdate";
+	public const string ON_UPDATE_PARAMS = "onupdateparams";
+	public const string ON_UPDATE_TARGET = "onupdatetarget";
+	public const string POSITION = "position";
+	public const string SCALE = "scale";
+	public const string TIME = "time";
+	public const string TO = "to";
 }

@@ -51,6 +51,13 @@ public class BrickStateController : StateController {
 		return Singleton<SettingsManager>.Instance.coinsPerBrick;
 	}
 	
+	/// <summary>
+	/// Golden and ice bricks invoke this by name once they land: the brick goes back to its normal state.
+	/// </summary>
+	protected void _SetNormalBrickState() {
+		_brick.ChangeState(Brick.NORMAL_BRICK_TAG);
+	}
+	
 	protected void _Animate(string clip) {
 		tk2dSpriteAnimator animator = GetComponent<tk2dSpriteAnimator>();
 		if(animator != null)

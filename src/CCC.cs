@@ -1,22 +1,23 @@
 public static class CCC
 {
 	public const string AnimationLevelUpStarPoof = "AnimationLevelUpStarPoof";
-	public const string CB_OnSunRayTweenFadeOutComplete = "CB_OnSunRayTweenFadeOutComplete";
-	public const string CB_ScoreAimeFinished = "CB_ScoreAimeFinished";
-	public const string CB_UpdateSunRayTweenAlpha = "CB_UpdateSunRayTweenAlpha";
+	public const string CB_OnSunRayTweenFadeOutComplete = "_CompleteFadeOut"; // SunRays.cs:114 tweens to its _CompleteFadeOut by this name
+	public const string CB_ScoreAimeFinished = "_ScoreAnimeFinished"; // ScoreManager.cs:417 tweens to its _ScoreAnimeFinished by this name
+	public const string CB_UpdateSunRayTweenAlpha = "_UpdateAlphaTween"; // SunRays.cs:100,112 tween to its _UpdateAlphaTween by this name
 	public const string LABEL_EXPAND_SITE_HEIGHT = "LABEL_EXPAND_SITE_HEIGHT";
-	public const string P_EaseType = "P_EaseType";
-	public const string P_From = "P_From";
-	public const string P_IgnoreTimeScale = "P_IgnoreTimeScale";
-	public const string P_OnComplete = "P_OnComplete";
-	public const string P_OnCompleteTarget = "P_OnCompleteTarget";
-	public const string P_OnUpdate = "P_OnUpdate";
-	public const string P_OnUpdateTarget = "P_OnUpdateTarget";
-	public const string P_Position = "P_Position";
-	public const string P_Time = "P_Time";
-	public const string P_To = "P_To";
-	public const string P_X = "P_X";
-	public const string P_Y = "P_Y";
+	// iTween's own hashtable keys: ScoreManager, Stars and SunRays hand them to iTween.
+	public const string P_EaseType = "easetype";
+	public const string P_From = "from";
+	public const string P_IgnoreTimeScale = "ignoretimescale";
+	public const string P_OnComplete = "oncomplete";
+	public const string P_OnCompleteTarget = "oncompletetarget";
+	public const string P_OnUpdate = "onupdate";
+	public const string P_OnUpdateTarget = "onupdatetarget";
+	public const string P_Position = "position";
+	public const string P_Time = "time";
+	public const string P_To = "to";
+	public const string P_X = "x";
+	public const string P_Y = "y";
 	public const string PF_ExpandWidthStars = "PF_ExpandWidthStars";
 	public const string PF_GradientNumberPanel = "PF_GradientNumberPanel";
 	public const string PF_SunRay = "PF_SunRay";

@@ -19,11 +19,13 @@ public class GameFlow : MonoBehaviour
 	{
 		gameObject.AddComponent<SettingsManager>();
 		// The scene held these; the achievement and leaderboard tasks only register when they exist,
-		// and the reward stage sets the first continue price when a round starts.
+		// the reward stage sets the first continue price when a round starts, and the figures' vars
+		// are registered before SaveEventsCommand loads the save.
 		new GameObject("RalmeTor").AddComponent<RalmeTor>();
 		_ = Singleton<AchievementManager>.Instance;
 		_ = Singleton<LeaderboardManager>.Instance;
 		_ = Singleton<RewardStage>.Instance;
+		_ = Singleton<Shop.FigureItemMgr>.Instance;
 		new GameObject("Curtain").AddComponent<Curtain>();
 		EventManager events = Singleton<EventManager>.Instance;
 		events.AddEventListener(GameEvent.START_WORLD, _HandleStartWorld);
@@ -34,6 +36,7 @@ public class GameFlow : MonoBehaviour
 		events.AddEventListener(GameEvent.BRICK_DISCARDED, _HandleLifeLost);
 		events.AddEventListener(GameEvent.EXTRA_LIFE, _HandleExtraLife);
 		events.AddEventListener(ItemEvent.ADD_LIFE, _HandleExtraLife);
+		events.AddEventListener(GameEvent.RESET_GAME, _HandleResetGame);
 	}
 
 	void Start()
@@ -114,6 +117,15 @@ public class GameFlow : MonoBehaviour
 	private void _HandleExtraLife(EventData e)
 	{
 		Singleton<VarManager>.Instance.AddToVar<int>(Constant._HEALTH, 1);
+	}
+
+	/// <summary>
+	/// The way back to the menu clears the tower (BrickManager.Reset) and its level (TowerLevelManager.Reset).
+	/// </summary>
+	private void _HandleResetGame(EventData e)
+	{
+		Singleton<BrickManager>.Instance.Reset();
+		Singleton<TowerLevelManager>.Instance.Reset();
 	}
 
 	/// <summary>

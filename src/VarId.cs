@@ -17,6 +17,7 @@ public static class VarId
 	}
 	public static string GetStartingY()
 	{
-		return "GetStartingY";
+		// Checkpoint.cs:104,165,293,375 move the checkpoint to the next level's height, which TowerLevelManager.cs:105,125,129 writes
+		return UIVarNames.PROGRESS_NEEDED;
 	}
 }

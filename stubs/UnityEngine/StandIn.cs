@@ -297,12 +297,12 @@ namespace UnityEngine
 				Invoke(b, m, null);
 		}
 
-		// SendMessage rules: with an argument prefer the one-parameter method, else the parameterless one.
+		// SendMessage rules: with a non-null argument prefer the one-parameter method, else the parameterless one.
 		internal static bool SendTo(MonoBehaviour b, string name, object value, bool hasArg)
 		{
 			MethodInfo m1 = FindMethod(b.GetType(), name, 1);
 			MethodInfo m0 = FindMethod(b.GetType(), name, 0);
-			if (hasArg && m1 != null && Accepts(m1, value))
+			if (hasArg && value != null && m1 != null && Accepts(m1, value))
 			{
 				Invoke(b, m1, new object[] { value });
 				return true;

@@ -1,4 +1,5 @@
 using App.Definitions;
+using Game.Progression;
 using Strings;
 using UnityEngine;
 using Xunit;
@@ -7,44 +8,42 @@ using Xunit;
 public class PresentationTests
 {
 	[Fact]
-	public void EventsPlayTheirSoundsAndAPlacedBrickShakesTheCameraOnlyInTheProcessingStates()
+	public void EventsPlayTheirSounds()
 	{
 		TestGame.Start();
 		AudioSource dropSound = AudioManager.Instance.transform.Find(StringTable.Gs()).gameObject.audio;
 		Assert.False(dropSound.isPlaying);
 		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_DROPPED));
 		Assert.True(dropSound.isPlaying);
-
-		Transform camera = GameObject.Find(StringTable.Ie()).transform;
-		Vector3 rest = camera.localPosition;
-		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
-		StandIn.Step(3);
-		Assert.Equal(rest, camera.localPosition);
-		StateManager.Instance.state = Constants.STATE_PROCESS_BLANK;
-		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.BRICK_PLACED));
-		StandIn.Step(2);
-		Assert.NotEqual(rest, camera.localPosition);
-		StandIn.RunFor(0.5f);
-		Assert.Equal(rest, camera.localPosition);
 	}
 
+	// A round with the scene's far layer camera: the play camera and the layer rise as the tower grows,
+	// and a placed brick shakes the camera.
 	[Fact]
-	public void CameraAndParallaxLayerFollowTheTowerHeight()
+	public void InARoundTheCameraAndParallaxLayerRiseWithTheTowerAndEachPlacedBrickShakesTheCamera()
 	{
 		TestGame.Start();
-		GameObject main = new GameObject("MainCamera");
-		main.AddComponent<Camera>();
-		main.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
 		GameObject far = new GameObject("FarLayerCamera");
 		far.AddComponent<Camera>();
 		far.AddComponent<ParallaxCamera>().distance = 2f;
-		StandIn.Step(2);
-		float restY = main.transform.localPosition.y;
+		GameManager.Instance.gameType = GameType.INFINITE;
+		TestScene.Round(4f);
+		Transform camera = GameObject.Find("Camera").transform;
+		float restY = camera.localPosition.y;
+		Transform shaken = GameObject.Find(StringTable.Ie()).transform;
+		Vector3 rest = shaken.localPosition;
+		int shakingFrames = 0;
 
-		VarManager.Instance.SetVar(GC.towerHeight, 60f);
-		StandIn.RunFor(1f);
-		float y = main.transform.localPosition.y;
-		Assert.True(y > restY + 30f);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		for (int frame = 0; frame < 270; frame++)
+		{
+			StandIn.Step();
+			if (shaken.localPosition != rest)
+				shakingFrames++;
+		}
+		Assert.True(shakingFrames > 0);
+		float y = camera.localPosition.y;
+		Assert.True(y > restY + 5f);
 		Assert.Equal((y - 13f) / 2f + 13f, far.transform.localPosition.y, 3);
 	}
 

@@ -99,15 +99,19 @@ public class PurchaseTests : IDisposable
 		return answer;
 	}
 
-	// FigureShopPanel's real-money path (its panel's paths are hidden strings): unpaid, paid, then a paid one while purchases are forbidden.
+	// FigureShopPanel's real-money path (its panel's paths are hidden strings): unpaid, paid and kept after
+	// a restart, then a paid one while purchases are forbidden.
 	[Fact]
 	public void FigureIsBoughtWithRealMoneyOnlyWhenTheStorePaysAndPurchasesAreAllowed()
 	{
-		TestGame.Start();
+		string folder = TestGame.NewDataFolder();
+		TestGame.Start(folder);
 		Assert.Null(Bought(Constants.FIGURE_ITEM_001));
 		Assert.Equal(0, VarManager.Instance.GetVar<int>(Constants.FIGURE_ITEM_001));
 		StoreKit.TestSetPaid(Constants.StoreItemID.FIGURE_ITEM_001);
 		Assert.Equal(Constants.FIGURE_ITEM_001, Bought(Constants.FIGURE_ITEM_001));
+		Assert.Equal(1, VarManager.Instance.GetVar<int>(Constants.FIGURE_ITEM_001));
+		TestGame.Start(folder);
 		Assert.Equal(1, VarManager.Instance.GetVar<int>(Constants.FIGURE_ITEM_001));
 
 		StoreKit.TestSetPaid(Constants.StoreItemID.FIGURE_ITEM_002);

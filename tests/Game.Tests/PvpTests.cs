@@ -31,13 +31,21 @@ public class PvpTests : IDisposable
 		return c;
 	}
 
-	void OpenHall(int coins)
+	// The hall over the round's scene, or over a bare floor when no round is played.
+	void OpenHall(int coins, bool round = false)
 	{
 		TestGame.Start();
 		AndroidJavaObject.TestAccountInfo = "";
 		StandIn.Hosts["127.0.0.1:20010"] = "127.0.0.1:" + _server.Port;
-		Singleton<BrickManager>.Instance.floor = new GameObject("floor");
-		Singleton<BrickManager>.Instance.floor.AddComponent<Floor>();
+		if (round)
+		{
+			TestScene.Round(10f, false);
+		}
+		else
+		{
+			Singleton<BrickManager>.Instance.floor = new GameObject("floor");
+			Singleton<BrickManager>.Instance.floor.AddComponent<Floor>();
+		}
 		Scene<HintManager>("hint");
 		Scene<PvpGameUiManager>("pvpUi");
 		Scene<PvpGameTopUiManager>("pvpTop");
@@ -131,6 +139,24 @@ public class PvpTests : IDisposable
 		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.ROOF_PLACED, null));
 		StandIn.RunFor(1);
 		Assert.Equal(StateName.STATE_MAIN, Singleton<StateManager>.Instance.state);
+	}
+
+	// A match played on the round's scene: each brick the player places sends the tower's height, and
+	// the opponent's answer comes back.
+	[Fact]
+	public void APlacedBrickSendsTheTowerHeightToTheOpponent()
+	{
+		OpenHall(5000, true);
+		Singleton<ResourceManager>.Instance.RegisterResource(ResourceManager.kcpLine, ResourceManager.kcpLine);
+		Scene<Checkpoint>(AssetPath.ASS_PATH_HEART);
+		PvpManager pvp = SignInAndConnect();
+		StandIn.Click("hall/matchBtn0");
+		StepUntil(() => pvp.State == RoomState2.WaitingGameStart);
+		StandIn.RunFor(4);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StepUntil(() => pvp.GameHallDate.Party.Other[0].Height > 0);
+		Assert.Contains(_server.Received, m => m.StartsWith("5002 {\"BRICK\":1,\"CUR_LEN\":") && !m.EndsWith(":0}"));
+		Assert.True(pvp.GameHallDate.Party.Other[0].Height > 0);
 	}
 
 	// A code nobody holds yet opens a room that the player owns; the height is the owner's to change,

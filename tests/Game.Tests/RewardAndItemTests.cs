@@ -63,7 +63,7 @@ public class RewardAndItemTests
 	}
 
 	[Fact]
-	public void EnergyButtonEntersTheRewardStageWhoseGoldenBricksPayUntilItDrains()
+	public void EnergyButtonEntersTheRewardStageWhoseGoldenBricksPayAndTurnNormalOnLandingUntilItDrains()
 	{
 		TestGame.Start();
 		Button<EnergyProgressButton>("EnergyButton");
@@ -82,6 +82,8 @@ public class RewardAndItemTests
 		Assert.True(StandIn.Click("EnergyButton"));
 		Assert.True(Singleton<RewardStage>.Instance.inStage);
 		int gold = Vars.GetVar<int>(VarName.GOLD);
+		List<Brick> golden = new List<Brick>();
+		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_PLACED, e => { if (((Brick)e.data).state == CCC.ST_OXYGEN) golden.Add((Brick)e.data); });
 
 		StandIn.RunFor(5.5f);
 		Assert.Equal(CCC.ST_OXYGEN, Singleton<BrickManager>.Instance.currentBrick.state);
@@ -89,6 +91,7 @@ public class RewardAndItemTests
 		StandIn.RunFor(1.5f);
 		Assert.Equal(new[] { GameEvent.REWARD_STAGE_ENTER, GameEvent.REWARD_STAGE_EXIT }, seen);
 		Assert.False(Singleton<RewardStage>.Instance.inStage);
+		Assert.Equal(Brick.NORMAL_BRICK_TAG, golden[0].state);
 	}
 
 	[Fact]
@@ -99,7 +102,7 @@ public class RewardAndItemTests
 		Button<MoreLifeProps>("MoreLife");
 		StartRound();
 		Vars.SetVar<int>(VarName.GOLD, 2500);
-		Vars.SetVar<int>(VarName.ITEM_YUANBAO_PURCHASED, 3);
+		Vars.SetVar<int>(AppKeyConstant.VAR_KEY_USER_HASDIAMOND, 3);
 		List<string> seen = TestScene.Record(ItemEvent.ADD_LIFE);
 		StandIn.Step();
 
@@ -108,7 +111,7 @@ public class RewardAndItemTests
 		StandIn.RunFor(0.5f);
 		Assert.Equal(500, Vars.GetVar<int>(VarName.GOLD));
 		Assert.Equal(StageLevel.LV2, Singleton<RewardStage>.Instance.stageLevel);
-		Assert.Equal(2, Vars.GetVar<int>(VarName.ITEM_YUANBAO_PURCHASED));
+		Assert.Equal(2, Vars.GetVar<int>(AppKeyConstant.VAR_KEY_USER_HASDIAMOND));
 		Assert.Equal(new[] { ItemEvent.ADD_LIFE }, seen);
 		Assert.Equal(Singleton<SettingsManager>.Instance.startHealth + 1, Vars.GetVar<int>(Constant._HEALTH));
 	}

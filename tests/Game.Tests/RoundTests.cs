@@ -65,11 +65,17 @@ public class RoundTests
 	}
 
 	[Fact]
-	public void EachBrickThatRaisesTheTowerScoresAndCountsTheComboAndABetterScoreIsANewBest()
+	public void EachBrickThatRaisesTheTowerScoresPopsTheScoreAndCountsTheComboAndABetterScoreIsANewBest()
 	{
 		BrickManager bricks = StartRound();
+		Transform panel = GameObject.Find(CCC.SCENE_NULL_SCORE_PANEL).transform;
+		float pop = 1f;
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
-		StandIn.RunFor(8.5f);
+		for (int frame = 0; frame < 255; frame++)
+		{
+			StandIn.Step();
+			pop = Mathf.Max(pop, panel.localScale.x);
+		}
 
 		Assert.Equal(3, bricks.bricks.FindAll(b => b.placed).Count);
 		VarManager vars = Singleton<VarManager>.Instance;
@@ -77,6 +83,8 @@ public class RoundTests
 		Assert.Equal(3, vars.GetVar<int>(CCC.VN_MaxCombineCount));
 		Assert.Equal(Singleton<WorldManager>.Instance.sumOfWorldLevel * 0.5f + 1f, vars.GetVar<float>(CCC.VN_BonusMultiplier));
 		Assert.Equal(3, vars.GetVar<int>(CCC.VN_TotalScore));
+		Assert.Equal(1.1f, pop, 2);
+		Assert.Equal(1f, panel.localScale.x, 3);
 		Assert.True(Singleton<ScoreManager>.Instance.UpdateMaxScore());
 		Assert.Equal(3, vars.GetVar<int>(CCC.VN_LastLevel));
 		Assert.True(vars.GetVar<bool>(CCC.VN_NewRecord));
@@ -116,10 +124,20 @@ public class RoundTests
 		Assert.Equal(new Vector3(2f, 2f, 1f), bricks.currentBrick.transform.localScale);
 	}
 
+	// The results screen's prefabs as the absent assets held them, and the settings' inspector value of a
+	// brick's score: the results show the tower's height, the round's score becomes the best one and meets
+	// the 500 score achievement; Next clears the tower for the next round.
 	[Fact]
-	public void LosingTheLastLifeEndsTheRoundShowsTheResultsAndNextGoesBackToTheMenu()
+	public void LosingTheLastLifeEndsTheRoundShowsTheResultsMeetsTheScoreAchievementAndNextClearsTheTower()
 	{
 		BrickManager bricks = StartRound();
+		Singleton<SettingsManager>.Instance.scorePerBrick = 500;
+		foreach (string prefab in new[] { Constant._BASK_UI_PREFAB, Constant._RATE_UI_PREFAB })
+			Singleton<ResourceManager>.Instance.RegisterResource(prefab, prefab);
+		GameObject baskUi = Resources.Load<GameObject>(Constant._BASK_UI_PREFAB);
+		foreach (string child in new[] { Constant._TOTAL_COUNT, Constant._SCORE_VALUE, Constant._SCORE_FRAME_PARENT, Constant._SCORE_OUTLINE_LOOP_PARTICLE, Constant._EPIC_SCORE_NEW_LABEL, Constant._NEW_SCORE_STAR_PARTICLE, Constant._NEW_SCORE_BREAK })
+			baskUi.transform.Find(child);
+		List<string> reported = AchievementManager.Instance.achievementManagerImplementation.reported;
 		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
 		StandIn.RunFor(3f);
@@ -133,6 +151,11 @@ public class RoundTests
 		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
 		Assert.Equal(new[] { GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED }, seen);
 		Assert.True(bricks.currentBrick == null);
+		string height = Singleton<VarManager>.Instance.GetVar<float>(StringTable.TowerActualHeight()).ToString();
+		Assert.NotEqual("0", height);
+		Assert.EndsWith(Constant._COUNT + height + Constant._COUNT, StandIn.FindAny(Constant._BASK_UI_PREFAB + "(Clone)/" + Constant._TOTAL_COUNT).GetComponent<UILabel>().text);
+		Assert.Equal(new[] { GC.AchEight }, reported);
+		Assert.NotEmpty(bricks.bricks);
 		// The results' Next button.
 		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.NEXT));
 		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
@@ -140,5 +163,11 @@ public class RoundTests
 		Assert.Equal(GameEvent.RESET_GAME, seen[seen.Count - 1]);
 		// A new player has no mission done to collect.
 		Assert.Equal(Constant._MAIN_STATE, Singleton<StateManager>.Instance.state);
+		Assert.Empty(bricks.bricks);
+		// The absent menu's play button: the next round starts on the bare platform at tower level 0.
+		Singleton<StateManager>.Instance.state = StringTable.StateStart();
+		StandIn.Step(2);
+		Assert.Equal(new[] { bricks.currentBrick }, bricks.bricks);
+		Assert.Equal(0, Singleton<VarManager>.Instance.GetVar<int>(VarNames.TOWER_LEVEL));
 	}
 }

@@ -42,9 +42,9 @@ public static class TestScene
 	}
 
 	// What the absent scene held for a round: the state controllers, the camera, the floor and its
-	// platform, a brick prefab, the score, input and brick managers; a player past the round's
-	// tutorials presses the absent menu's play button.
-	public static BrickManager Round(float brickHeight = 1f)
+	// platform, a brick prefab, the score panel, the score, input and brick managers; a player past
+	// the round's tutorials presses the absent menu's play button, unless the round starts otherwise.
+	public static BrickManager Round(float brickHeight = 1f, bool play = true)
 	{
 		foreach (string tutorial in new[] { StringTable.qq(), StringTable.qR(), StringTable.qr() })
 		{
@@ -68,6 +68,7 @@ public static class TestScene
 		prefab.AddComponent<BrickCollisionController>();
 		prefab.AddComponent<NormalBrickStateController>();
 		prefab.transform.Find("colliders").gameObject.AddComponent<BoxCollider>().size = new Vector3(2f, brickHeight, 1f);
+		new GameObject(CCC.SCENE_NULL_SCORE_PANEL);
 		new GameObject("Score").AddComponent<ScoreManager>();
 		GameObject managers = new GameObject("Bricks");
 		InputManager input = managers.AddComponent<InputManager>();
@@ -78,8 +79,11 @@ public static class TestScene
 		input.brickManager = bricks;
 		input.gameLogic = GameObject.Find("GameFlow").GetComponent<GameFlow>();
 		StandIn.Step();
-		Singleton<StateManager>.Instance.state = StringTable.StateStart();
-		StandIn.Step();
+		if (play)
+		{
+			Singleton<StateManager>.Instance.state = StringTable.StateStart();
+			StandIn.Step();
+		}
 		return bricks;
 	}
 

@@ -9,13 +9,16 @@ public class TutorialTests
 {
 	List<int> _panels = new List<int>();
 	InputManager _input;
+	Transform _checkpoint;
 
 	// The round's scene objects the absent scene held: brick manager and input with a brick prefab,
-	// the platform, and the intro state's controller.
+	// the platform, the checkpoint with its line prefab, and the intro state's controller.
 	void StartRound(params string[] flagsSet)
 	{
 		TestGame.Start();
 		_input = TestScene.Bricks()._inputManager;
+		Singleton<ResourceManager>.Instance.RegisterResource(ResourceManager.kcpLine, ResourceManager.kcpLine);
+		_checkpoint = new GameObject("Checkpoint").AddComponent<Checkpoint>().transform;
 		GameObject platform = new GameObject("Platform");
 		platform.transform.position = new Vector3(0f, 0f, 5f);
 		platform.transform.localScale = new Vector3(6f, 1f, 1f);
@@ -38,7 +41,7 @@ public class TutorialTests
 	}
 
 	[Fact]
-	public void MainTutorialRunsThroughItsStepsAndSetsItsFlag()
+	public void MainTutorialRunsThroughItsStepsAndSetsItsFlagAndTheCheckpointStandsAtTheFirstLevel()
 	{
 		StartRound();
 		Assert.IsType<MainTutorial>(Singleton<TutorialsManager>.Instance.currentTutorial);
@@ -62,6 +65,7 @@ public class TutorialTests
 		Assert.False(Singleton<TutorialsManager>.Instance.hasActiveTutorial);
 		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
 		Assert.Equal(new List<int> { 0, 1, 2, 3, 4, 5, 6, 7, 8 }, _panels);
+		Assert.Equal(Singleton<TowerLevelManager>.Instance.GetCurrentHeightNeeded(), _checkpoint.position.y, 1);
 	}
 
 	[Fact]

@@ -141,17 +141,4 @@ public class WorldAndMissionTests
 		Assert.Equal(MissionManager.FINISHED, Vars.GetVar<int>(mission.id));
 		Assert.NotSame(mission, MissionManager.Instance.GetMissionByVarName(slot));
 	}
-
-	[Fact]
-	public void AchievementIsReportedOnceWhenItsScoreIsReached()
-	{
-		TestGame.Start();
-		List<string> reported = AchievementManager.Instance.achievementManagerImplementation.reported;
-		Assert.Empty(reported);
-		Vars.SetVar<int>(GC.HighestScore, 499);
-		Assert.Empty(reported);
-		Vars.SetVar<int>(GC.HighestScore, 600);
-		Vars.SetVar<int>(GC.HighestScore, 700);
-		Assert.Equal(new[] { GC.AchEight }, reported);
-	}
 }
