@@ -48,7 +48,7 @@ public class PresentationTests
 	}
 
 	// The scene's sky camera and cloud layer, the cloud prefabs and the background cloud manager;
-	// nothing in src turns BG_CLOUDS_ENABLED on.
+	// nothing in src turns BG_CLOUDS_ENABLED on. A round's first checkpoint fades them to level 1's.
 	[Fact]
 	public void BackgroundCloudsTakeTheLevelsFrontAndBackCloudColours()
 	{
@@ -64,6 +64,14 @@ public class PresentationTests
 		Assert.Equal(11, layer.transform.childCount);
 		foreach (Transform cloud in layer.transform)
 			Assert.Equal(ColorManager.Instance.GetColorForLevel(0, cloud.localPosition.z > 0 ? ColorName.CLOUD_FRONT : ColorName.CLOUD_BACK), cloud.GetComponent<tk2dSprite>().color);
+
+		GameManager.Instance.gameType = GameType.INFINITE;
+		TestScene.Round(10f);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(6f);
+		Assert.Equal(1, VarManager.Instance.GetVar<int>(VarNames.TOWER_LEVEL));
+		foreach (Transform cloud in layer.transform)
+			Assert.Equal(ColorManager.Instance.GetColorForLevel(1, cloud.localPosition.z > 0 ? ColorName.CLOUD_FRONT : ColorName.CLOUD_BACK).ToString(), cloud.GetComponent<tk2dSprite>().color.ToString());
 	}
 
 	[Fact]
