@@ -12,7 +12,7 @@ public static class GameConstants
 	public const string CHECKPOINT_MESSAGE_COIN_GENERATION_COMPLETED = "_CoinGenerationComplete"; // CheckpointCoinGenerator.cs:92 tweens to its _CoinGenerationComplete by this name
 	public const string CHECKPOINT_MESSAGE_COIN_GENERATION_START = "_StartCoinsGeneration"; // CheckpointCoinGenerator.cs:65 invokes its _StartCoinsGeneration by this name
 	public const string CHECKPOINT_MESSAGE_COIN_GENERATION_UPDATE = "_CoinGenerationUpdate"; // CheckpointCoinGenerator.cs:91 tweens to its _CoinGenerationUpdate by this name
-	public const string CHECKPOINT_MESSAGE_MOVE_IN_COMPLETED = "CHECKPOINT_MESSAGE_MOVE_IN_COMPLETED";
+	public const string CHECKPOINT_MESSAGE_MOVE_IN_COMPLETED = "_CoinGenerationStart"; // CheckpointCoinGenerator.cs:61 ends the move-in in its _CoinGenerationStart, which no line calls: it starts the coin loop _CoinGenerationComplete stops
 	public const string CHECKPOINT_MESSAGE_MOVE_IN_START = "_HandleMoveInStared"; // CheckpointCoinGenerator.cs:59 tweens to its _HandleMoveInStared by this name
 	public const string CHECKPOINT_MOVEMENT_START_METHOD = "_HandleMovementStart"; // Checkpoint.cs:315 tweens to its _HandleMovementStart without arguments (:370) by this name
 	public const string EVENT_BEYOND_BUILDING_HEIGHT = "EVENT_BEYOND_BUILDING_HEIGHT";
