@@ -94,11 +94,7 @@ public class PresentationTests
 		GameObject camera = new GameObject("MainCamera");
 		camera.AddComponent<Camera>();
 		camera.AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
-		foreach (string prefab in new[] { Constant._BASK_UI_PREFAB, Constant._RATE_UI_PREFAB, Constant._CAMERA_FLASH_PREFAB })
-			ResourceManager.Instance.RegisterResource(prefab, prefab);
-		GameObject baskUi = Resources.Load<GameObject>(Constant._BASK_UI_PREFAB);
-		foreach (string child in new[] { Constant._TOTAL_COUNT, Constant._SCORE_VALUE, Constant._SCORE_FRAME_PARENT, Constant._SCORE_OUTLINE_LOOP_PARTICLE })
-			baskUi.transform.Find(child);
+		TestScene.ResultsScreen();
 		PopupManager.Instance.RegisterPopup(Constant._POPUP_SHARE, Constant._POPUP_SHARE, false);
 		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
 		StateManager.Instance.state = Constant._BASK_STATE;

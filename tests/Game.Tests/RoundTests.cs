@@ -124,19 +124,14 @@ public class RoundTests
 		Assert.Equal(new Vector3(2f, 2f, 1f), bricks.currentBrick.transform.localScale);
 	}
 
-	// The results screen's prefabs as the absent assets held them, and the settings' inspector value of a
-	// brick's score: the results show the tower's height, the round's score becomes the best one and meets
+	// The results screen, and the settings' inspector value of a brick's score: the results show the tower's height, the round's score becomes the best one and meets
 	// the 500 score achievement; Next clears the tower for the next round.
 	[Fact]
 	public void LosingTheLastLifeEndsTheRoundShowsTheResultsMeetsTheScoreAchievementAndNextClearsTheTower()
 	{
 		BrickManager bricks = StartRound();
 		Singleton<SettingsManager>.Instance.scorePerBrick = 500;
-		foreach (string prefab in new[] { Constant._BASK_UI_PREFAB, Constant._RATE_UI_PREFAB })
-			Singleton<ResourceManager>.Instance.RegisterResource(prefab, prefab);
-		GameObject baskUi = Resources.Load<GameObject>(Constant._BASK_UI_PREFAB);
-		foreach (string child in new[] { Constant._TOTAL_COUNT, Constant._SCORE_VALUE, Constant._SCORE_FRAME_PARENT, Constant._SCORE_OUTLINE_LOOP_PARTICLE, Constant._EPIC_SCORE_NEW_LABEL, Constant._NEW_SCORE_STAR_PARTICLE, Constant._NEW_SCORE_BREAK })
-			baskUi.transform.Find(child);
+		TestScene.ResultsScreen();
 		List<string> reported = AchievementManager.Instance.achievementManagerImplementation.reported;
 		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
 		Input.SetAxis(GetLocalizedText.VMR, -1f);

@@ -87,6 +87,16 @@ public static class TestScene
 		return bricks;
 	}
 
+	// The results screen's prefabs as the absent assets held them, with the parts BaskStateController looks up.
+	public static void ResultsScreen()
+	{
+		foreach (string prefab in new[] { Constant._BASK_UI_PREFAB, Constant._RATE_UI_PREFAB, Constant._CAMERA_FLASH_PREFAB })
+			Singleton<ResourceManager>.Instance.RegisterResource(prefab, prefab);
+		GameObject baskUi = Resources.Load<GameObject>(Constant._BASK_UI_PREFAB);
+		foreach (string child in new[] { Constant._TOTAL_COUNT, Constant._SCORE_VALUE, Constant._SCORE_FRAME_PARENT, Constant._SCORE_OUTLINE_LOOP_PARTICLE, Constant._EPIC_SCORE_NEW_LABEL, Constant._NEW_SCORE_STAR_PARTICLE, Constant._NEW_SCORE_BREAK })
+			baskUi.transform.Find(child);
+	}
+
 	// The held brick is steered to the edge, past the platform, and dropped.
 	public static void LoseBrick()
 	{
