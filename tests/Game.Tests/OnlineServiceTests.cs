@@ -117,6 +117,11 @@ public class OnlineServiceTests : IDisposable
 		Assert.Equal("1000", _gift.coinLabel.text);
 		Assert.True(_gift.bonusContainer.activeSelf);
 		Assert.False(_gift.codeInput.gameObject.activeSelf);
+		// Opened again, the dialog is back at its input.
+		_gift.Close();
+		_gift.Open();
+		Assert.True(_gift.codeInput.gameObject.activeSelf && _gift.submitBtn.gameObject.activeSelf);
+		Assert.False(_gift.bonusContainer.activeSelf);
 	}
 
 	[Fact]

@@ -34,6 +34,10 @@ public class GiftExchangeDialog : Dialog {
     // 每次输入长度必须八位
     private const int INPUT_LEN = 8;
     
+    // 关闭按钮移动前的位置
+    private Vector3 _closeBtnPos;
+    private bool _closeBtnMoved;
+    
     public UIDialogButton closeBtn;
     public UIDialogButton submitBtn;
     public UIInput codeInput;
@@ -70,6 +74,12 @@ public class GiftExchangeDialog : Dialog {
         // Each open resets to the input state, since a success hides the input and shows the
         // rewards.
         bonusContainer.SetActive(false);
+        submitBtn.gameObject.SetActive(true);
+        codeInput.gameObject.SetActive(true);
+        if(_closeBtnMoved) {
+            closeBtn.transform.localPosition = _closeBtnPos;
+            _closeBtnMoved = false;
+        }
         msg1Label.text = Singleton<LanguageManager>.Instance.GetById(CONTENT[0]);
         msg2Label.text = Singleton<LanguageManager>.Instance.GetById(CONTENT[1]);
         
@@ -158,6 +168,10 @@ public class GiftExchangeDialog : Dialog {
         // again, and close moves to x = 0.
         submitBtn.gameObject.SetActive(false);
         codeInput.gameObject.SetActive(false);
+        if(!_closeBtnMoved) {
+            _closeBtnPos = closeBtn.transform.localPosition;
+            _closeBtnMoved = true;
+        }
         NETools.SetTranPosX(closeBtn.transform, 0f);
     }
 }
