@@ -194,15 +194,16 @@ namespace App.Levels
                 else
                 {
                     modifier = this.chanceTables[this.level].GetRandomBrickModifier();
-                    float roll = UnityEngine.Random.Range(0, 1);
+                    float roll = UnityEngine.Random.Range(0f, 1f);
                     List<float> thresholds = new List<float> { 0.05f, 0.13f, 0.25f, 0.75f, 0.87f, 0.95f, 1f };
                     float cumulativeChance = 0f;
                     for (int thresholdIndex = 0; thresholdIndex < thresholds.Count; thresholdIndex++)
                     {
-                        cumulativeChance += thresholds[thresholdIndex];
+                        cumulativeChance = thresholds[thresholdIndex];
                         if (roll <= cumulativeChance)
                         {
                             brickLevel = this.level + (thresholdIndex - 3);
+                            break;
                         }
                     }
 
