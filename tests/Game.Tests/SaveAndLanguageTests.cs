@@ -32,7 +32,7 @@ public class SaveAndLanguageTests
 	public void TheLanguageIsSetAtStartAndLabelsRefreshWhenItChanges()
 	{
 		TestGame.Start();
-		Assert.Equal(StringTable.IW(), Singleton<VarManager>.Instance.GetVarString(Constant.SELECTED_LANGUAGE_VAR_NAME));
+		Assert.Equal(StringTable.IS(), Singleton<VarManager>.Instance.GetVarString(Constant.SELECTED_LANGUAGE_VAR_NAME));
 		// A label of the scene, keyed to an id of the language file.
 		GameObject go = new GameObject("Title");
 		UILabel label = go.AddComponent<UILabel>();
@@ -40,7 +40,7 @@ public class SaveAndLanguageTests
 		StandIn.Step();
 		Assert.Equal("CHECKPOINT_MESSAGE_TITLE", label.text);
 		Singleton<LanguageManager>.Instance.RegisterLanguage("CHECKPOINT_MESSAGE_TITLE", "changed");
-		Singleton<VarManager>.Instance.SetVar(Constant.SELECTED_LANGUAGE_VAR_NAME, StringTable.IS());
+		Singleton<VarManager>.Instance.SetVar(Constant.SELECTED_LANGUAGE_VAR_NAME, StringTable.IW());
 		Assert.Equal("changed", label.text);
 	}
 }

@@ -101,9 +101,6 @@ namespace App.Startup {
 					currentGameLanguage = StringTable.IS();
 			}
 			
-			// This assignment overrides whatever was chosen above.
-			currentGameLanguage = StringTable.IW();
-			
 			Singleton<LanguageManager>.Instance.LoadLanguage(currentGameLanguage);
 		}
 	}
