@@ -478,7 +478,7 @@ public class MissionRegistrar : StartupTask {
             new TargetGoal(
                 StringTable.ia(),
                 new float [] {1f, 1f},
-                StringTable.iE(),
+                StringTable.ih(),
                 false,
                 null)},
         1,
@@ -509,7 +509,7 @@ public class MissionRegistrar : StartupTask {
         new MissionGoal [] {
             new TargetGoal(
                 StringTable.@if(),
-                new float [] {400f},
+                new float [] {400f, 400f},
                 StringTable.Ix(),
                 false,
                 null),
