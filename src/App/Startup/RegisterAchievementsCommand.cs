@@ -84,13 +84,13 @@ public class RegisterAchievementsCommand : CommandBase {
     void SetupShGc() {
         RegisterCounter(GC.Sh10gC, GC.TenBrickComboAchieved, 1, 75);
         RegisterCounter(GC.Sh50gC, GC.FiftyBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.Sh20gC, GC.ThirtyBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.Sh30gC, GC.TwentyBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.Sh20gC, GC.TwentyBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.Sh30gC, GC.ThirtyBrickComboAchieved, 1, 75);
         RegisterCounter(GC.Sh40gC, GC.FortyBrickComboAchieved, 1, 75);
         RegisterCounter(GC.SGh10gC, GC.TenBrickComboAchieved, 2, 125);
         RegisterCounter(GC.SGh50gC, GC.FiftyBrickComboAchieved, 2, 125);
-        RegisterCounter(GC.SGh20gC, GC.ThirtyBrickComboAchieved, 2, 125);
-        RegisterCounter(GC.SGh30gC, GC.TwentyBrickComboAchieved, 2, 125);
+        RegisterCounter(GC.SGh20gC, GC.TwentyBrickComboAchieved, 2, 125);
+        RegisterCounter(GC.SGh30gC, GC.ThirtyBrickComboAchieved, 2, 125);
         RegisterCounter(GC.SGh40gC, GC.FortyBrickComboAchieved, 2, 125);
     }
     
