@@ -33,6 +33,7 @@ public class BrickCollisionController : MonoBehaviour {
 	
 	private bool __touching = false;
 	private float __touching_time = 0f;
+	private int __touching_frame = -1;
 	[HideInInspector]public bool isTouchingTower = false;
 	
 	void Awake() {
@@ -233,8 +234,15 @@ public class BrickCollisionController : MonoBehaviour {
 			}
 		}
 		
+		foreach(Collider key in _objects.Keys){
+			if(key == null  || key.gameObject == null) {
+				toRemove.Add(key);
+			}
+		}
+		
 		foreach(Collider key in toRemove) {
 			_all.Remove(key);
+			_objects.Remove(key);
 		}
 	}
 	
@@ -243,8 +251,12 @@ public class BrickCollisionController : MonoBehaviour {
 		
 		// Any frame without tower contact resets the timer, so contact must be unbroken for the
 		// delay to count.
-		if(isTouchingTower)
-			__touching_time += Time.deltaTime;
+		if(isTouchingTower) {
+			if(__touching_frame != Time.frameCount) {
+				__touching_time += Time.deltaTime;
+				__touching_frame = Time.frameCount;
+			}
+		}
 		else
 			__touching_time = 0f;
 		
