@@ -991,8 +991,8 @@ public class BrickManager : Singleton<BrickManager>
         float brickHeight = leftAndRigthBottom.height;
 
         WidthRange bottomOverlappingRange = new WidthRange(brickBottom - Singleton<SettingsManager>.Instance.heigthDiffForExWidth, brickBottom);
-        // This band is measured from the rect height, not from the bottom plus the height.
-        WidthRange topOverlappingRange = new WidthRange(brickHeight - Singleton<SettingsManager>.Instance.heigthDiffForExWidth, brickHeight);
+        // This band is measured from the bottom plus the rect height.
+        WidthRange topOverlappingRange = new WidthRange(brickBottom + brickHeight - Singleton<SettingsManager>.Instance.heigthDiffForExWidth, brickBottom + brickHeight);
         
 
         // check floor
