@@ -50,6 +50,9 @@ public class BrickMovementScaleBehaviour : MonoBehaviour {
 		if(_x < 1f || _y < 1f) {
 			Start();
 		}
+		if(_x <= 0f || _y <= 0f) {
+			return;
+		}
 		
 		Vector3 scale = _sprite.scale;
 		float sx;
