@@ -167,7 +167,7 @@ public class BuildingBackController : MonoBehaviour {
 		
 		Hashtable parameters = new Hashtable();
 		parameters.Add("islocal", true);
-	    parameters.Add("amount", new Vector3(0, extraY));
+	    parameters.Add("position", new Vector3(0, extraY));
 	    parameters.Add("time", 1f);
 	    parameters.Add("easetype", iTween.EaseType.easeOutExpo);
 		
