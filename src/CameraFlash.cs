@@ -26,7 +26,7 @@ public class CameraFlash : MonoBehaviour
 		parameter.Add (StringTable.Param_time (), 0.7f);
 		parameter.Add (StringTable.Param_onupdatetarget (), gameObject);
 		parameter.Add (StringTable.Param_onupdateparams (), StringTable.Params_updateCallback ());
-		parameter.Add (StringTable.Param_onupdate (), gameObject);
+		parameter.Add (StringTable.Param_onupdate (), StringTable.Params_updateCallback ());
 		parameter.Add (StringTable.Param_oncomplete (), StringTable.Params_completeCallback ());
 
 		iTween.ValueTo (gameObject, parameter);
