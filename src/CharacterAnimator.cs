@@ -12,7 +12,7 @@ public class CharacterAnimator : MonoBehaviour
 	private const int GAME_BRICK_SPAWN_COUNT_TO_ACTION_ANIM = 5;
 	
     // The animation that is currently playing
-    private string _idleAnimation = Constants.ANIMATION_STATE_IDLE;
+    private string _idleAnimation = null;
 
     // animation controller
     private CharacterAnimationController _characterAnimationController;
@@ -47,7 +47,7 @@ public class CharacterAnimator : MonoBehaviour
 		EventManager.Instance.AddEventListener( global::App.Definitions.GameEvent.END_GAME, _HandleEndGame);
 
 		// Play the idle animation to begin.
-		_PlayAnimation(_idleAnimation);
+		_PlayAnimation(Constants.ANIMATION_STATE_IDLE);
 	}
 	
 	private void OnDestroy()
