@@ -421,7 +421,7 @@ public class Checkpoint : MonoBehaviour
 			title += currentTowerLevel <= 10 ? Singleton<LanguageManager>.Instance.GetById(LanguageKey.CHECKPOINT_MESSAGE_HASHMAP_MESSAGE + currentTowerLevel.ToString()).ToUpper() : currentTowerLevel.ToString();
 			// The coin text is (coinCheckpointAddition + (level - 1) * coinCheckpointAdditionInc -
 			// 1) * 100, cut to an int. Example: 1.5 + 2 * 0.25 - 1 = 1, which shows as 100.
-			string description = StringTable.StringAt135() + (int)((Singleton<SettingsManager>.Instance.coinCheckpointAddition + (Singleton<VarManager>.Instance.GetVar<int>(VarId.GetCurrentTowerLevelIndex()) - 1) * Singleton<SettingsManager>.Instance.coinCheckpointAdditionInc - 1) * 100) + LanguageKey.CHECKPOINT_COIN_GET_MESSAGE;
+			string description = StringTable.StringAt135() + (int)((Singleton<SettingsManager>.Instance.coinCheckpointAddition + (Singleton<VarManager>.Instance.GetVar<int>(VarId.GetCurrentTowerLevelIndex()) - 1) * Singleton<SettingsManager>.Instance.coinCheckpointAdditionInc - 1) * 100) + Singleton<LanguageManager>.Instance.GetById(LanguageKey.CHECKPOINT_COIN_GET_MESSAGE);
 			_checkpointMessage = msgManagerGO.GetComponent<DriftingMessagePanel>();
 			_checkpointMessage.SetMessages(title, description, false);
 			_checkpointMessage.StartMoveIn(gameObject, GameConstants.CHECKPOINT_LEVEL_MESSAGE_MOVE_IN_COMPLETED, 0f);
