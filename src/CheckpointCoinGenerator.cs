@@ -101,10 +101,10 @@ public class CheckpointCoinGenerator : MonoBehaviour
 	private void _CoinGenerationUpdate(float time)
 	{
 		float before = _generatedSum;
-		// The counter is driven by brickCountOfLastTowerLevel times coinCheckpoint, not by
-		// _coinNumberTo. Only the difference from the last value is credited, so no coin is added
+		// The counter is driven by _coinNumberTo.
+		// Only the difference from the last value is credited, so no coin is added
 		// twice.
-		_generatedSum = (int)Mathf.Ceil(time * Singleton<BrickManager>.Instance.brickCountOfLastTowerLevel * Singleton<SettingsManager>.Instance.coinCheckpoint);
+		_generatedSum = (int)Mathf.Ceil(time * _coinNumberTo);
 		float delta = _generatedSum - before;
 		_coinCounter.text = StringTable.StringAt135() + _generatedSum.ToString();
 		if (delta > 0)
