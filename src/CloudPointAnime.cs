@@ -26,7 +26,8 @@ public class CloudPointAnime : MonoBehaviour
 		ht.Add (Constants.FROM, 0f);
 		ht.Add (Constants.DURATION, 0.5f);
 		ht.Add (Constants.ON_UPDATE, true);
-		ht.Add (Constants.ON_UPDATE_TARGET, endPosition);
+		ht.Add ("position", endPosition);
+		ht.Add (Constants.ON_UPDATE_TARGET, gameObject);
 		ht.Add (Constants.ON_UPDATE_METHOD, Constants.CLOUD_PARTICLE_ON_UPDATE_METHOD);
 		ht.Add (Constants.ON_COMPLETE_METHOD, Constants.CLOUD_PARTICLE_ON_COMPLETE_METHOD);
 		iTween.MoveTo(gameObject, ht);

@@ -20,8 +20,8 @@ public static class Constants
 	public const string CHARACTER_OBJECT_OUTFIT = "CHARACTER_OBJECT_OUTFIT";
 	public const string CHARACTER_OBJECT_OUTFIT_HAT = "CHARACTER_OBJECT_OUTFIT_HAT";
 	public const string CLOUD_PARTICLE_ANIMATION_NAME = "CLOUD_PARTICLE_ANIMATION_NAME";
-	public const string CLOUD_PARTICLE_ON_COMPLETE_METHOD = "AnimationEnd"; // CloudPointAnime.cs:31 tweens to its AnimationEnd by this name
-	public const string CLOUD_PARTICLE_ON_UPDATE_METHOD = "OnUpdateTween"; // CloudPointAnime.cs:30 tweens to its OnUpdateTween by this name
+	public const string CLOUD_PARTICLE_ON_COMPLETE_METHOD = "AnimationEnd"; // CloudPointAnime.cs:32 tweens to its AnimationEnd by this name
+	public const string CLOUD_PARTICLE_ON_UPDATE_METHOD = "OnUpdateTween"; // CloudPointAnime.cs:31 tweens to its OnUpdateTween by this name
 	public const string CLOUDS_ENABLED = "CLOUDS_ENABLED";
 	public const string COIN_COUNT = "COIN_COUNT";
 	public const string CURRENT = "CURRENT";
@@ -142,13 +142,13 @@ public static class Constants
 	public const string NO_I_APP_RESTORE_TRANSACTION = "NO_I_APP_RESTORE_TRANSACTION";
 	public const string NORMAL_BRICKS_HELD_COUNT = "NORMAL_BRICKS_HELD_COUNT";
 	public const string NUMBER_PREFIX = "NUMBER_PREFIX";
-	public const string ON_COMPLETE_METHOD = "oncomplete"; // iTween's key: CloudPointAnime.cs:31 hands it its AnimationEnd
+	public const string ON_COMPLETE_METHOD = "oncomplete"; // iTween's key: CloudPointAnime.cs:32 hands it its AnimationEnd
 	public const string ON_COMPLETE_TARGET = "oncompletetarget"; // iTween's key (CloudBehaviour.cs:70)
 	public const string ON_TWEEN_COMPLETE_HANDLER = "_HandleTweenComplete"; // CloudBehaviour.cs:71 tweens to its _HandleTweenComplete by this name
 	public const string ON_TWEEN_UPDATE_HANDLER = "ON_TWEEN_UPDATE_HANDLER";
 	public const string ON_UPDATE = "ON_UPDATE";
 	public const string ON_UPDATE_HANDLER = "ON_UPDATE_HANDLER";
-	public const string ON_UPDATE_METHOD = "onupdate"; // iTween's key: CloudPointAnime.cs:30 hands it its OnUpdateTween
+	public const string ON_UPDATE_METHOD = "onupdate"; // iTween's key: CloudPointAnime.cs:31 hands it its OnUpdateTween
 	public const string ON_UPDATE_TARGET = "onupdatetarget"; // iTween's key (CloudBehaviour.cs:72)
 	public const string ORDERING_ITEM = "ORDERING_ITEM";
 	public const string PAUSE_STATE = "PAUSE_STATE";
