@@ -52,6 +52,7 @@ public class DiplomaRenderer : MenuItemRenderer
 		Singleton<EventManager>.Instance.AddEventListener(StringConstants.KEY_LEVEL, _HandleLevelChanged);
 		Singleton<EventManager>.Instance.AddEventListener(StarEvent.STAR_EARNED, _HandleStarEarned);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.SHOW_NEXT_STAR, _HandleShowNextStar);
+		Singleton<EventManager>.Instance.AddEventListener(StringConstants.KEY_WIZARD, _HandleWizardChanged);
 
 		_HandleLevelChanged(null);
 
@@ -244,9 +245,9 @@ public class DiplomaRenderer : MenuItemRenderer
 	{
 		Mission mission = (Mission) evt.data;
 
-		// Compares against the field, not the worldName property, so a renderer with no assigned
-		// world ignores every earned star.
-		if(mission.worldName != _worldName)
+		// Compares against the worldName property, so a renderer with no assigned world uses the
+		// current wizard world.
+		if(mission.worldName != worldName)
 			return;
 		
 		Vector3 newStarPosition;
