@@ -66,7 +66,7 @@ public class DriftingMessagePanel : MonoBehaviour
 			distance.x += offsetX;
 			content.transform.localPosition = distance;
 		} else {
-			middlePos.x -= offsetX;
+			distance.x -= offsetX;
 		}
 		content.SetActive (true);
 
