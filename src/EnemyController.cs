@@ -150,7 +150,7 @@ public class EnemyController : MonoBehaviour
     /// </summary>
     public void AddIdleHover()
     {
-        Hashtable args = iTween.Hash("position", transform.localPosition.y + 0.5f, "time", 0.8f, "islocal", true, "looptype", iTween.LoopType.pingPong, "easetype", iTween.EaseType.easeInOutSine);
+        Hashtable args = iTween.Hash("y", transform.localPosition.y + 0.5f, "time", 0.8f, "islocal", true, "looptype", iTween.LoopType.pingPong, "easetype", iTween.EaseType.easeInOutSine);
         iTween.MoveTo(gameObject, args);
     }
 
@@ -214,7 +214,7 @@ public class EnemyController : MonoBehaviour
     {
         transform.localScale = new Vector3(-1.0f, 1.0f, 1.0f);
 
-        Hashtable args = iTween.Hash("position", CAST_READY_X, "time", FEED_FORWARD_DURATION, "islocal", true, "easetype", iTween.EaseType.easeOutQuad, "oncomplete", "_FeedForwardDone", "oncompletetarget", this.gameObject);
+        Hashtable args = iTween.Hash("x", CAST_READY_X, "time", FEED_FORWARD_DURATION, "islocal", true, "easetype", iTween.EaseType.easeOutQuad, "oncomplete", "_FeedForwardDone", "oncompletetarget", this.gameObject);
         iTween.MoveTo(this.gameObject, args);
     }
 
@@ -405,7 +405,7 @@ public class EnemyController : MonoBehaviour
 
         float delay = MOVE_OUT_DURATION;
         // Waits MOVE_OUT_DURATION, then travels back to SIDE_X over FEED_FORWARD_DURATION.
-        Hashtable args = iTween.Hash("time", FEED_FORWARD_DURATION, "delay", delay, "islocal", true, "position", SIDE_X, "easetype", iTween.EaseType.easeInBack, "oncomplete", "_MoveOutDone", "oncompletetarget", this.gameObject);
+        Hashtable args = iTween.Hash("time", FEED_FORWARD_DURATION, "delay", delay, "islocal", true, "x", SIDE_X, "easetype", iTween.EaseType.easeInBack, "oncomplete", "_MoveOutDone", "oncompletetarget", this.gameObject);
         iTween.MoveTo(this.gameObject, args);
     }
 

@@ -73,7 +73,8 @@ public class EnemyAndPowerUpTests
 		Assert.Empty(_events);
 		Drop(1, 6f);
 		Assert.Equal(new[] { GameEvent.INGAME_EVENT_STARTED }, _events);
-		Assert.NotNull(Singleton<EnemyManager>.Instance.currentEnemy);
+		// It has flown in to its cast position.
+		Assert.Equal(-5.8f, Singleton<EnemyManager>.Instance.currentEnemy.transform.localPosition.x, 3);
 		Brick placed = bricks.bricks[0];
 		float x = placed.transform.position.x;
 		Drop(1, 5f);
