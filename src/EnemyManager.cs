@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using App.Definitions;
 using Game.Progression;
@@ -358,8 +359,8 @@ public class EnemyManager : Singleton<EnemyManager>
             return ;
         }
 
-        ratio = float.Parse(results[0]);
-        offset = float.Parse(results[1]);
+        ratio = float.Parse(results[0], CultureInfo.InvariantCulture);
+        offset = float.Parse(results[1], CultureInfo.InvariantCulture);
     }
     
     /// <summary>
