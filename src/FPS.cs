@@ -73,7 +73,7 @@ public class Fps : MonoBehaviour
         timeleft -= Time.deltaTime;
         // Adds this frame's rate scaled by timeScale: deltaTime 0.02 at timeScale 1 adds 50, and a
         // paused game adds 0.
-        accum += Time.timeScale / Time.deltaTime;
+        accum += Time.deltaTime > 0.0f ? Time.timeScale / Time.deltaTime : 0.0f;
         ++frames;
 		
 		// Interval ended - update GUI text and start new interval
