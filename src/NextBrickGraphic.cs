@@ -76,7 +76,7 @@ public class NextBrickGraphic : MonoBehaviour
 			brickGraphics [value].SetActive (true);
 			if(!Singleton<RewardStage>.Instance.inStage) {
 				nbSunContainer.SetActive(false);
-				brickGraphics [value].GetComponent<UISprite> ().spriteName = brickName [value] + BASIC_RES.WWW_RESULT_BRICK_4;
+				brickGraphics [value].GetComponent<UISprite> ().spriteName = brickName [value] + NORMAL_BRICK;
 			} else {
 				int reward_brick_type = Singleton<RewardStage>.Instance.rewardStageBrickType;
 				// A negative reward type falls back to suffix index 0.
