@@ -23,11 +23,10 @@ public class PlatformCollider : BrickCollider
 
 	private void _OnResetGame(EventData evnt)
 	{
-		Vector3 p = gameObject.transform.position;
-		// The saved local Y is written into world position, which only matches if the parent sits
-		// at the origin.
+		Vector3 p = gameObject.transform.localPosition;
+		// The saved local Y is written back into local position, so the parent's placement does not matter.
 		p.y = yPos;
-		gameObject.transform.position = p;
+		gameObject.transform.localPosition = p;
 	}
 	
 	void Update () 
