@@ -457,11 +457,11 @@ public class PvpGameHallDialog : Dialog {
 			Singleton<VarManager>.Instance.SetVar<int>(VarConfig.Vjiesuocishu, 3);
 		}
 		else if (DateTime.Now >= DateTime.Parse(Singleton<VarManager>.Instance.GetVarString(VarConfig.Vpvptime))) {
-			// The refill to 3 happens only when the current hour is past 12 and later than the
-			// hour of the stored time. For example, a time stored at 13:05 and a dialog opened at
-			// 21:10 gives a refill.
-			if (DateTime.Now.Hour >12 || DateTime.Now.Hour > 21) {
-				if (DateTime.Now.Hour > DateTime.Parse(Singleton<VarManager>.Instance.GetVarString(VarConfig.Vpvptime)).Hour) {
+			// The refill to 3 happens only when the current hour is 12 or later and the stored time
+			// is before the start of the current 12:00 or 21:00 window. For example, a time stored
+			// at 13:05 and a dialog opened at 21:10 gives a refill.
+			if (DateTime.Now.Hour >= 12) {
+				if (DateTime.Parse(Singleton<VarManager>.Instance.GetVarString(VarConfig.Vpvptime)) < DateTime.Today.AddHours(DateTime.Now.Hour >= 21 ? 21 : 12)) {
 					Singleton<VarManager>.Instance.SetVar<string> (VarConfig.Vpvptime, DateTime.Now.ToString());
 					Singleton<VarManager>.Instance.SetVar<int>(VarConfig.Vjiesuocishu, 3);
 				}
