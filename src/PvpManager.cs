@@ -92,9 +92,11 @@ public class PvpManager : Singleton<PvpManager> {
 
     void Update()
     {
+#if UNITY_EDITOR
         if (Input.GetKeyDown(KeyCode.A)) {
             ForcedExit();
         }
+#endif
     }
 
     public void InitPvpDialog(H.PartyHandler onMatchHeall, H.PartyHandler onMatchParty, H.VoidCallback onQuitMatch, H.PartyHandler onInviteParty, H.PartyHandler onJoinParty, H.VoidCallback onChangeHeight, H.VoidCallback onQuitRoom, H.VoidCallback onMessageMoveOut, H.HintCallback onMessage, H.VoidCallback onHeartBeat, H.LogCallback log)
