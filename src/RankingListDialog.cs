@@ -121,7 +121,7 @@ public class RankingListDialog : Dialog
         RalmeTor.GetMyRank(rankID, 1, 15, this, OnRankingResponse);
         curStateBtnText = switchBtnMe;
         switchRankingBtn.btnLabel.text = loadRank;
-        // The button stays disabled until a reply with ErrCode 0 arrives, which stops overlapping
+        // The button stays disabled until a reply arrives, which stops overlapping
         // requests.
         switchRankingBtn.GetComponent<UIButton>().isEnabled = false;
     }
@@ -178,6 +178,8 @@ public class RankingListDialog : Dialog
         else
         {
             NELogger.Log("ReqRanking failed: ret = " + content.ErrCode);
+            switchRankingBtn.btnLabel.text = curStateBtnText;
+            switchRankingBtn.GetComponent<UIButton>().isEnabled = true;
         }
     }
 
