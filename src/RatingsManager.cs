@@ -65,7 +65,9 @@ public class RatingsManager : Singleton<RatingsManager>
 			return false;
 		}
 		
-		return false;
+		EtceteraAndroid.askForReviewNow(header, messageText);
+		
+		return true;
 	}
 
     // 应用内评分

@@ -33,6 +33,13 @@ public static class EtceteraAndroid
 {
 	public static List<string> Asked = new List<string>();
 
+	public static void askForReviewNow(string title, string message)
+	{
+		string request = "askForReviewNow(" + title + ", " + message + ")";
+		Asked.Add(request);
+		StandIn.Print("etcetera: " + request);
+	}
+
 	public static void openReviewPageInPlayStore(bool openInBrowser)
 	{
 		string request = "openReviewPageInPlayStore(" + (openInBrowser ? "true" : "false") + ")";

@@ -59,14 +59,14 @@ public class TipsAndSettingsTests
 	}
 
 	[Fact]
-	public void TheRatingPromptNeverShowsAndADeclineIsKept()
+	public void TheRatingPromptShowsPastTheGateAndADeclineIsKept()
 	{
 		string data = TestGame.NewDataFolder();
 		TestGame.Start(data);
 		int asked = EtceteraAndroid.Asked.Count;
 		VarManager.Instance.SetVar(StringTable.varRatingGate(), 5);
-		Assert.False(RatingsManager.Instance.CheckForRating("", "", 100));
-		Assert.Equal(asked, EtceteraAndroid.Asked.Count);
+		Assert.True(RatingsManager.Instance.CheckForRating("Rate", "Please", 100));
+		Assert.Equal("askForReviewNow(Rate, Please)", EtceteraAndroid.Asked[asked]);
 
 		GameObject plugin = new GameObject("EtceteraAndroidManager");
 		plugin.AddComponent<EtceteraAndroidManager>();
