@@ -35,5 +35,4 @@ public static class CCC
 	public const string VN_NewRecord = "VN_NewRecord";
 	public const string VN_TotalScore = "VN_TotalScore";
 	public const string VN_WorldHeight = "VN_WorldHeight";
-	public const string VN_WorldWidth = "VN_WorldWidth";
 }

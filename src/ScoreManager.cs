@@ -166,7 +166,6 @@ public class ScoreManager : Singleton<ScoreManager> {
 
 		} else if (mExWidthResult == null || mExWidthResult.exWidth() <= 0) {
 			Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_ComboCount, 0);
-			Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_MaxCombineCount, 0);
 		}
 		
 		// normalScore is zero when the brick added no extra width. Example: scorePerBrick 10,
@@ -242,7 +241,7 @@ public class ScoreManager : Singleton<ScoreManager> {
 	private void _UpdateHeightScore(EventData e) {
 		// Rounded to whole units first, then the product is rounded up. Example: 12.6 becomes 13,
 		// and with a multiplier of 1.5 that gives 19.5, then 20.
-		float newHeight = Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldWidth));
+		float newHeight = Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight));
 		
 		_AddScore(Mathf.CeilToInt(Singleton<SettingsManager>.Instance.heightScoreMultiplier * newHeight));
 	}

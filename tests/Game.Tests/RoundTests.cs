@@ -134,6 +134,8 @@ public class RoundTests
 		TestScene.ResultsScreen();
 		List<string> reported = AchievementManager.Instance.achievementManagerImplementation.reported;
 		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
+		int scoreAtGameOver = -1;
+		Singleton<EventManager>.Instance.AddEventListener(GameEvent.GAME_OVER, e => scoreAtGameOver = Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_TotalScore));
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
 		StandIn.RunFor(3f);
 		for (int lives = Singleton<SettingsManager>.Instance.startHealth; lives > 0; lives--)
@@ -150,6 +152,10 @@ public class RoundTests
 		Assert.NotEqual("0", height);
 		Assert.EndsWith(Constant._COUNT + height + Constant._COUNT, StandIn.FindAny(Constant._BASK_UI_PREFAB + "(Clone)/" + Constant._TOTAL_COUNT).GetComponent<UILabel>().text);
 		Assert.Equal(new[] { GC.AchEight }, reported);
+		// The end of the game adds the tower's height to the score.
+		int heightScore = Mathf.CeilToInt(Singleton<SettingsManager>.Instance.heightScoreMultiplier * Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float>(CCC.VN_WorldHeight)));
+		Assert.True(heightScore > 0);
+		Assert.Equal(scoreAtGameOver + heightScore, Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_TotalScore));
 		Assert.NotEmpty(bricks.bricks);
 		// The results' Next button.
 		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.NEXT));
