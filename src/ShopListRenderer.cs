@@ -48,9 +48,9 @@ public class ShopListRenderer : MonoBehaviour
         
 		string blankBuffer = Singleton<ResourceManager>.Instance.GetResourceByName(Prefabs.SHOP_LIST_BLANK_BUFFER);
 		GameObject o = NGUITools.AddChild (grid, (GameObject)Resources.Load(blankBuffer, typeof(GameObject)));
-		// Names are prefixed with an increasing number from 95 so the grid orders children by
+		// Names are prefixed with an increasing number from 100 so the grid orders children by
 		// creation order; all prefixes stay three digits until 900 entries.
-		o.name = (counter + 95) + o.name;
+		o.name = (counter + 100) + o.name;
         
 		counter++;
         
@@ -95,14 +95,14 @@ public class ShopListRenderer : MonoBehaviour
 				_items.Add(o);
 				// Renaming happens after Init, so the prefix is applied to whatever name the
 				// instance has at that point.
-				o.name = (counter + 95) + o.name;
+				o.name = (counter + 100) + o.name;
 				counter++;
 			}
 		}
 
 		string finalBuffer = Singleton<ResourceManager>.Instance.GetResourceByName (Prefabs.SHOP_LIST_BLANK_BUFFER);
 		o = NGUITools.AddChild (grid, (GameObject)Resources.Load (finalBuffer, typeof(GameObject)));
-		o.name = (counter + 95) + o.name;
+		o.name = (counter + 100) + o.name;
 		// Scaling the last spacer by 10 vertically adds trailing room so the final item can scroll
 		// fully into view.
 		o.transform.localScale = new Vector3 (1, 10, 1);
