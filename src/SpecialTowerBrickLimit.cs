@@ -279,8 +279,11 @@ public class SpecialTowerBrickLimit : SpecialTowerLevel
 		anim.AnimationCompleted = null;
 		GameObject.Destroy(anim.gameObject);
 		
-		// neCloudController is set by CreateLightning and is used here without a null check.
-		neCloudController.GetComponent<Checkpoint>().HideCheckpoint();
+		// neCloudController is set by CreateLightning and may be null if the circle was absent.
+		if (neCloudController != null)
+		{
+			neCloudController.GetComponent<Checkpoint>().HideCheckpoint();
+		}
 		
 		if(lightningMain != null)
 		{
