@@ -117,6 +117,7 @@ public class SpecialTowerLevelManager : Singleton<SpecialTowerLevelManager>
             case LevelType.Tiny:
             case LevelType.Ice:
         case LevelType.MiniBase:
+            mPlayingAnimation = false;
             return;
             case LevelType.Large:
                 mLevelObject = NETools.CreateComponent<SpecialTowerBrickLarge>();
@@ -137,11 +138,16 @@ public class SpecialTowerLevelManager : Singleton<SpecialTowerLevelManager>
 
     void _StopLevel()
     {
+        mType = LevelType.None;
+        if (mLevelObject == null)
+        {
+            return;
+        }
         mLevelObject.ExitState();
         mLevelObject.OnAnimationEnd -= OnAnimationEnd;
 
-        mType = LevelType.None;
         NETools.DestroyComponent<SpecialTowerLevel>(mLevelObject);
+        mLevelObject = null;
     }
 
     void OnAnimationEnd()

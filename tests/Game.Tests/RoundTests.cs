@@ -124,6 +124,19 @@ public class RoundTests
 		Assert.Equal(new Vector3(2f, 2f, 1f), bricks.currentBrick.transform.localScale);
 	}
 
+	[Fact]
+	public void ALevelTypeWithoutAStageEndsWithTheRound()
+	{
+		StartRound(1f, LevelType.Tiny);
+		Assert.Equal(LevelType.Tiny, Singleton<SpecialTowerLevelManager>.Instance.levelType);
+		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		StandIn.RunFor(3f);
+		for (int lives = Singleton<SettingsManager>.Instance.startHealth; lives > 0; lives--)
+			TestScene.LoseBrick();
+		StandIn.RunFor(2f);
+		Assert.Equal(LevelType.None, Singleton<SpecialTowerLevelManager>.Instance.levelType);
+	}
+
 	// The results screen, and the settings' inspector value of a brick's score: the results show the tower's height, the round's score becomes the best one and meets
 	// the 500 score achievement; Next clears the tower for the next round.
 	[Fact]
