@@ -47,7 +47,7 @@ public class UpgradeLevels : MonoBehaviour {
         get
         {
             int count = Singleton<VarManager>.Instance.GetVar<int>(trackVarName);
-            if (count > 0 && count < data.Length)
+            if (count > 0 && count <= data.Length)
             {
                 return data[count - 1].gameObject;
             }
