@@ -1,5 +1,5 @@
 using UnityEngine;
-using C;
+using Audio;
 
 /// <summary>
 /// Plays one registered clip on the AudioSource of its own object.
@@ -10,7 +10,7 @@ public class AudioClipController : MonoBehaviour
 	private float _volume = 1f;
 	private float _pitch = 1f;
 
-	public void Init(R clipDefinition)
+	public void Init(ClipDefinition clipDefinition)
 	{
 		_source = gameObject.audio;
 		_source.clip = (AudioClip)Resources.Load(clipDefinition.path, typeof(AudioClip));

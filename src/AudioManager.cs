@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using C;
+using Audio;
 
 /// <summary>
 /// Holds the registered clips, each on a child object named by its key, and plays them by key.
@@ -8,12 +8,12 @@ using C;
 /// </summary>
 public class AudioManager : Singleton<AudioManager>
 {
-	private List<R> _clipDefinitions = new List<R>();
+	private List<ClipDefinition> _clipDefinitions = new List<ClipDefinition>();
 	private Dictionary<string, AudioClipController> _clips = new Dictionary<string, AudioClipController>();
 	private string _musicKey;
 	private float _musicVolume = 1f;
 
-	public void RegisterAudio(R clipDefinition)
+	public void RegisterAudio(ClipDefinition clipDefinition)
 	{
 		_clipDefinitions.Add(clipDefinition);
 	}
@@ -23,7 +23,7 @@ public class AudioManager : Singleton<AudioManager>
 	/// </summary>
 	public void Init()
 	{
-		foreach (R clipDefinition in _clipDefinitions)
+		foreach (ClipDefinition clipDefinition in _clipDefinitions)
 		{
 			GameObject clipObject = new GameObject(clipDefinition.key);
 			clipObject.transform.parent = transform;

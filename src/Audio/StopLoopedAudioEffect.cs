@@ -1,4 +1,4 @@
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Stops the loop started under the same key.

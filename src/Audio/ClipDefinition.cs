@@ -1,9 +1,9 @@
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// A clip to register: its key, its path under Resources and how it plays.
 	/// </summary>
-	public class R
+	public class ClipDefinition
 	{
 		public readonly string key;
 		public readonly string path;
@@ -11,7 +11,7 @@ namespace C
 		public readonly float pitch;
 		public readonly int priority;
 
-		public R(string key, string path, float volume = 1f, float pitch = 1f, int priority = 128)
+		public ClipDefinition(string key, string path, float volume = 1f, float pitch = 1f, int priority = 128)
 		{
 			this.key = key;
 			this.path = path;

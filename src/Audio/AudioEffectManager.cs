@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using App.Definitions;
 using G;
 
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Starts the audio effects bound to an event when it is dispatched.

@@ -1,13 +1,13 @@
 using App.Definitions;
 
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Audio effect that is given no clip; the effect type chooses for itself.
 	/// </summary>
-	public class r<T> : EffectDefinition<T> where T : AudioEffect
+	public class BareAudioStarter<T> : EffectDefinition<T> where T : AudioEffect
 	{
-		public r() : base(null, false)
+		public BareAudioStarter() : base(null, false)
 		{
 		}
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using G;
 
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Plays one of its clips through AudioManager when started, after its delay, then completes.

@@ -1,4 +1,4 @@
-namespace C
+namespace Audio
 {
 	public class StartLoopedAudioEffect : AudioEffect
 	{

@@ -1,18 +1,18 @@
 using App.Definitions;
 
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Audio effect of one clip picked at random from several.
 	/// </summary>
-	public class z<T> : EffectDefinition<T> where T : AudioEffect
+	public class RandomAudioStarter<T> : EffectDefinition<T> where T : AudioEffect
 	{
 		private string[] _keys;
 		private float _delay;
 		private float _pitch;
 		private float _volume;
 
-		public z(string[] keys, float delay = 0f, float pitch = 1f, float volume = 1f) : base(null, false)
+		public RandomAudioStarter(string[] keys, float delay = 0f, float pitch = 1f, float volume = 1f) : base(null, false)
 		{
 			_keys = keys;
 			_delay = delay;

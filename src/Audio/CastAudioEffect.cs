@@ -1,4 +1,4 @@
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Registered without a clip (r&lt;T&gt;), and the code names none for a cast, so it plays nothing.

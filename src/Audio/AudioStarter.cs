@@ -1,18 +1,18 @@
 using App.Definitions;
 
-namespace C
+namespace Audio
 {
 	/// <summary>
 	/// Audio effect of one clip.
 	/// </summary>
-	public class Z<T> : EffectDefinition<T> where T : AudioEffect
+	public class AudioStarter<T> : EffectDefinition<T> where T : AudioEffect
 	{
 		private string _key;
 		private float _delay;
 		private float _pitch;
 		private float _volume;
 
-		public Z(string key, float delay = 0f, float pitch = 1f, bool overrideCurrentEffect = false, float volume = 1f) : base(null, overrideCurrentEffect)
+		public AudioStarter(string key, float delay = 0f, float pitch = 1f, bool overrideCurrentEffect = false, float volume = 1f) : base(null, overrideCurrentEffect)
 		{
 			_key = key;
 			_delay = delay;

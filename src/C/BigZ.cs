@@ -1,7 +1,0 @@
-namespace C
-{
-	public class Z
-	{
-		public const string INIT = "INIT";
-	}
-}
