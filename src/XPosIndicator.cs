@@ -70,7 +70,7 @@ public class XPosIndicator : MonoBehaviour {
 		if (brick == null)
 			return;
 
-		alpha = Shop.q.GetAlpha(brick.gameObject);
+		alpha = Shop.AlphaHelper.GetAlpha(brick.gameObject);
 
 		// X comes from brickManager.currentBrick, not the event's brick, so the two may differ.
 		position.x = brickManager.currentBrick.transform.position.x;
