@@ -1082,7 +1082,7 @@ public class BrickManager : Singleton<BrickManager>
 
     public static IComparer sortBricksByHeight()
     {
-        return (IComparer) new HeightComparer();
+        return new HeightComparer();
     }
 
     /// <summary>

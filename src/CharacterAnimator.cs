@@ -92,7 +92,7 @@ public class CharacterAnimator : MonoBehaviour
 	public void CloudPoint()
 	{
 		// Throws if the child is missing, before the null check is reached.
-		GameObject CloudPointLayer = (GameObject)(transform.FindChild(Constants.CHARACTER_OBJECT_CLOUD_POINT).gameObject);
+		GameObject CloudPointLayer = transform.FindChild(Constants.CHARACTER_OBJECT_CLOUD_POINT).gameObject;
 		if (CloudPointLayer != null)
 			CloudPointLayer.GetComponent<CloudPointAnime>().Play();
 	}

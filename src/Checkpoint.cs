@@ -76,7 +76,7 @@ public class Checkpoint : MonoBehaviour
 		_checkpointLines = new ArrayList();
 
 		// register sprite
-		tk2dSprite firstSprite = Singleton<ResourceManager>.Instance.InstantiateByName(ResourceManager.kcpLine, transform.position, gameObject).GetComponent<tk2dSprite>() as tk2dSprite;
+		tk2dSprite firstSprite = Singleton<ResourceManager>.Instance.InstantiateByName(ResourceManager.kcpLine, transform.position, gameObject).GetComponent<tk2dSprite>();
 		// Converts the first sprite's bounds size as if it were a world point; on a camera centred
 		// at the origin its screen x minus half the screen width gives the sprite's half-width in
 		// pixels.
@@ -92,7 +92,7 @@ public class Checkpoint : MonoBehaviour
 		// 1 entries.
 		for (int i = 0; i < _checkpointLineCount; i++)
 		{
-			tk2dSprite sprite = Singleton<ResourceManager>.Instance.InstantiateByName(ResourceManager.kcpLine, transform.position, gameObject).GetComponent<tk2dSprite>() as tk2dSprite;
+			tk2dSprite sprite = Singleton<ResourceManager>.Instance.InstantiateByName(ResourceManager.kcpLine, transform.position, gameObject).GetComponent<tk2dSprite>();
 			_checkpointLines.Add(sprite);
 		}
 		// Runs after the lines exist because the heart is parented to the first line.
@@ -473,7 +473,7 @@ public class Checkpoint : MonoBehaviour
 			_checkpointMessage.drifting = true;
 			// Assumes the message prefab has a CheckpointCoinGenerator child; without one this
 			// throws.
-			CheckpointCoinGenerator coinControl = _checkpointMessage.gameObject.GetComponentInChildren<CheckpointCoinGenerator>() as CheckpointCoinGenerator;
+			CheckpointCoinGenerator coinControl = _checkpointMessage.gameObject.GetComponentInChildren<CheckpointCoinGenerator>();
 			coinControl.StartMoveIn();
 		}
 	}

@@ -230,7 +230,7 @@ public class DiplomaRenderer : MenuItemRenderer
 	{
 		for (int i = 0; i < stars.Count; i++)
 		{
-			Star star = stars[i] as Star;
+			Star star = stars[i];
 			if (star != null)
 			{
 				// A star stays locked while its index is at or past the level progress counted

@@ -678,7 +678,7 @@ public class EnemyManager : Singleton<EnemyManager>
             {
                 if (enemy.id == enemyName)
                 {
-                    return (enemy as UnlockableVar).unlocked;
+                    return enemy.unlocked;
                 }
             }
         }

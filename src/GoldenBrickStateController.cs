@@ -80,7 +80,7 @@ public class GoldenBrickStateController : BrickStateController {
 		
 		coins*=Singleton<VarManager>.Instance.GetVar<int>("goldenBrickMultiSession");
 		
-		GameObject ui = (GameObject)NGUITools.AddChild(GameObject.Find("offset_container/center/body/ui_under"), Singleton<ResourceManager>.Instance.GetByName("goldenBrickMultiSession"));
+		GameObject ui = NGUITools.AddChild(GameObject.Find("offset_container/center/body/ui_under"), Singleton<ResourceManager>.Instance.GetByName("goldenBrickMultiSession"));
 		
 		ui.GetComponent<GoldenMultiplier>().multiplier = Singleton<VarManager>.Instance.GetVar<int>("goldenBrickMultiSession");
 		ui.GetComponent<GoldenMultiplier>().position = Camera.main.WorldToScreenPoint(

@@ -151,7 +151,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 			foreach(GameObject g in clean) {
 				_buttons.Remove(g);
 
-				UIDelegateButton b = (UIDelegateButton)g.GetComponent<UIDelegateButton>();
+				UIDelegateButton b = g.GetComponent<UIDelegateButton>();
 				b.Release -= HandlePowerupRelease;
 				Destroy(g);
 			}
@@ -294,7 +294,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 			EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.POWERUP_REPLACED, p.id));
 
 			GameObject g = _buttons[0];
-			delegateButton = (UIDelegateButton)g.GetComponent<UIDelegateButton>();
+			delegateButton = g.GetComponent<UIDelegateButton>();
 			delegateButton.Release -= HandlePowerupRelease;
 			_buttons.RemoveAt(0);
 			
@@ -560,7 +560,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		PowerUp2 powerUpToUse = null;
 		
 		if(availableToSpawnPowerUps.Count > 0 && weightedPool.Count > 0) {
-			int index = (int)weightedPool[Random.Range(0, weightedPool.Count)];
+			int index = weightedPool[Random.Range(0, weightedPool.Count)];
 			powerUpToUse = availableToSpawnPowerUps[index];
 		}
         

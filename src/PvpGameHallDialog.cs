@@ -687,7 +687,7 @@ public class PvpGameHallDialog : Dialog {
 		CancelInvoke ("CloseMessage");
 			
 		messageBtn.gameObject.SetActive(true);
-		(messageBtn.transform.FindChild ("name") as Transform).GetComponent<UILabel> ().text = param;
+		messageBtn.transform.FindChild ("name").GetComponent<UILabel> ().text = param;
 		if(EventR != null) {
 			// Handlers added here are never removed in CloseMessage. Each call that passes EventR
 			// adds one more subscription.

@@ -16,7 +16,7 @@ public class SelectableShopListItemRenderer : BuyableShopListItemRenderer
         _equippedGraphic = ChildFinder.FindChildByName(_content, Constants.NAME_EQUIPPED);
         _equippedGraphic.SetActive(false);
 
-        _upgradeLevel = GetComponentInChildren<UpgradeLevel>() as UpgradeLevel;
+        _upgradeLevel = GetComponentInChildren<UpgradeLevel>();
 
         // Starts off until _UpdateFlags reads the bought state.
         _upgradeLevel.IsOn = false;

@@ -64,7 +64,7 @@ public class ShopListItemRenderer : MenuItemRenderer
         _UpdateGraphics();
 
         // Add delegate.
-        _buttonDelegate = gameObject.GetComponent<UIDelegateButton>() as UIDelegateButton;
+        _buttonDelegate = gameObject.GetComponent<UIDelegateButton>();
         // The delegate must already be on the root object; it is not added here, so a missing one
         // fails on this line.
         _buttonDelegate.Press += _HandlePress;

@@ -35,7 +35,7 @@ public class WorldScoreBoard : MonoBehaviour
 		if (Singleton<LeaderboardManager>.Instance.leaderboardManagerImplementation != null && 
 		    Singleton<LeaderboardManager>.Instance.leaderboardManagerImplementation is LeaderboardImplementation)
 		{
-			_platform = (LeaderboardImplementation)Singleton<LeaderboardManager>.Instance.leaderboardManagerImplementation;
+			_platform = Singleton<LeaderboardManager>.Instance.leaderboardManagerImplementation;
 			
 			_platform.AuthenticationResult += _HandleAuthenticationResult;
 			// Applies the current state at once instead of waiting for the next authentication

@@ -27,7 +27,7 @@ public class PopupSetup : G.StartupTask {
 
       // Finds a direct child by name. If no child has that name, Find returns null and reading
       // .gameObject throws.
-      GameObject layer = gameObject.transform.Find(StringTable.jb()).gameObject as GameObject;
+      GameObject layer = gameObject.transform.Find(StringTable.jb()).gameObject;
 
       // The layer must be assigned before any popup is registered or Init runs.
       Singleton<PopupManager>.Instance.layer = layer;

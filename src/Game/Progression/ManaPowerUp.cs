@@ -26,7 +26,7 @@ namespace Game.Progression
 			
 			int amount = AMOUNT;
 			if((Singleton<VarManager>.Instance.GetVar<int>(StringTable.My()) + amount) > Singleton<VarManager>.Instance.GetVar<int>(StringTable.qZ())) {
-				amount = (int)(Singleton<VarManager>.Instance.GetVar<int>(StringTable.qZ()) - Singleton<VarManager>.Instance.GetVar<int>(StringTable.My()));
+				amount = Singleton<VarManager>.Instance.GetVar<int>(StringTable.qZ()) - Singleton<VarManager>.Instance.GetVar<int>(StringTable.My());
 			}
 			
 			if(amount > 0) {

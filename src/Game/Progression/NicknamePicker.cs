@@ -47,7 +47,7 @@ namespace Game.Progression
 			{
 				// Index starts at 1, so the first entry is never picked. With fewer than two
 				// names, or no name under 8 characters, this never returns.
-				name = (string)nicknamesDb[randomNum.Next(1, nicknamesDb.Count)];
+				name = nicknamesDb[randomNum.Next(1, nicknamesDb.Count)];
 			} while (name.Length >= 8); /* Nickname can't be over 7 characters*/
 	
 			return name;
