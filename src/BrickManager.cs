@@ -1076,8 +1076,7 @@ public class BrickManager : Singleton<BrickManager>
             xmax = brick.GetRealRight();
         }
 
-        WidthRange result = new WidthRange(xmin, xmax);
-        return result;
+        return new WidthRange(xmin, xmax);
     }
 
     public static IComparer sortBricksByHeight()

@@ -102,8 +102,7 @@ public class DriftingMessagePanel : MonoBehaviour
 
 		Hashtable parameters = new Hashtable ();
 
-		Vector3 pos = content.transform.localPosition;
-		Vector3 distance = pos;
+		Vector3 distance = content.transform.localPosition;
 		// Clamped so that a panel still moving in leaves from at least the centre; it ends 15
 		// units right of where it stood.
 		if (distance.x < _startPosition.x) {

@@ -206,8 +206,7 @@ public class TowerLevelManager : Singleton<TowerLevelManager>
     	int towerLevel = Singleton<VarManager>.Instance.GetVar<int>(VarNames.TOWER_LEVEL);
         // The multiplier grows linearly with the level. For example, 10 bricks at coinCheckpoint
         // 2, with addition 1 and increment 0.5 at level 3, give 10*2*(1+2*0.5)=40.
-        int ret = Mathf.RoundToInt(brickCount * Singleton<SettingsManager>.Instance.coinCheckpoint * (Singleton<SettingsManager>.Instance.coinCheckpointAddition + (towerLevel-1) * Singleton<SettingsManager>.Instance.coinCheckpointAdditionInc));
-        return ret;
+        return Mathf.RoundToInt(brickCount * Singleton<SettingsManager>.Instance.coinCheckpoint * (Singleton<SettingsManager>.Instance.coinCheckpointAddition + (towerLevel-1) * Singleton<SettingsManager>.Instance.coinCheckpointAdditionInc));
     }
     
     public int GetCurrentHeightNeeded()
@@ -294,8 +293,7 @@ public class TowerLevelManager : Singleton<TowerLevelManager>
     	
     	// Each generated level copies the coin reward of the last defined level; its height is
     	// always measured from that last level, not from the level before it.
-    	TowerLevelInfo newLevel = new TowerLevelInfo("TowerLevel" + num, index, lastLevel.heightNeeded + (num * lastLevel.loopIncrease), lastLevel.coinReward, 0);
-    	return newLevel;
+    	return new TowerLevelInfo("TowerLevel" + num, index, lastLevel.heightNeeded + (num * lastLevel.loopIncrease), lastLevel.coinReward, 0);
     }
     
     /// <summary>
