@@ -69,8 +69,7 @@ public class BrickDashProps : Props
 	private void _HandleTime (EventData e)
 	{
 		float time = Singleton<VarManager>.Instance.GetVar<float>(VarName.TIME);
-		// Fixed cutoff of 50, the same value as dashTime.
-		if (time > 50)
+		if (time > durationTime)
 		{
 			_StopTool();
 		}

@@ -129,7 +129,7 @@ public class RankingListDialog : Dialog
     private void OnRankingResponse(string response)
     {
         RalmeTorResponse content = new RalmeTorResponse(response);
-        if (content.ErrCode == 0)
+        if (content.ErrCode == RalmeTorResponse.NO_ERR)
         {
             rankingList.Clear();
             switchRankingBtn.btnLabel.text = curStateBtnText;
@@ -145,7 +145,7 @@ public class RankingListDialog : Dialog
             }
             // Only an OpCode 6 reply updates myAccount. A whole-rank reply (OpCode 5) reuses the
             // account from an earlier OpCode 6 reply, and highlights nothing if none arrived yet.
-            if (content.OpCode == 6)
+            if (content.OpCode == RalmeTorResponse.OPCODE_GET_MY_RANK)
             {
                 myAccount = content.MyAccount;
             }
@@ -165,7 +165,7 @@ public class RankingListDialog : Dialog
             {
                 // For the whole top thirty the view scrolls to the top. Otherwise it scrolls to
                 // the player's row.
-                if (content.OpCode == 5)
+                if (content.OpCode == RalmeTorResponse.OPCODE_GET_WHOLE_RANK)
                 {
                     RankingToUI(true);
                 }

@@ -127,7 +127,7 @@ public class ScoreManager : Singleton<ScoreManager> {
 		NELogger.TagLog (CCC.PH_COYOTE_SCORE_MANAGER_POINT_LOG, worldLevel.ToString());
 		// Each summed world level adds half a step: 0 levels gives 1.0, 3 levels give 3 * 0.5 + 1
 		// = 2.5.
-		Singleton<VarManager>.Instance.SetVar<float> (CCC.VN_BonusMultiplier, worldLevel * BONUS_STEP + 1);
+		Singleton<VarManager>.Instance.SetVar<float> (CCC.VN_BonusMultiplier, worldLevel * BONUS_STEP + BASE_MULTIPLIER);
 	}
 	
 	/************************************ Score ***********************************/

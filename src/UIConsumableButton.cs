@@ -200,7 +200,7 @@ public class UIConsumableButton : MonoBehaviour
 		// wanted. Example: count 0, price 50, coins 30 gives disabled unless
 		// enableInsufficientCoins is set.
 		imageButton.isEnabled = count > 0 || num <= Singleton<VarManager>.Instance.GetVar<int>(PREF.COINS) || enableInsufficientCoins;
-		SetButtonTransparency(imageButton.isEnabled ? 1f : .5f);
+		SetButtonTransparency(imageButton.isEnabled ? 1f : DISABLED_ALPHA);
 
 		if (count > 0) {
 			_boostStackCount.text = StringTable.StringAt42() + count.ToString ();

@@ -266,7 +266,7 @@ namespace App.Levels
                 pedLevel = 2;
             }
 
-            if (this.level == 3)
+            if (this.level == STABILIZE_ALL)
             {
                 pedLevel = int.MaxValue;
             }
