@@ -8,7 +8,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// J32 ad ping, J33 leaderboards, J34 nickname, J36 gift code, J37 agreement and reports: against the stand-in servers on 127.0.0.1.
+// Ad ping, leaderboards, nickname, gift code, agreement and reports: against the stand-in servers on 127.0.0.1.
 public class OnlineServiceTests : IDisposable
 {
 	readonly BusinessServer _reports = BusinessServer.Start(0);

@@ -4,7 +4,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// J4: sounds on events, camera shakes, scenery and colours following the tower.
+// Sounds on events, camera shakes, scenery and colours following the tower.
 public class PresentationTests
 {
 	[Fact]
@@ -85,7 +85,7 @@ public class PresentationTests
 		Assert.False(colours.HasColorForLevel(50, ColorMap.SUNRAY));
 	}
 
-	// J19: the share button's request on the results screen; a second request reuses the saved screenshot.
+	// The share button's request on the results screen; a second request reuses the saved screenshot.
 	[Fact]
 	public void ShareOnTheResultsScreenTakesAScreenshotThenOpensTheSharePopup()
 	{

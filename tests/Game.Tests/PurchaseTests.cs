@@ -6,7 +6,7 @@ using Shop;
 using UnityEngine;
 using Xunit;
 
-// J30 figure shop, J31 in-app purchase and restore, J32 remove-ads: the billing stand-ins answer unpaid unless the test sets a product paid.
+// Figure shop, in-app purchase and restore, remove-ads: the billing stand-ins answer unpaid unless the test sets a product paid.
 public class PurchaseTests : IDisposable
 {
 	public void Dispose()

@@ -6,7 +6,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// J35 PvP, against the stand-in PvP server. The PvP hall, the in-game PvP panels and the hint box are
+// PvP, against the stand-in PvP server. The PvP hall, the in-game PvP panels and the hint box are
 // scene objects: each is built here as the scene held it, every widget a blank object.
 public class PvpTests : IDisposable
 {

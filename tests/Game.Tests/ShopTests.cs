@@ -8,7 +8,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// J28 coin shop, J29 wardrobe, houses and wands.
+// Coin shop, wardrobe, houses and wands.
 public class ShopTests
 {
 	static VarManager Vars { get { return VarManager.Instance; } }

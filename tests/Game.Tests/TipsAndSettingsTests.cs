@@ -6,7 +6,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// J27 tips and hints, J38 the rating prompt, J39 settings.
+// Tips and hints, the rating prompt, settings.
 public class TipsAndSettingsTests
 {
 	[Fact]

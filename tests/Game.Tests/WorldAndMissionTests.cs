@@ -7,7 +7,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// J21 worlds, J22 wizard level-up, J23 missions, achievements and statistics.
+// Worlds, wizard level-up, missions, achievements and statistics.
 public class WorldAndMissionTests
 {
 	static VarManager Vars { get { return VarManager.Instance; } }
@@ -64,7 +64,7 @@ public class WorldAndMissionTests
 	}
 
 	// The popup it then opens, Constants.PopupLevelUpPopup, is none of the names PopupSetup registers
-	// that the code shows: the job stops there.
+	// that the code shows: the test stops there.
 	[Fact]
 	public void KillsReachingALevelRaiseTheWizardLevelAndPayItsCoins()
 	{
