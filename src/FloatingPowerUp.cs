@@ -12,7 +12,7 @@ public class FloatingPowerUp : MonoBehaviour
 	private const float SWAY_SPEED = 1.5f;
 	private const float FLOAT_TIME = 12f;
 
-	public PowerUp2 powerUp;
+	public PowerUpBase powerUp;
 	public bool fromEnergyUse;
 
 	private Vector3 _origin;

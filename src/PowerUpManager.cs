@@ -29,16 +29,16 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		SpawnPowerUpByLevelNumber
 	}
 
-	List<PowerUp2> _powerUps = new List<PowerUp2>();
+	List<PowerUpBase> _powerUps = new List<PowerUpBase>();
 
-	Dictionary<string, PowerUp2> _puDict = new Dictionary<string, PowerUp2>();
+	Dictionary<string, PowerUpBase> _puDict = new Dictionary<string, PowerUpBase>();
 	
-	List<PowerUp2> availablePowerUps = new List<PowerUp2>();
+	List<PowerUpBase> availablePowerUps = new List<PowerUpBase>();
 	
-	List<PowerUp2> _floatingPowerUps = new List<PowerUp2>();
-	List<PowerUp2> availableToSpawnPowerUps;
-	List<PowerUp2> queued = new List<PowerUp2>();
-	List<PowerUp2> active = new List<PowerUp2>();
+	List<PowerUpBase> _floatingPowerUps = new List<PowerUpBase>();
+	List<PowerUpBase> availableToSpawnPowerUps;
+	List<PowerUpBase> queued = new List<PowerUpBase>();
+	List<PowerUpBase> active = new List<PowerUpBase>();
 	
 	List<GameObject> _buttons = new List<GameObject>();
 
@@ -46,7 +46,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 	bool inProgressing;
 	bool blocked;
 	bool inManaHint;
-	PowerUp2 toActivate;
+	PowerUpBase toActivate;
 
 
 	void Start()
@@ -54,7 +54,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		DontDestroyOnLoad(gameObject);
 	}
 
-	public List<PowerUp2> powerUps {
+	public List<PowerUpBase> powerUps {
 		get { return _powerUps; }
 	}
 
@@ -120,7 +120,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		}
 	}
 	
-	public void RegisterPowerUp(PowerUp2 powerUp) {
+	public void RegisterPowerUp(PowerUpBase powerUp) {
 		_powerUps.Add(powerUp);
 		_puDict[powerUp.id] = powerUp;
 	}
@@ -139,7 +139,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		// Clean up active power-ups before the lists are replaced below, so their handlers are
 		// unhooked first.
 		if(active != null) {
-			foreach(PowerUp2 p in active) {
+			foreach(PowerUpBase p in active) {
 				CleanupPowerUp(p);
 			}
 		}
@@ -158,14 +158,14 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		}
 		
 		if(active != null) {
-			foreach(PowerUp2 p in active) {
+			foreach(PowerUpBase p in active) {
 				p.Completed -= HandlePowerUpCompleted;
 			}
 		}
 		
-		_floatingPowerUps = new List<PowerUp2>();
-		queued = new List<PowerUp2>();
-		active = new List<PowerUp2>();
+		_floatingPowerUps = new List<PowerUpBase>();
+		queued = new List<PowerUpBase>();
+		active = new List<PowerUpBase>();
 
 		RecalcAvailablePowerUps();
 
@@ -199,7 +199,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		SpawnFloatingPowerup(_powerUps[type]);
 	}
 	
-	public GameObject SpawnFloatingPowerup(PowerUp2 powerUp) {
+	public GameObject SpawnFloatingPowerup(PowerUpBase powerUp) {
 		_floatingPowerUps.Add(powerUp);
 
 		GameObject powerupPrefab = ResourceManager.Instance.InstantiateByName(Assets.POWER_UP_FLOATING, new Vector3(0.0f, 0.0f, 1.0f), powerupContainer);
@@ -209,7 +209,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		return powerupPrefab;
 	}
 	
-	public PowerUp2 GetPowerUpById(string id) {
+	public PowerUpBase GetPowerUpById(string id) {
 		if(_puDict.ContainsKey(id)) {
 			return _puDict[id];
 		}
@@ -217,18 +217,18 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		return null;
 	}
 	
-	public void HandleFloatingPowerOutOfScreen(PowerUp2 powerUp) {
+	public void HandleFloatingPowerOutOfScreen(PowerUpBase powerUp) {
 		_floatingPowerUps.Remove(powerUp);
 		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.POWERUP_DESPAWNED, powerUp.id));
 	}
 	
-	public void HandleFloatingPowerUpPickup(PowerUp2 powerUp, Vector3 pickupPos) {
+	public void HandleFloatingPowerUpPickup(PowerUpBase powerUp, Vector3 pickupPos) {
 		_floatingPowerUps.Remove(powerUp);
 		ActivatePowerUp(powerUp, pickupPos);
 	}
 	
 	public bool SpawnFloatingPowerUpByUsingEnergy() {
-		PowerUp2 powerUp = GetRandomSpawnablePowerUp(true);
+		PowerUpBase powerUp = GetRandomSpawnablePowerUp(true);
 		if(powerUp == null) {
 			return false;
 		}
@@ -248,7 +248,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		}
 	}
 	
-	void CleanupPowerUp(PowerUp2 p)
+	void CleanupPowerUp(PowerUpBase p)
 	{
 		p.Disable();
 		p.Completed -= HandlePowerUpCompleted;
@@ -257,7 +257,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 	}
 
 	// MARK: Private Functions
-	void ActivatePowerUp(PowerUp2 powerUp, Vector3 pickupPos)
+	void ActivatePowerUp(PowerUpBase powerUp, Vector3 pickupPos)
 	{	
 		powerUp.pickupPosition = pickupPos;
 		if(powerUp.instant){
@@ -272,9 +272,9 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.POWERUP_ACQUIRED, powerUp.id));
 	}
 	
-	void PreparePowerUp(PowerUp2 powerUp)
+	void PreparePowerUp(PowerUpBase powerUp)
 	{
-		GameObject pUpButon = ResourceManager.Instance.InstantiateByName(powerUp.id + PowerUp2._BUTTON);
+		GameObject pUpButon = ResourceManager.Instance.InstantiateByName(powerUp.id + PowerUpBase._BUTTON);
 		
 		pUpButon.transform.parent = powerUpTargetContainer.transform;
 		pUpButon.transform.localScale = new Vector3(1.0f,1.0f,1.0f);
@@ -288,7 +288,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 
 		// Maintain a fixed pool of buttons
 		while(queued.Count > 1 + VarManager.Instance.GetVar<int>(Vars.POWERUP_MAX_INVENTORY)) {
-			PowerUp2 p = queued[0];
+			PowerUpBase p = queued[0];
 			queued.RemoveAt(0);
 			
 			EventManager.Instance.DispatchEvent(new GameEvent(GameEvent.POWERUP_REPLACED, p.id));
@@ -353,7 +353,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 			}
 		}
 		
-		PowerUp2 powerUp = GetRandomSpawnablePowerUp();
+		PowerUpBase powerUp = GetRandomSpawnablePowerUp();
 		if(powerUp != null) {
 			SpawnFloatingPowerup(powerUp);
 		}
@@ -384,7 +384,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		// Exact equality, so a limit of -1 or one already passed never fires until
 		// IncreaseSpawnRate sets a new one.
 		if(_brickCount == currentSpawnLimit && availablePowerUps.Count > 0) {
-			PowerUp2 powerUp = GetRandomSpawnablePowerUp();
+			PowerUpBase powerUp = GetRandomSpawnablePowerUp();
 			if(powerUp != null) {
 				SpawnFloatingPowerup(powerUp);
 			}
@@ -436,7 +436,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		}
 		
 		if(VarManager.Instance.GetVar<bool>(Vars.GOD_MODE) && !TutorialsManager.Instance.hasActiveTutorial) {
-			PowerUp2 powerUp = GetRandomSpawnablePowerUp();
+			PowerUpBase powerUp = GetRandomSpawnablePowerUp();
 			if(powerUp != null) {
 				ActivatePowerUp(powerUp, new Vector3(0.0f, 0.0f, 0.0f));
 			}	
@@ -471,7 +471,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		// Unhook before destroying the button so a second release cannot spend mana twice.
 		button.Release -= HandlePowerupRelease;
 		
-		PowerUp2 powerUp = (PowerUp2)powerUpData;
+		PowerUpBase powerUp = (PowerUpBase)powerUpData;
 
 		powerUp.Completed += HandlePowerUpCompleted;
 		active.Add(powerUp);
@@ -488,7 +488,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		Destroy(button.gameObject);
 	}
 
-	void HandlePowerUpAvailabilityChange(PowerUp2 powerUp)
+	void HandlePowerUpAvailabilityChange(PowerUpBase powerUp)
 	{
 		RecalcAvailablePowerUps();
 	}
@@ -497,7 +497,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 	/// If Execute refuses, the power-up is stored and Update retries it every frame until it
 	/// succeeds.
 	/// </summary>
-	void TryActivate(PowerUp2 powerUp)
+	void TryActivate(PowerUpBase powerUp)
 	{
 		if(powerUp.Execute()) {
 			powerUp.Disable();
@@ -508,7 +508,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		}
 	}
 
-	void HandlePowerUpCompleted(PowerUp2 powerUp)
+	void HandlePowerUpCompleted(PowerUpBase powerUp)
 	{
         powerUp.Completed -= HandlePowerUpCompleted;
 		active.Remove(powerUp);
@@ -537,7 +537,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		}
 	}
 	
-	PowerUp2 GetRandomSpawnablePowerUp(bool energy = false)
+	PowerUpBase GetRandomSpawnablePowerUp(bool energy = false)
 	{
 		// With no mana left, the spawn is always a fresh mana power-up, skipping the weighted
 		// pool.
@@ -551,13 +551,13 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		// times as likely as 1; a weight of 0 never spawns.
 		List<int> weightedPool = new List<int>();
 		for(int i = 0; i < availableToSpawnPowerUps.Count; i++) {
-			PowerUp2 powerUp = availableToSpawnPowerUps[i];
+			PowerUpBase powerUp = availableToSpawnPowerUps[i];
 			for(int n = 0; n < powerUp.spawnProbabilityWeight; n++) {
 				weightedPool.Add(i);
 			}
 		}
 		
-		PowerUp2 powerUpToUse = null;
+		PowerUpBase powerUpToUse = null;
 		
 		if(availableToSpawnPowerUps.Count > 0 && weightedPool.Count > 0) {
 			int index = weightedPool[Random.Range(0, weightedPool.Count)];
@@ -584,7 +584,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		if(availableToSpawnPowerUps == null || availableToSpawnPowerUps.Count == 0) {
 			RecalcAvailablePowerUps();
 			
-			availableToSpawnPowerUps = new List<PowerUp2>(availablePowerUps);
+			availableToSpawnPowerUps = new List<PowerUpBase>(availablePowerUps);
 			resetPool = true;
 		}
 
@@ -592,16 +592,16 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 		// The forced id is consumed: cleared after one read so it applies to a single spawn only.
 		VarManager.Instance.SetVar<string>(Vars.FORCED_POWERUP_SPAWN, string.Empty);
 		
-		PowerUp2 pu = PowerUpManager.Instance.GetPowerUpById(id);
+		PowerUpBase pu = PowerUpManager.Instance.GetPowerUpById(id);
 		if(pu != null) {
-			availableToSpawnPowerUps = new List<PowerUp2>();
+			availableToSpawnPowerUps = new List<PowerUpBase>();
 			availableToSpawnPowerUps.Add(pu);
 			return;
 		}
 		
 		// Exclude floating, active or pooled
-		List<PowerUp2> filtered = new List<PowerUp2>();
-		foreach(PowerUp2 p in availableToSpawnPowerUps) {
+		List<PowerUpBase> filtered = new List<PowerUpBase>();
+		foreach(PowerUpBase p in availableToSpawnPowerUps) {
 			if(_floatingPowerUps.Contains(p) || active.Contains(p)) {
 				continue;
 			}
@@ -640,7 +640,7 @@ public class PowerUpManager : Singleton<PowerUpManager> {
 
 	void RecalcAvailablePowerUps()
 	{
-		availablePowerUps = new List<PowerUp2>();
+		availablePowerUps = new List<PowerUpBase>();
 		
 		for(int i = 0; i < _powerUps.Count; i++) {
 			// A power-up stays out of the spawn set when its var is negative or it reports itself

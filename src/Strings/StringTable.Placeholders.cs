@@ -2750,7 +2750,7 @@ namespace Strings
 		}
 		public static String My()
 		{
-			// The mana: ManaPowerUp.cs:33 adds mana to My (capped by qZ) and sends EXTRA_MANA; PowerUp2 (PowerUp-Handling.cs:213) is offered while My > 0 as PowerUpManager.cs:544 offers the mana power-up when Vars.MANA <= 0
+			// The mana: ManaPowerUp.cs:33 adds mana to My (capped by qZ) and sends EXTRA_MANA; PowerUpBase (PowerUp-Handling.cs:213) is offered while My > 0 as PowerUpManager.cs:544 offers the mana power-up when Vars.MANA <= 0
 			return global::Vars.MANA;
 		}
 		public static String Mz()

@@ -8,7 +8,7 @@ namespace App.Levels
 	/// Lifts the falling brick above the tower, then builds a side platform for levels 0 to 2 or a
 	/// vine at level 3.
 	/// </summary>
-	public class MinibasePowerUp : PowerUp2
+	public class MinibasePowerUp : PowerUpBase
 	{
 		private float height_level1 = 9f;
 

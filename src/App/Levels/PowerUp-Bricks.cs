@@ -14,7 +14,7 @@ namespace App.Levels
     /// Power-up that swaps the falling brick for a different prefab and may give it a modifier
     /// drawn from a per-level chance table.
     /// </summary>
-    public class RandomBrickPowerUp : PowerUp2
+    public class RandomBrickPowerUp : PowerUpBase
     {
         public int longBricksAmount = 2;
 

@@ -12,7 +12,7 @@ namespace App.Levels
     /// Base power-up. It provides availability events keyed by id, a level read from a variable,
     /// and the Executed and Completed callbacks.
     /// </summary>
-    public class PowerUp2 : MenuItem
+    public class PowerUpBase : MenuItem
     {
         public event PowerUpHandler Executed
         {
@@ -50,9 +50,9 @@ namespace App.Levels
             }
         }
 
-        public delegate void PowerUpHandler(PowerUp2 powerUp);
+        public delegate void PowerUpHandler(PowerUpBase powerUp);
 
-        public PowerUp2(string powerUpId) : base(powerUpId)
+        public PowerUpBase(string powerUpId) : base(powerUpId)
         {
             // Listens for an event named after the power-up id. OnDestroy removes this listener.
             Singleton<EventManager>.Instance.AddEventListener(this.id, new EventCallback(this.OnAvailabilityEvent));
@@ -218,9 +218,9 @@ namespace App.Levels
         protected bool isInstant;
         protected Vector3 pickupPos;
         protected bool isEnabled;
-        private PowerUp2.PowerUpHandler onExecuted;
-        private PowerUp2.PowerUpHandler onCompleted;
-        private PowerUp2.PowerUpHandler onAvailabilityChanged;
+        private PowerUpBase.PowerUpHandler onExecuted;
+        private PowerUpBase.PowerUpHandler onCompleted;
+        private PowerUpBase.PowerUpHandler onAvailabilityChanged;
         public int spawnProbabilityWeight = 1;
     }
 
@@ -228,7 +228,7 @@ namespace App.Levels
     /// Turns the falling brick to stone at a stone level that follows the power-up level. Level 3
     /// maps to int.MaxValue, and unmatched levels keep 0.
     /// </summary>
-    public class StabilizePowerUp : PowerUp2
+    public class StabilizePowerUp : PowerUpBase
     {
         public const int STABILIZE_ALL = 3;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace App.Levels
 {
-	public class PowerUp : PowerUp2
+	public class PowerUp : PowerUpBase
 	{
 		
 		public PowerUp(string ID) : base(ID) {

@@ -54,7 +54,7 @@ namespace App.Startup {
             menuGroup.AddMenuItem(new OptionMenuItem(StringTable.StringAt1870(), StringTable.StringAt1076(), null, evenCell)); evenCell = !evenCell;
             // Only non-instant power-ups get a row, so the number of rows, and therefore the
             // shading of the rows after them, depends on the power-up list.
-            foreach (PowerUp2 powerUp in PowerUpManager.Instance.powerUps) {
+            foreach (PowerUpBase powerUp in PowerUpManager.Instance.powerUps) {
                 if(!powerUp.instant){
                     menuGroup.AddMenuItem(new OptionMenuItem(powerUp.id + StringTable.StringAt1871(), StringTable.StringAt1076(), null, evenCell));
                     evenCell = !evenCell;

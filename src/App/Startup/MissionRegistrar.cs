@@ -30,7 +30,7 @@ public class MissionRegistrar : StartupTask {
   /// </summary>
   public override void Execute () {
     // Power-up unlocking missions.
-    List<PowerUp2> powerUps = Singleton<PowerUpManager>.Instance.powerUps;
+    List<PowerUpBase> powerUps = Singleton<PowerUpManager>.Instance.powerUps;
     // Holds one goal per power-up, in the manager's list order, and the array is sized to match
     // that list exactly. If no power-ups are registered, the array is empty and the mission built
     // from it has no goals. This array is passed straight to RegisterMission rather than copied
@@ -38,7 +38,7 @@ public class MissionRegistrar : StartupTask {
     TargetGoal[] powerUpGoals = new TargetGoal[powerUps.Count];
     // Each index is written once, so every slot is set before the array is used.
     for (int i = 0; i < powerUps.Count; i++) {
-      PowerUp2 powerUp = powerUps[i];
+      PowerUpBase powerUp = powerUps[i];
       // The goal id is the power-up id followed by a fixed suffix. For example, power-up id "x"
       // plus suffix "_s" gives "x_s". Two power-ups with the same id would therefore produce two
       // goals with the same id. The target is {1f, 1f}, and the last two arguments, false and

@@ -222,13 +222,13 @@ namespace App.Startup
             Singleton<ResourceManager>.Instance.RegisterResource (StringTable.NO(), StringTable.No ());
             Singleton<ResourceManager>.Instance.RegisterResource (StringTable.NP(), StringTable.Np ());
             Singleton<ResourceManager>.Instance.RegisterResource (StringTable.NQ(), StringTable.Nq ());
-            // These four keys are a StringTable prefix followed by PowerUp2._BUTTON. Changing that
+            // These four keys are a StringTable prefix followed by PowerUpBase._BUTTON. Changing that
             // constant renames all four, and any lookup must append the same suffix to the same
             // prefix to find them.
-            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.GC() + PowerUp2._BUTTON, StringTable.NR ());
-            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.Gd() + PowerUp2._BUTTON, StringTable.Nr ());
-            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.Gc() + PowerUp2._BUTTON, StringTable.NS ());
-            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.GD() + PowerUp2._BUTTON, StringTable.Ns ());
+            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.GC() + PowerUpBase._BUTTON, StringTable.NR ());
+            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.Gd() + PowerUpBase._BUTTON, StringTable.Nr ());
+            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.Gc() + PowerUpBase._BUTTON, StringTable.NS ());
+            Singleton<ResourceManager>.Instance.RegisterResource (StringTable.GD() + PowerUpBase._BUTTON, StringTable.Ns ());
             Singleton<ResourceManager>.Instance.RegisterResource (StringTable.JC(), StringTable.NT ());
             // Nt() is also the location for In() further down, so Ik() and In() reach the same
             // asset.

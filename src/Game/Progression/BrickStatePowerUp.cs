@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace Game.Progression
 {
-	public class BrickStatePowerUp : PowerUp2 {
+	public class BrickStatePowerUp : PowerUpBase {
 		private int _killAmount;
 		
 		public BrickStatePowerUp() : base(StringTable.GC()) {
