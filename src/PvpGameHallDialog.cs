@@ -121,7 +121,7 @@ public class PvpGameHallDialog : Dialog {
 	#region Choose and Open GameHall 
 
 	private void CloseDialog () {
-		if(Singleton<PvpManager>.Instance.State == RoomState2.Matching && Singleton<PvpManager>.Instance.Type == MatchMode.Random) {
+		if(Singleton<PvpManager>.Instance.State == PvpMatchState.Matching && Singleton<PvpManager>.Instance.Type == MatchMode.Random) {
 			// Leaving a Random match while still matching is charged, so the player must confirm
 			// first. Leaving in any other state goes straight out without a charge.
 			HintManager.Instance.StartHint (LanguageText.SureQuitRoom, new EventDelegate(this, "SureCloseDialogWithDeduction"));
@@ -145,7 +145,7 @@ public class PvpGameHallDialog : Dialog {
 	}
 
 	private void ClickRandomPanel () {
-		if(Singleton<PvpManager>.Instance.State == RoomState2.Matching) {
+		if(Singleton<PvpManager>.Instance.State == PvpMatchState.Matching) {
 			return;
 		}
 		Singleton<PvpManager>.Instance.Type = MatchMode.Random;
@@ -160,7 +160,7 @@ public class PvpGameHallDialog : Dialog {
 	}
 
 	private void ClickFriendPanel () {
-		if(Singleton<PvpManager>.Instance.State == RoomState2.Matching) {
+		if(Singleton<PvpManager>.Instance.State == PvpMatchState.Matching) {
 			return;
 		}
 		Singleton<PvpManager>.Instance.Type = MatchMode.Friend;
@@ -174,7 +174,7 @@ public class PvpGameHallDialog : Dialog {
 		nearbyPanel.SetActive (false);
 	}
 	private void ClickNearbyPanel () {
-		if(Singleton<PvpManager>.Instance.State == RoomState2.Matching) {
+		if(Singleton<PvpManager>.Instance.State == PvpMatchState.Matching) {
 			return;
 		}
 		Singleton<PvpManager>.Instance.Type = MatchMode.Nearby;

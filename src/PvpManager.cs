@@ -13,7 +13,7 @@ public class PvpManager : Singleton<PvpManager> {
         set { _type = value; }
     }
 
-    public RoomState2 State {
+    public PvpMatchState State {
         get { return _state; }
     }
 
@@ -25,11 +25,11 @@ public class PvpManager : Singleton<PvpManager> {
         get { return _signal; }
         set {
             _signal = value;
-            if (_state == RoomState2.InTheGame ||
-                _state == RoomState2.Complete || 
-                _state == RoomState2.WaitingGameComplete ||
-                _state == RoomState2.WaitingGameStart ||
-                _state == RoomState2.WaitingGameOver) {
+            if (_state == PvpMatchState.InTheGame ||
+                _state == PvpMatchState.Complete || 
+                _state == PvpMatchState.WaitingGameComplete ||
+                _state == PvpMatchState.WaitingGameStart ||
+                _state == PvpMatchState.WaitingGameOver) {
                 Singleton<PvpGameTopUiManager>.Instance.SetSignal(_signal);
             }
         }
@@ -53,7 +53,7 @@ public class PvpManager : Singleton<PvpManager> {
     private string _pvpkey = Storage.STR_NAME_PVPKEY;
     private int _uid = 10000;
     private MatchMode _type = MatchMode.Random;
-    private RoomState2 _state = RoomState2.None;
+    private PvpMatchState _state = PvpMatchState.None;
     private static float _limitHeight = 2000.0f;
     private RoomState _gameHallDate = new RoomState();
     private SignalLevel _signal = SignalLevel.Low;
@@ -177,7 +177,7 @@ public class PvpManager : Singleton<PvpManager> {
     {
         _type = MatchMode.Random;
         NetConnect.Instance.SetTimeout(new TimeoutConfig(ServerType.PVP, 10002, Timeout, 15.0f));
-        if (!NetConnect.Instance.Connected || _state != RoomState2.WaitingMatch) { return; }
+        if (!NetConnect.Instance.Connected || _state != PvpMatchState.WaitingMatch) { return; }
         NetControl.Instance.MatchParty(UID.ToString(), MatchKind.Random, _matchPartyCallBack);
     }
 
@@ -187,9 +187,9 @@ public class PvpManager : Singleton<PvpManager> {
     public void BuildBrick(int height)
     {
         if (!NetConnect.Instance.Connected
-            || _state == RoomState2.None
-            || _state == RoomState2.Matching
-            || _state == RoomState2.WaitingMatch) { return; }
+            || _state == PvpMatchState.None
+            || _state == PvpMatchState.Matching
+            || _state == PvpMatchState.WaitingMatch) { return; }
 
         if (_isTipSend == true || height >= LimitHeight) {
             NetControl.Instance.UpdateHeight(++_brickVal, _testHeight);
@@ -210,7 +210,7 @@ public class PvpManager : Singleton<PvpManager> {
     {
         _type = MatchMode.Friend;
         NetConnect.Instance.SetTimeout(new TimeoutConfig(ServerType.PVP, 10003, Timeout, 15.0f));
-        if (!NetConnect.Instance.Connected || _state != RoomState2.WaitingMatch) { return; }
+        if (!NetConnect.Instance.Connected || _state != PvpMatchState.WaitingMatch) { return; }
         NetControl.Instance.JoinRoom(UID.ToString(), roomid, _joinRoomCallBack);
     }
 
@@ -220,13 +220,13 @@ public class PvpManager : Singleton<PvpManager> {
     public void ChangeHeight(int height)
     {
         NetConnect.Instance.SetTimeout(new TimeoutConfig(ServerType.PVP, 10005, Timeout, 15.0f));
-        if (!NetConnect.Instance.Connected || _state != RoomState2.Matching) { return; }
+        if (!NetConnect.Instance.Connected || _state != PvpMatchState.Matching) { return; }
         NetControl.Instance.ChangeHeight(_gameHallDate.RoomId, height, _changeHeightCallBack);
     }
 
     public void LeaveRoom()
     {
-        if (!NetConnect.Instance.Connected || _state != RoomState2.Matching) { return; }
+        if (!NetConnect.Instance.Connected || _state != PvpMatchState.Matching) { return; }
         NetControl.Instance.LeaveRoom(UID.ToString(), _gameHallDate.RoomId, _leaveRoomCallBack);
     }
 
@@ -235,7 +235,7 @@ public class PvpManager : Singleton<PvpManager> {
     /// </summary>
     public void StartGame()
     {
-        if (!NetConnect.Instance.Connected || _state != RoomState2.Matching) { return; }
+        if (!NetConnect.Instance.Connected || _state != PvpMatchState.Matching) { return; }
         if (_gameHallDate.Party.PvpPlayers.Count < 2) {
             _onMessage(LanguageManager.Gets("PLAYER_LACK"), true, 5.0f, null);
         }
@@ -247,7 +247,7 @@ public class PvpManager : Singleton<PvpManager> {
     /// </summary>
     public void Timeout()
     {
-        if (_state == RoomState2.None || _state == RoomState2.WaitingMatch || _state == RoomState2.Matching) {
+        if (_state == PvpMatchState.None || _state == PvpMatchState.WaitingMatch || _state == PvpMatchState.Matching) {
             _onMessage(LanguageManager.Gets("SERVER_NOT_RESPONE"), false, 5.0f, ForcedExit);
         }
         else {
@@ -262,7 +262,7 @@ public class PvpManager : Singleton<PvpManager> {
             Singleton<VarManager>.Instance.AddToVar<int>(AssetPath.ASS_PATH_BUNDLES_LOGIC_ROOM_ROOFEXP, 1000);
         }
         _GameRoof();
-        _state = RoomState2.GameOver;
+        _state = PvpMatchState.GameOver;
         _HandleMessageMoveOutCompleted();
     }
 
@@ -273,7 +273,7 @@ public class PvpManager : Singleton<PvpManager> {
             Singleton<VarManager>.Instance.AddToVar<int>(AssetPath.ASS_PATH_BUNDLES_LOGIC_ROOM_ROOFEXP, 1000);
         }
         _onCloseTime();
-        _state = RoomState2.GameOver;
+        _state = PvpMatchState.GameOver;
         _HandleMessageMoveOutCompleted();
         Invoke("_GotoNextState", 0.5f);
     }
@@ -283,7 +283,7 @@ public class PvpManager : Singleton<PvpManager> {
         Singleton<PvpGameUiManager>.Instance.Show(false);
         Singleton<PvpGameTopUiManager>.Instance.Show(false);
         base.StopAllCoroutines();
-        _state = RoomState2.None;
+        _state = PvpMatchState.None;
         Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(EV.EVT_BATTLE_STOP, null));
         NetConnect.Instance.DisConnect(null);
         NetConnect.Instance.TimeoutClearAll();
@@ -291,7 +291,7 @@ public class PvpManager : Singleton<PvpManager> {
 
     public void ForcedExit()
     {
-        if (_state == RoomState2.WaitingGameStart || _state == RoomState2.WaitingGameComplete || _state == RoomState2.WaitingGameOver || _state == RoomState2.Complete || _state == RoomState2.InTheGame) {
+        if (_state == PvpMatchState.WaitingGameStart || _state == PvpMatchState.WaitingGameComplete || _state == PvpMatchState.WaitingGameOver || _state == PvpMatchState.Complete || _state == PvpMatchState.InTheGame) {
             Singleton<EventManager>.Instance.AddEventListener(GameEvent.CURTAIN_CLOSED, _HandleCurtainClosed);
             Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.CLOSE_CURTAIN, null));
         }
@@ -302,7 +302,7 @@ public class PvpManager : Singleton<PvpManager> {
             HintManager.Instance.StartHint(Localization.ServerSchedule, null, null);
         }
         base.StopAllCoroutines();
-        _state = RoomState2.None;
+        _state = PvpMatchState.None;
         NetConnect.Instance.DisConnect(null);
         NetConnect.Instance.TimeoutClearAll();
     }
@@ -343,9 +343,9 @@ public class PvpManager : Singleton<PvpManager> {
             _onHeartBeat();
             _isTipSend = true;
             if (root.Content[Arg.CODE].ToObject<ErrorCode>() == 0) {
-                if (_state == RoomState2.None) {
+                if (_state == PvpMatchState.None) {
                     _type = MatchMode.Random;
-                    _state = RoomState2.WaitingMatch;
+                    _state = PvpMatchState.WaitingMatch;
                 }
             }
             else {
@@ -362,9 +362,9 @@ public class PvpManager : Singleton<PvpManager> {
             NetConnect.Instance.ResetTimeout(new TimeoutConfig(ServerType.PVP, 10002, Timeout, 15.0f));
             NELogger.Log(Localization.MatchPartySuccessfully);
             _onHeartBeat();
-            if (_type == MatchMode.Random && _state == RoomState2.WaitingMatch) {
+            if (_type == MatchMode.Random && _state == PvpMatchState.WaitingMatch) {
                 if (root.Content[Arg.CODE].ToObject<ErrorCode>() == 0 || root.Content[Arg.CODE].ToObject<ErrorCode>() == ErrorCode.E_ERROR_IN_MATCHING) {
-                    _state = RoomState2.Matching;
+                    _state = PvpMatchState.Matching;
                     _gameHallDate.Starttime = -1.0f;
                     List<PartyMember> partyPlayes = new List<PartyMember>();
                     PartyMember player = new PartyMember();
@@ -378,7 +378,7 @@ public class PvpManager : Singleton<PvpManager> {
                     }
                 }
                 else if (root.Content[Arg.CODE].ToObject<ErrorCode>() == ErrorCode.E_ERROR_NOT_LOGIN) {
-                    _state = RoomState2.None;
+                    _state = PvpMatchState.None;
                     LoginPvp();
                     _onMessage(Localization.LoginPVPAgain, true, 10.0f, null);
                 }
@@ -403,8 +403,8 @@ public class PvpManager : Singleton<PvpManager> {
                     _refreshParty = StartCoroutine(_HeartBeatRetry());
                     _limitHeight = root.Content[Arg.GAME_HEIGHT].ToObject<float>();
                     _onChangeHeight();
-                    if (_state == RoomState2.WaitingMatch) {
-                        _state = RoomState2.Matching;
+                    if (_state == PvpMatchState.WaitingMatch) {
+                        _state = PvpMatchState.Matching;
                         List<PartyMember> partyPlayes = root.Content[Arg.PARTYMEM].ToObject<List<PartyMember>>();
                         _gameHallDate.Party.Init(partyPlayes);
                         _gameHallDate.RoomId = root.Content[Arg.ID].ToObject<int>();
@@ -416,19 +416,19 @@ public class PvpManager : Singleton<PvpManager> {
                     }
                 }
                 else if (root.Content[Arg.CODE].ToObject<ErrorCode>() == ErrorCode.E_ERROR_NOT_LOGIN) {
-                    if (_state == RoomState2.WaitingMatch) {
-                        _state = RoomState2.None;
+                    if (_state == PvpMatchState.WaitingMatch) {
+                        _state = PvpMatchState.None;
                         LoginPvp();
                         _onMessage(Localization.LoginPVPAgain, true, 10.0f, null);
                     }
                 }
                 else if (root.Content[Arg.CODE].ToObject<ErrorCode>() == ErrorCode.E_ERROR_ROOM_HAS_NO_SPACE) {
-                    if (_state == RoomState2.WaitingMatch) {
+                    if (_state == PvpMatchState.WaitingMatch) {
                         _onMessage(Localization.RoomHasNoSpace, true, 10.0f, null);
                     }
                 }
                 else {
-                    if (_state == RoomState2.WaitingMatch) {
+                    if (_state == PvpMatchState.WaitingMatch) {
                         _onMessage(LanguageManager.Gets("PLEASE_WAIT_LATER"), false, 5.0f, ForcedExit);
                     }
                 }
@@ -442,7 +442,7 @@ public class PvpManager : Singleton<PvpManager> {
         string cmd = root.Type; short ret = 6001;
         if (cmd == ret.ToString()) {
             NetConnect.Instance.ResetTimeout(new TimeoutConfig(ServerType.PVP, 10005, Timeout, 15.0f));
-            if (_type == MatchMode.Friend && _state == RoomState2.Matching) {
+            if (_type == MatchMode.Friend && _state == PvpMatchState.Matching) {
                 if (root.Content[Arg.CODE].ToObject<int>() == 0) {
                     _limitHeight = root.Content[Arg.GAME_HEIGHT].ToObject<float>();
                 }
@@ -457,10 +457,10 @@ public class PvpManager : Singleton<PvpManager> {
     {
         Log(Localization.MsgChangeHeightResult + root.Content[Arg.CODE].ToObject<string>());
         string cmd = root.Type; short ret = 1007;
-        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == RoomState2.Matching) {
+        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == PvpMatchState.Matching) {
             if (root.Content[Arg.CODE].ToObject<int>() == 0) {
                 if (_refreshParty != null) { StopCoroutine(_refreshParty); _refreshParty = null; }
-                _state = RoomState2.WaitingMatch;
+                _state = PvpMatchState.WaitingMatch;
                 _gameHallDate.RoomId = 0;
                 _gameHallDate.RoomOwnerId = 0;
                 _onQuitRoom();
@@ -476,7 +476,7 @@ public class PvpManager : Singleton<PvpManager> {
     {
         Log(Localization.MsgStartGameResult + root.Content[Arg.CODE].ToObject<string>());
         string cmd = root.Type; short ret = 1010;
-        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == RoomState2.Matching) {
+        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == PvpMatchState.Matching) {
             if (root.Content[Arg.CODE].ToObject<ErrorCode>() == 0) {
                 if (_refreshParty != null) { StopCoroutine(_refreshParty); _refreshParty = null; }
             }
@@ -544,7 +544,7 @@ public class PvpManager : Singleton<PvpManager> {
         short ret = 999;
         if (root.Type == ret.ToString()) {
             if (root.Content[Arg.CODE].ToObject<ErrorCode>() == ErrorCode.E_ERROR_HALL_SERVER_INVALID) {
-                if (_state == RoomState2.None || _state == RoomState2.WaitingMatch || _state == RoomState2.Matching) {
+                if (_state == PvpMatchState.None || _state == PvpMatchState.WaitingMatch || _state == PvpMatchState.Matching) {
                     _onMessage(Localization.ServerRetrTimeout, false, 5.0f, ForcedExit);
                 }
                 else {
@@ -566,21 +566,21 @@ public class PvpManager : Singleton<PvpManager> {
         if (root.Type == ret.ToString()) {
             NetConnect.Instance.ResetTimeout(new TimeoutConfig(ServerType.PVP, 10004, Timeout, 15.0f));
             if (root.Content[Arg.CODE].ToObject<int>() == 0) {
-                if (_state == RoomState2.WaitingGameStart || _state == RoomState2.InTheGame || _state == RoomState2.WaitingGameComplete || _state == RoomState2.WaitingGameOver || _state == RoomState2.Complete) {
+                if (_state == PvpMatchState.WaitingGameStart || _state == PvpMatchState.InTheGame || _state == PvpMatchState.WaitingGameComplete || _state == PvpMatchState.WaitingGameOver || _state == PvpMatchState.Complete) {
                     switch (root.Content[Arg.GAME_STATE].ToObject<int>()) {
                         case 2:{
-                            _state = RoomState2.WaitingGameStart;
+                            _state = PvpMatchState.WaitingGameStart;
                             _warningTime = root.Content[Arg.REMAINTIME].ToObject<int>();
                             _onWarning();
                             break;
                         }
                         case 3:{
-                            _state = RoomState2.InTheGame;
+                            _state = PvpMatchState.InTheGame;
                             _onStart();
                             break;
                         }
                         case 4:{
-                            _state = RoomState2.WaitingGameComplete;
+                            _state = PvpMatchState.WaitingGameComplete;
                             _gameOverTime = root.Content[Arg.REMAINTIME].ToObject<int>();
                             _onTimeout();
                             break;
@@ -603,7 +603,7 @@ public class PvpManager : Singleton<PvpManager> {
         string cmd = root.Type; short ret = 1;
         if (cmd == ret.ToString()) {
             NetConnect.Instance.ResetTimeout(new TimeoutConfig(ServerType.PVP, 10000, Timeout, 30.0f));
-            if (_state == RoomState2.Complete || _state == RoomState2.InTheGame || _state == RoomState2.WaitingGameStart || _state == RoomState2.WaitingGameComplete || _state == RoomState2.WaitingGameOver) {
+            if (_state == PvpMatchState.Complete || _state == PvpMatchState.InTheGame || _state == PvpMatchState.WaitingGameStart || _state == PvpMatchState.WaitingGameComplete || _state == PvpMatchState.WaitingGameOver) {
                 ExchangeKeyRelogin();
             }
             else {
@@ -620,16 +620,16 @@ public class PvpManager : Singleton<PvpManager> {
         string cmd = root.Type; short ret = 2;
         if (cmd == ret.ToString()) {
             NetConnect.Instance.SetTimeout(new TimeoutConfig(ServerType.PVP, 10000, Timeout, 30.0f));
-            if (_state == RoomState2.Matching) {
+            if (_state == PvpMatchState.Matching) {
                 if (Type == MatchMode.Random) {
                     _onMessage(Localization.ConnectServerFailly, true, 15.0f, null);
-                    _state = RoomState2.None;
+                    _state = PvpMatchState.None;
                     _onQuitMatch();
                 }
                 else
                 if (Type == MatchMode.Friend) {
                     _onMessage(Localization.ConnectServerFailly, true, 15.0f, null);
-                    _state = RoomState2.None;
+                    _state = PvpMatchState.None;
                     _onQuitRoom();
                     if (_refreshParty != null) { StopCoroutine(_refreshParty); _refreshParty = null; }
                 }
@@ -648,7 +648,7 @@ public class PvpManager : Singleton<PvpManager> {
             NELogger.Log(Localization.MsgRefreshPartyPlayer);
             _onHeartBeat();
             if (_type == MatchMode.Random) {
-                if (_state == RoomState2.WaitingMatch || _state == RoomState2.Matching) {
+                if (_state == PvpMatchState.WaitingMatch || _state == PvpMatchState.Matching) {
                     _gameHallDate.Starttime = 15.0f;
                     List<PartyMember> partyPlayes = root.Content[Arg.PARTYMEM].ToObject<List<PartyMember>>();
                     _gameHallDate.Party.InitWithoutIcon(partyPlayes);
@@ -663,11 +663,11 @@ public class PvpManager : Singleton<PvpManager> {
                     else {
                         _gameHallDate.Starttime = -1.0f;
                     }
-                    if (_state == RoomState2.WaitingMatch) {
-                        _state = RoomState2.Matching;
+                    if (_state == PvpMatchState.WaitingMatch) {
+                        _state = PvpMatchState.Matching;
                         _onMatchHeall(_gameHallDate);
                     }
-                    else if (_state == RoomState2.Matching) {
+                    else if (_state == PvpMatchState.Matching) {
                         _onMatchParty(_gameHallDate);
                     }
                     for (int i = 0; i < partyPlayes.Count; ++i) {
@@ -687,16 +687,16 @@ public class PvpManager : Singleton<PvpManager> {
             NELogger.Log(Localization.MsgRefreshFriendlyPartyPlayer2);
             _onHeartBeat();
             if (_type == MatchMode.Friend) {
-                if (_state == RoomState2.WaitingMatch || _state == RoomState2.Matching) {
+                if (_state == PvpMatchState.WaitingMatch || _state == PvpMatchState.Matching) {
                     List<PartyMember> partyPlayes = root.Content[Arg.PARTYMEM].ToObject<List<PartyMember>>();
                     _gameHallDate.Party.InitWithoutIcon(partyPlayes);
                     _gameHallDate.RoomId = root.Content[Arg.ID].ToObject<int>();
                     _gameHallDate.RoomOwnerId = root.Content[Arg.ROOMOWNER_UID].ToObject<int>();
-                    if (_state == RoomState2.WaitingMatch) {
-                        _state = RoomState2.Matching;
+                    if (_state == PvpMatchState.WaitingMatch) {
+                        _state = PvpMatchState.Matching;
                         _onInviteParty(_gameHallDate);
                     }
-                    else if (_state == RoomState2.Matching) {
+                    else if (_state == PvpMatchState.Matching) {
                         _onJoinParty(_gameHallDate);
                     }
                     for (int i = 0; i < partyPlayes.Count; ++i) {
@@ -712,7 +712,7 @@ public class PvpManager : Singleton<PvpManager> {
     {
         Log(Localization.MsgRefreshRoomHeight);
         string cmd = root.Type; short ret = 6002;
-        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == RoomState2.Matching) {
+        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == PvpMatchState.Matching) {
             _limitHeight = root.Content[Arg.GAME_HEIGHT].ToObject<float>();
             _onChangeHeight();
         }
@@ -723,9 +723,9 @@ public class PvpManager : Singleton<PvpManager> {
     {
         Log(Localization.MsgRefreshRoomHeight);
         string cmd = root.Type; short ret = 1009;
-        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == RoomState2.Matching) {
+        if (cmd == ret.ToString() && _type == MatchMode.Friend && _state == PvpMatchState.Matching) {
             if (_refreshParty != null) { StopCoroutine(_refreshParty); _refreshParty = null; }
-            _state = RoomState2.WaitingMatch;
+            _state = PvpMatchState.WaitingMatch;
             _gameHallDate.RoomId = 0;
             _gameHallDate.RoomOwnerId = 0;
             _onQuitRoom();
@@ -745,9 +745,9 @@ public class PvpManager : Singleton<PvpManager> {
     {
         Log(Localization.MsgGameStarting);
         string cmd = root.Type; short ret = 5001;
-        if (cmd == ret.ToString() && _state == RoomState2.Matching) {
+        if (cmd == ret.ToString() && _state == PvpMatchState.Matching) {
             if (_refreshParty != null) { StopCoroutine(_refreshParty); _refreshParty = null; }
-            _state = RoomState2.WaitingGameStart;
+            _state = PvpMatchState.WaitingGameStart;
             _limitHeight = root.Content[Arg.GAME_HEIGHT].ToObject<float>();
             _gameHallDate.Starttime = root.Content[Arg.REMAINTIME].ToObject<int>();
             _warningTime = _gameHallDate.Starttime;
@@ -768,7 +768,7 @@ public class PvpManager : Singleton<PvpManager> {
     {
         string cmd = root.Type; short ret = 5003;
         if (cmd == ret.ToString()) {
-            if (_state == RoomState2.InTheGame || _state == RoomState2.Complete || _state == RoomState2.WaitingGameComplete || _state == RoomState2.WaitingGameOver) {
+            if (_state == PvpMatchState.InTheGame || _state == PvpMatchState.Complete || _state == PvpMatchState.WaitingGameComplete || _state == PvpMatchState.WaitingGameOver) {
                 PartyMemberUpdate playerChange = new PartyMemberUpdate();
                 int uid = playerChange.UID = root.Content[Arg.UID].ToObject<int>();
                 int curHeight = _gameHallDate.Party.GetHeight(uid);
@@ -790,8 +790,8 @@ public class PvpManager : Singleton<PvpManager> {
     {
         string cmd = root.Type; short ret = 5004;
         if (cmd == ret.ToString()) {
-            if (_state == RoomState2.InTheGame) {
-                _state = RoomState2.WaitingGameComplete;
+            if (_state == PvpMatchState.InTheGame) {
+                _state = PvpMatchState.WaitingGameComplete;
                 _gameHallDate.Starttime = root.Content[Arg.REMAINTIME].ToObject<int>();
                 _gameOverTime = _gameHallDate.Starttime;
                 _onTimeout();
@@ -804,15 +804,15 @@ public class PvpManager : Singleton<PvpManager> {
     {
         string cmd = root.Type; short ret = 1005;
         if (cmd == ret.ToString()) {
-            if (_state == RoomState2.InTheGame || _state == RoomState2.Complete || _state == RoomState2.WaitingGameComplete || _state == RoomState2.WaitingGameOver) {
+            if (_state == PvpMatchState.InTheGame || _state == PvpMatchState.Complete || _state == PvpMatchState.WaitingGameComplete || _state == PvpMatchState.WaitingGameOver) {
                 List<PartyMemberState> playerChanges = root.Content[Arg.PLAYERS].ToObject<List<PartyMemberState>>();
                 _gameHallDate.Party.Update(playerChanges);
-                if (_state == RoomState2.WaitingGameOver) {
+                if (_state == PvpMatchState.WaitingGameOver) {
                     NetConnect.Instance.ResetTimeout(new TimeoutConfig(ServerType.PVP, 20001, ForceGameOver, 25.0f));
                     _HandleMessageMoveOutCompleted();
                     Invoke("_GotoNextState", 0.5f);
                 }
-                else if (_state == RoomState2.InTheGame) {
+                else if (_state == PvpMatchState.InTheGame) {
                     _gameHallDate.Party.NotComplete = true;
                     Singleton<BrickManager>.Instance.PauseSpawn();
                     if (Singleton<BrickManager>.Instance.currentBrick != null) {
@@ -822,7 +822,7 @@ public class PvpManager : Singleton<PvpManager> {
                 }
                 _onOwnerStar();
                 _onCloseTime();
-                _state = RoomState2.GameOver;
+                _state = PvpMatchState.GameOver;
             }
         }
         return true;
@@ -834,17 +834,17 @@ public class PvpManager : Singleton<PvpManager> {
         RalmeTorResponse userInfo = new RalmeTorResponse(result);
         _gameHallDate.Party.Update(userInfo);
         switch (State) {
-            case RoomState2.Matching: {
+            case PvpMatchState.Matching: {
                 _onMatchParty(_gameHallDate);
             }; break;
-            case RoomState2.WaitingGameStart:
-            case RoomState2.InTheGame:
-            case RoomState2.WaitingGameComplete:
-            case RoomState2.Complete: {
+            case PvpMatchState.WaitingGameStart:
+            case PvpMatchState.InTheGame:
+            case PvpMatchState.WaitingGameComplete:
+            case PvpMatchState.Complete: {
                 Singleton<PvpGameUiManager>.Instance.UpdateGameParty(_gameHallDate.Party);
             }; break;
-            case RoomState2.WaitingGameOver:
-            case RoomState2.GameOver: {
+            case PvpMatchState.WaitingGameOver:
+            case PvpMatchState.GameOver: {
             }; break;
         }
     }
@@ -863,7 +863,7 @@ public class PvpManager : Singleton<PvpManager> {
 
     private void _onWarning()
     {
-        if (_state == RoomState2.WaitingGameStart) {
+        if (_state == PvpMatchState.WaitingGameStart) {
             _onMessageMoveOut();
             _brickVal = 0;
 
@@ -884,7 +884,7 @@ public class PvpManager : Singleton<PvpManager> {
 
     private void _onStart()
     {
-        if (_state == RoomState2.InTheGame) {
+        if (_state == PvpMatchState.InTheGame) {
             Singleton<PvpGameUiManager>.Instance.Starting();
             Singleton<BrickManager>.Instance.ResumeSpawn();
             if (Singleton<BrickManager>.Instance.currentBrick != null) {
@@ -895,7 +895,7 @@ public class PvpManager : Singleton<PvpManager> {
 
     private IEnumerator _Waiting()
     {
-        while (_state == RoomState2.WaitingGameStart && _warningTime.ToString("0") != "0") {
+        while (_state == PvpMatchState.WaitingGameStart && _warningTime.ToString("0") != "0") {
             Singleton<PvpGameUiManager>.Instance.Waiting(_warningTime);
             switch (_warningTime.ToString("0")) {
                 case "3": { Singleton<EventManager>.Instance.DispatchEvent(new CastStartEvent(CastStartEvent.PVP_START_03, null, 0f)); }; break;
@@ -906,8 +906,8 @@ public class PvpManager : Singleton<PvpManager> {
             yield return new WaitForSeconds(1.0f);
             --_warningTime;
         }
-        if (_state == RoomState2.WaitingGameStart) {
-            _state = RoomState2.InTheGame;
+        if (_state == PvpMatchState.WaitingGameStart) {
+            _state = PvpMatchState.InTheGame;
             _onStart();
             Singleton<EventManager>.Instance.DispatchEvent(new CastStartEvent(CastStartEvent.PVP_START_GO, null, 0f));
         }
@@ -916,7 +916,7 @@ public class PvpManager : Singleton<PvpManager> {
     private void _HeightChanged(int height)
     {
         if (Mathf.Abs(height - _testHeight) < 5 && height < _limitHeight) { return; }
-        if (_state == RoomState2.InTheGame || _state == RoomState2.WaitingGameComplete) {
+        if (_state == PvpMatchState.InTheGame || _state == PvpMatchState.WaitingGameComplete) {
             int oraHeight = _gameHallDate.Party.GetHeight(_gameHallDate.Party.Own.Id);
             _gameHallDate.Party.Update(_gameHallDate.Party.Own.Id, height);
             int rank = _gameHallDate.Party.GetRank(_gameHallDate.Party.Own.Id);
@@ -930,7 +930,7 @@ public class PvpManager : Singleton<PvpManager> {
             _testHeight = height;
             BuildBrick(height);
             if (LimitHeight <= height) {
-                _state = RoomState2.Complete;
+                _state = PvpMatchState.Complete;
                 Singleton<BrickManager>.Instance.ResumeSpawn();
                 Singleton<BrickManager>.Instance.currentBrick = null;
                 _GameRoof();
@@ -940,14 +940,14 @@ public class PvpManager : Singleton<PvpManager> {
 
     private void _onTimeout()
     {
-        if (_state == RoomState2.WaitingGameComplete) {
+        if (_state == PvpMatchState.WaitingGameComplete) {
             StartCoroutine(_GameOverWaiting());
         }
     }
 
     private IEnumerator _GameOverWaiting()
     {
-        while (_state == RoomState2.WaitingGameComplete && _gameOverTime.ToString("0") != "0") {
+        while (_state == PvpMatchState.WaitingGameComplete && _gameOverTime.ToString("0") != "0") {
             Singleton<PvpGameUiManager>.Instance.Waiting(_gameOverTime);
             switch (_gameOverTime.ToString("0")) {
                 case "9": { Singleton<EventManager>.Instance.DispatchEvent(new CastStartEvent(CastStartEvent.PVP_OVER_09, null, 0f)); }; break;
@@ -964,8 +964,8 @@ public class PvpManager : Singleton<PvpManager> {
             yield return new WaitForSeconds(1.0f);
             --_gameOverTime;
         }
-        if (_state == RoomState2.WaitingGameComplete) {
-            _state = RoomState2.Complete;
+        if (_state == PvpMatchState.WaitingGameComplete) {
+            _state = PvpMatchState.Complete;
             Singleton<BrickManager>.Instance.PauseSpawn();
             if (Singleton<BrickManager>.Instance.currentBrick != null) {
                 Singleton<BrickManager>.Instance.RemoveBrick(Singleton<BrickManager>.Instance.currentBrick);
@@ -1022,12 +1022,12 @@ public class PvpManager : Singleton<PvpManager> {
     private void _playGameOver(G.EventData evt)
     {
         Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.ROOF_PLACED, _playGameOver);
-        if (_state == RoomState2.GameOver) {
+        if (_state == PvpMatchState.GameOver) {
             Invoke("_GotoNextState", 0.5f);
         }
         else {
             NetConnect.Instance.SetTimeout(new TimeoutConfig(ServerType.PVP, 20001, ForceGameOver, 25.0f));
-            _state = RoomState2.WaitingGameOver;
+            _state = PvpMatchState.WaitingGameOver;
             _onGameOver();
         }
     }
@@ -1072,7 +1072,7 @@ public class PvpManager : Singleton<PvpManager> {
             heart.gameObject.SetActive(true);
         }
         Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.BACK_MAIN, _playReturn);
-        _state = RoomState2.WaitingMatch;
+        _state = PvpMatchState.WaitingMatch;
         if (_gameHallDate.Party.Offline) {
             Singleton<PvpGameUiManager>.Instance.Show(false);
             Singleton<PvpGameTopUiManager>.Instance.Show(false);

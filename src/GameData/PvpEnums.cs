@@ -17,7 +17,7 @@ namespace GameData
 		PVP
 	}
 
-	public enum RoomState2
+	public enum PvpMatchState
 	{
 		None,
 		WaitingMatch,

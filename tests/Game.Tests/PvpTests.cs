@@ -79,7 +79,7 @@ public class PvpTests : IDisposable
 		AndroidJavaObject.TestAccountInfo = "{\"ID\":4242,\"Name\":\"Ann\",\"Account\":\"ann\"}";
 		PvpManager pvp = Singleton<PvpManager>.Instance;
 		pvp.Connect();
-		StepUntil(() => pvp.State == RoomState2.WaitingMatch);
+		StepUntil(() => pvp.State == PvpMatchState.WaitingMatch);
 		return pvp;
 	}
 
@@ -107,7 +107,7 @@ public class PvpTests : IDisposable
 		StandIn.Step(5);
 		Assert.Equal(new[] { "1000 {\"PASSWORD\":\"STR_NAME_PASSWORD\"}" }, _server.Received);
 		Assert.False(NetConnect.Instance.Connected);
-		Assert.Equal(RoomState2.None, Singleton<PvpManager>.Instance.State);
+		Assert.Equal(PvpMatchState.None, Singleton<PvpManager>.Instance.State);
 		Assert.Equal(Localization.ServerSchedule, Hint());
 	}
 
@@ -122,10 +122,10 @@ public class PvpTests : IDisposable
 		Scene<Checkpoint>(AssetPath.ASS_PATH_HEART);
 		PvpManager pvp = SignInAndConnect();
 		StandIn.Click("hall/matchBtn0");
-		StepUntil(() => pvp.State == RoomState2.WaitingGameStart);
+		StepUntil(() => pvp.State == PvpMatchState.WaitingGameStart);
 		Assert.Equal(5000 - fee, Singleton<VarManager>.Instance.GetVar<int>(StringTable.varCoins()));
 		StandIn.RunFor(4);
-		Assert.Equal(RoomState2.InTheGame, pvp.State);
+		Assert.Equal(PvpMatchState.InTheGame, pvp.State);
 		Assert.Equal(Strings.StringTable.StateStart(), Singleton<StateManager>.Instance.state);
 		Build(800);
 		StepUntil(() => pvp.GameHallDate.Party.Other[0].Height > 0);
@@ -133,7 +133,7 @@ public class PvpTests : IDisposable
 		Assert.Equal(600, pvp.GameHallDate.Party.Other[0].Height);
 		Assert.Equal(1, pvp.GameHallDate.Party.Own.Rank);
 		Build(2000);
-		StepUntil(() => pvp.State == RoomState2.GameOver);
+		StepUntil(() => pvp.State == PvpMatchState.GameOver);
 		Assert.Equal(StateName.STATE_PVP_OVER, Singleton<StateManager>.Instance.state);
 		Assert.Equal(4000, Singleton<VarManager>.Instance.GetVar<int>(Constant._POINTS));
 		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.ROOF_PLACED, null));
@@ -151,7 +151,7 @@ public class PvpTests : IDisposable
 		Scene<Checkpoint>(AssetPath.ASS_PATH_HEART);
 		PvpManager pvp = SignInAndConnect();
 		StandIn.Click("hall/matchBtn0");
-		StepUntil(() => pvp.State == RoomState2.WaitingGameStart);
+		StepUntil(() => pvp.State == PvpMatchState.WaitingGameStart);
 		StandIn.RunFor(4);
 		Input.SetAxis(GetLocalizedText.VMR, -1f);
 		StepUntil(() => pvp.GameHallDate.Party.Other[0].Height > 0);
@@ -170,14 +170,14 @@ public class PvpTests : IDisposable
 		foreach (int digit in new[] { 0, 4, 2, 7 })
 			StandIn.Click("hall/numsBtn" + digit);
 		StandIn.Click("hall/joinBtn0");
-		StepUntil(() => pvp.State == RoomState2.Matching);
+		StepUntil(() => pvp.State == PvpMatchState.Matching);
 		Assert.Equal(427, pvp.GameHallDate.RoomId);
 		Assert.True(_hall.startBtn.gameObject.activeSelf);
 		StandIn.Click("hall/_1200mBtn0");
 		StepUntil(() => PvpManager.LimitHeight == 1200f);
 		Assert.Equal(1200f, PvpManager.LimitHeight);
 		_server.Stop();
-		StepUntil(() => pvp.State == RoomState2.None);
+		StepUntil(() => pvp.State == PvpMatchState.None);
 		Assert.Equal(Localization.ConnectServerFailly, HallMessage());
 		Assert.False(_hall.friendRoom[0].activeSelf);
 		Assert.Equal(5000, Singleton<VarManager>.Instance.GetVar<int>(StringTable.varCoins()));
