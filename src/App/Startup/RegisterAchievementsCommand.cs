@@ -7,15 +7,15 @@ public class RegisterAchievementsCommand : CommandBase {
     public RegisterAchievementsCommand() : base(null,null) {}
     
     public override void Execute() {
-        // When achievements are off, the command finishes with bypassCommand instead of
-        // collectData and registers nothing.
+        // When achievements are off, the command finishes with FAIL instead of
+        // SUCCESS and registers nothing.
         if(!Singleton<SettingsManager>.Instance.useAchievements) {
-            _CommandDone(GC.bypassCommand, null);
+            _CommandDone(CommandCompleteStatus.FAIL, null);
             return;
         }
             
         // Without a manager or an implementation, registration is skipped, but the command still
-        // completes with collectData.
+        // completes with SUCCESS.
         if(Singleton<AchievementManager>.exists && Singleton<AchievementManager>.Instance.achievementManagerImplementation != null) {
             Singleton<AchievementManager>.Instance.achievementManagerImplementation.transform.parent = Singleton<AchievementManager>.Instance.transform;
             
@@ -26,13 +26,13 @@ public class RegisterAchievementsCommand : CommandBase {
             RegisterAchievements();
             
             // register combo counter achievements
-            SetupShGc();
+            RegisterComboCountAchievements();
             
             // load progress
             Singleton<AchievementManager>.Instance.LoadProgress();
         }
         
-        _CommandDone(GC.collectData, null);
+        _CommandDone(CommandCompleteStatus.SUCCESS, null);
     }
     
     void RegisterAchievements() {
@@ -81,17 +81,17 @@ public class RegisterAchievementsCommand : CommandBase {
     /// Each combo counter gets two goals: one when it reaches exactly 1 (reward 75) and one at
     /// exactly 2 (reward 125).
     /// </summary>
-    void SetupShGc() {
-        RegisterCounter(GC.Sh10gC, GC.TenBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.Sh50gC, GC.FiftyBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.Sh20gC, GC.TwentyBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.Sh30gC, GC.ThirtyBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.Sh40gC, GC.FortyBrickComboAchieved, 1, 75);
-        RegisterCounter(GC.SGh10gC, GC.TenBrickComboAchieved, 2, 125);
-        RegisterCounter(GC.SGh50gC, GC.FiftyBrickComboAchieved, 2, 125);
-        RegisterCounter(GC.SGh20gC, GC.TwentyBrickComboAchieved, 2, 125);
-        RegisterCounter(GC.SGh30gC, GC.ThirtyBrickComboAchieved, 2, 125);
-        RegisterCounter(GC.SGh40gC, GC.FortyBrickComboAchieved, 2, 125);
+    void RegisterComboCountAchievements() {
+        RegisterCounter(GC.TenBrickComboOnce, GC.TenBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.FiftyBrickComboOnce, GC.FiftyBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.TwentyBrickComboOnce, GC.TwentyBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.ThirtyBrickComboOnce, GC.ThirtyBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.FortyBrickComboOnce, GC.FortyBrickComboAchieved, 1, 75);
+        RegisterCounter(GC.TenBrickComboTwice, GC.TenBrickComboAchieved, 2, 125);
+        RegisterCounter(GC.FiftyBrickComboTwice, GC.FiftyBrickComboAchieved, 2, 125);
+        RegisterCounter(GC.TwentyBrickComboTwice, GC.TwentyBrickComboAchieved, 2, 125);
+        RegisterCounter(GC.ThirtyBrickComboTwice, GC.ThirtyBrickComboAchieved, 2, 125);
+        RegisterCounter(GC.FortyBrickComboTwice, GC.FortyBrickComboAchieved, 2, 125);
     }
     
     /// <summary>
