@@ -38,12 +38,12 @@ public class ClassicSubject : Subject
 
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_SPAWNED, __BrickSpawned);
 
-		Singleton<EventManager>.Instance.AddEventListener(CCC.VN_WorldHeight, _HeightUpdated);
+		Singleton<EventManager>.Instance.AddEventListener(CCC.VN_TowerHeight, _HeightUpdated);
 	}
 
 	public override bool Successful()
 	{
-		return Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight) >= mSuccessHeight;
+		return Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight) >= mSuccessHeight;
 	}
 
 	public override bool Failed()
@@ -54,7 +54,7 @@ public class ClassicSubject : Subject
 	public override void Exit()
 	{
 		if (Singleton<EventManager>.exists) {
-			Singleton<EventManager>.Instance.RemoveEventListener (CCC.VN_WorldHeight, _HeightUpdated);
+			Singleton<EventManager>.Instance.RemoveEventListener (CCC.VN_TowerHeight, _HeightUpdated);
 			Singleton<EventManager>.Instance.RemoveEventListener (GameEvent.BRICK_SPAWNED, __BrickSpawned);
 		}
 	}
@@ -71,6 +71,6 @@ public class ClassicSubject : Subject
 	{
 		// Heights are shown times 10, with the current one rounded: height 3.47 and target 5 show
 		// "35M ~ 50m".
-		_SetPassText (Mathf.Round (Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight) * 10).ToString() + "M ~ " + (mSuccessHeight * 10).ToString() + 'm');
+		_SetPassText (Mathf.Round (Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight) * 10).ToString() + "M ~ " + (mSuccessHeight * 10).ToString() + 'm');
 	}
 }

@@ -67,7 +67,7 @@ public static class Constant
 	public const string _TOPMESSAGE_LABEL = "_TOPMESSAGE_LABEL";
 	public const string _TOTAL_COUNT = "_TOTAL_COUNT";
 	public const string _TOTAL_GRIEFS = "_TOTAL_GRIEFS";
-	public const string _TOTAL_HEIGHT = CCC.VN_WorldHeight; // BaskStateController.cs:52 shows the tower height BrickManager.cs:310 writes
+	public const string _TOTAL_HEIGHT = CCC.VN_TowerHeight; // BaskStateController.cs:52 shows the tower height BrickManager.cs:310 writes
 	public const string _TUTORIAL_INFINITE_PLAYED = "_TUTORIAL_INFINITE_PLAYED";
 	public const string _VOID_INDEX_ID = "_VOID_INDEX_ID";
 	public const string ADS_REMOVED_VAR_NAME = "ADS_REMOVED_VAR_NAME";

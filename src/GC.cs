@@ -11,7 +11,7 @@ public static class GC
 	public const string ComboBreakAchieved = "ComboBreakAchieved";
 	public const string FiftyBrickComboAchieved = "FiftyBrickComboAchieved";
 	public const string FortyBrickComboAchieved = "FortyBrickComboAchieved";
-	public const string HighestScore = CCC.VN_LastLevel; // the score achievements (RegisterAchievementsCommand.cs:42,76) read the best score ScoreManager.cs:89-92 keeps
+	public const string HighestScore = CCC.VN_BestScore; // the score achievements (RegisterAchievementsCommand.cs:42,76) read the best score ScoreManager.cs:89-92 keeps
 	public const string NoBrickBrokenAfterComboAchieved = "NoBrickBrokenAfterComboAchieved";
 	public const string TenBrickComboTwice = "SGh10gC";
 	public const string TwentyBrickComboTwice = "SGh20gC";
@@ -29,6 +29,6 @@ public static class GC
 	public const string SuperCombosTwenty = "SuperCombosTwenty";
 	public const string TenBrickComboAchieved = "TenBrickComboAchieved";
 	public const string ThirtyBrickComboAchieved = "ThirtyBrickComboAchieved";
-	public const string towerHeight = CCC.VN_WorldHeight; // the camera (ZoomCamera.cs:105,169,174, ParallaxBuildingCamera.cs:16) follows the tower height BrickManager.cs:310 writes
+	public const string towerHeight = CCC.VN_TowerHeight; // the camera (ZoomCamera.cs:105,169,174, ParallaxBuildingCamera.cs:16) follows the tower height BrickManager.cs:310 writes
 	public const string TwentyBrickComboAchieved = "TwentyBrickComboAchieved";
 }

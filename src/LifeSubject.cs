@@ -37,7 +37,7 @@ public class LifeSubject : Subject
 		_SetLimitText(mLimit.ToString());
 		_SetLimitOrnament(OrnamentType.LIFE);
 
-		Singleton<EventManager>.Instance.AddEventListener(CCC.VN_WorldHeight, _HeightUpdated);
+		Singleton<EventManager>.Instance.AddEventListener(CCC.VN_TowerHeight, _HeightUpdated);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_DISCARDED, __BrickBroke);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_DROPPED, __BrickBroke);
 	}
@@ -45,7 +45,7 @@ public class LifeSubject : Subject
 	public override void Exit()
 	{
 		if (Singleton<EventManager>.exists) {
-			Singleton<EventManager>.Instance.RemoveEventListener(CCC.VN_WorldHeight, _HeightUpdated);
+			Singleton<EventManager>.Instance.RemoveEventListener(CCC.VN_TowerHeight, _HeightUpdated);
 			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.BRICK_DISCARDED, __BrickBroke);
 			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.BRICK_DROPPED, __BrickBroke);
 		}
@@ -53,7 +53,7 @@ public class LifeSubject : Subject
 
 	public override bool Successful()
 	{
-		return Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight) >= mSuccessHeight;
+		return Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight) >= mSuccessHeight;
 	}
 
 	public override bool Failed()
@@ -71,6 +71,6 @@ public class LifeSubject : Subject
 
 	private void _HeightUpdated(EventData e)
 	{
-		_SetPassText (Mathf.Round (Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight) * 10).ToString() + "M ~ " + (mSuccessHeight * 10).ToString() + 'm');
+		_SetPassText (Mathf.Round (Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight) * 10).ToString() + "M ~ " + (mSuccessHeight * 10).ToString() + 'm');
 	}
 }

@@ -83,14 +83,14 @@ public class ScoreManager : Singleton<ScoreManager> {
 	 * return whether the level reaches new last level
 	 */
 	public bool UpdateMaxScore() {
-		// A new record needs a strictly greater value; an equal value leaves VN_LastLevel and
+		// A new record needs a strictly greater value; an equal value leaves VN_BestScore and
 		// VN_NewRecord untouched. Level info is saved and posted either way.
 		bool ret = false;
-		var finishedLevel = Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_TotalScore);
-		var lastLevel = Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_LastLevel);
+		var roundScore = Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_TotalScore);
+		var bestScore = Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_BestScore);
 		
-		if (lastLevel < finishedLevel) {
-			Singleton<VarManager>.Instance.SetVar<int>(CCC.VN_LastLevel, finishedLevel);
+		if (bestScore < roundScore) {
+			Singleton<VarManager>.Instance.SetVar<int>(CCC.VN_BestScore, roundScore);
 			Singleton<VarManager>.Instance.SetVar<bool>(CCC.VN_NewRecord, true);
 
 			Singleton<LogUtil>.Instance.SaveNewMaxScoreInfo ();
@@ -116,7 +116,7 @@ public class ScoreManager : Singleton<ScoreManager> {
 		
 		Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_TotalScore, 0);
 		Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_ComboCount, 0);
-		Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_MaxCombineCount, 0);
+		Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_MaxComboCount, 0);
 
 		UpdateBonus ();
 	}
@@ -141,7 +141,7 @@ public class ScoreManager : Singleton<ScoreManager> {
 			return;
 		}
 
-		float tmpWidth = Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight);
+		float tmpWidth = Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight);
 		// Rise since the height recorded at the previous spawn, rounded to whole units. It is zero
 		// or negative when the tower did not grow.
 		int widthRise = Mathf.RoundToInt(tmpWidth - mHeightScore);
@@ -160,8 +160,8 @@ public class ScoreManager : Singleton<ScoreManager> {
 			Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_ComboCount, comboCount);
 			Singleton<RewardStage>.Instance.AddEnergyForCombo (comboCount);
 			comboMultiplier = getComboMultiplier (widthRise, comboCount);
-			if (Singleton<VarManager>.Instance.GetVar<int> (CCC.VN_MaxCombineCount) < comboCount) {
-				Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_MaxCombineCount, comboCount);
+			if (Singleton<VarManager>.Instance.GetVar<int> (CCC.VN_MaxComboCount) < comboCount) {
+				Singleton<VarManager>.Instance.SetVar<int> (CCC.VN_MaxComboCount, comboCount);
 			}
 
 		} else if (mExWidthResult == null || mExWidthResult.exWidth() <= 0) {
@@ -208,9 +208,9 @@ public class ScoreManager : Singleton<ScoreManager> {
 
 	private float _GetMultiplierWith(Brick target) {
 		float normalOne = Singleton<SettingsManager>.Instance.normalBrickScoreMultiplier;
-		// Non-oxygen bricks, a null stateData and levels other than 0 to 3 all fall back to the
+		// Non-golden bricks, a null stateData and levels other than 0 to 3 all fall back to the
 		// normal multiplier.
-		if (target.state == CCC.ST_OXYGEN) {
+		if (target.state == CCC.GOLDEN_BRICK_STATE) {
 			LevelData data = (LevelData)target.stateData;
 			if (data != null) {
 				switch (data.level) {
@@ -241,7 +241,7 @@ public class ScoreManager : Singleton<ScoreManager> {
 	private void _UpdateHeightScore(EventData e) {
 		// Rounded to whole units first, then the product is rounded up. Example: 12.6 becomes 13,
 		// and with a multiplier of 1.5 that gives 19.5, then 20.
-		float newHeight = Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight));
+		float newHeight = Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight));
 		
 		_AddScore(Mathf.CeilToInt(Singleton<SettingsManager>.Instance.heightScoreMultiplier * newHeight));
 	}
@@ -262,8 +262,8 @@ public class ScoreManager : Singleton<ScoreManager> {
 		mLastBrick = (Brick)e.data;
 		
 		// mHeightScore only ever grows, so a lower tower yields no positive rise.
-		if (mHeightScore < Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight)) {
-			mHeightScore = Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_WorldHeight);
+		if (mHeightScore < Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight)) {
+			mHeightScore = Singleton<VarManager>.Instance.GetVar<float> (CCC.VN_TowerHeight);
 		}
 
 		// Cleared after scoring so the new brick starts with no extra width until it collides.
@@ -413,7 +413,7 @@ public class ScoreManager : Singleton<ScoreManager> {
 		hs.Add (CCC.P_Y, 1.1f);
 		hs.Add (CCC.P_EaseType, iTween.EaseType.easeOutExpo);
 		hs.Add (CCC.P_OnCompleteTarget, gameObject);
-		hs.Add (CCC.P_OnComplete, CCC.CB_ScoreAimeFinished);
+		hs.Add (CCC.P_OnComplete, CCC.CB_ScoreAnimeFinished);
 		iTween.ScaleTo (mScorePanel, hs);
 	}
 	

@@ -3979,7 +3979,7 @@ namespace Strings
 		}
 		public static String TowerActualHeight()
 		{
-			return global::CCC.VN_WorldHeight; // BrickManager.cs:310 writes the tower height here; ClassicSubject/LifeSubject and ScoreManager.cs:144, 266 read it under CCC.VN_WorldHeight
+			return global::CCC.VN_TowerHeight; // BrickManager.cs:310 writes the tower height here; ClassicSubject/LifeSubject and ScoreManager.cs:144, 266 read it under CCC.VN_TowerHeight
 		}
 		public static String TowerBaseHeight()
 		{
@@ -7088,7 +7088,7 @@ namespace Strings
 		}
 		public static String yA()
 		{
-			return global::CCC.ST_OXYGEN; // RewardStage.cs, BrickStatePowerUp.cs:39 and PowerUp-Bricks.cs:254 set the golden state with LevelData levels that ScoreManager.cs:214 reads under CCC.ST_OXYGEN
+			return global::CCC.GOLDEN_BRICK_STATE; // RewardStage.cs, BrickStatePowerUp.cs:39 and PowerUp-Bricks.cs:254 set the golden state with LevelData levels that ScoreManager.cs:214 reads under CCC.GOLDEN_BRICK_STATE
 		}
 		public static String yB()
 		{

@@ -83,10 +83,10 @@ public class RewardAndItemTests
 		Assert.True(Singleton<RewardStage>.Instance.inStage);
 		int gold = Vars.GetVar<int>(VarName.GOLD);
 		List<Brick> golden = new List<Brick>();
-		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_PLACED, e => { if (((Brick)e.data).state == CCC.ST_OXYGEN) golden.Add((Brick)e.data); });
+		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_PLACED, e => { if (((Brick)e.data).state == CCC.GOLDEN_BRICK_STATE) golden.Add((Brick)e.data); });
 
 		StandIn.RunFor(5.5f);
-		Assert.Equal(CCC.ST_OXYGEN, Singleton<BrickManager>.Instance.currentBrick.state);
+		Assert.Equal(CCC.GOLDEN_BRICK_STATE, Singleton<BrickManager>.Instance.currentBrick.state);
 		Assert.True(Vars.GetVar<int>(VarName.GOLD) > gold + Singleton<SettingsManager>.Instance.coinsPerBrick);
 		StandIn.RunFor(1.5f);
 		Assert.Equal(new[] { GameEvent.REWARD_STAGE_ENTER, GameEvent.REWARD_STAGE_EXIT }, seen);

@@ -80,13 +80,13 @@ public class RoundTests
 		Assert.Equal(3, bricks.bricks.FindAll(b => b.placed).Count);
 		VarManager vars = Singleton<VarManager>.Instance;
 		Assert.Equal(3, vars.GetVar<int>(CCC.VN_ComboCount));
-		Assert.Equal(3, vars.GetVar<int>(CCC.VN_MaxCombineCount));
+		Assert.Equal(3, vars.GetVar<int>(CCC.VN_MaxComboCount));
 		Assert.Equal(Singleton<WorldManager>.Instance.sumOfWorldLevel * 0.5f + 1f, vars.GetVar<float>(CCC.VN_BonusMultiplier));
 		Assert.Equal(3, vars.GetVar<int>(CCC.VN_TotalScore));
 		Assert.Equal(1.1f, pop, 2);
 		Assert.Equal(1f, panel.localScale.x, 3);
 		Assert.True(Singleton<ScoreManager>.Instance.UpdateMaxScore());
-		Assert.Equal(3, vars.GetVar<int>(CCC.VN_LastLevel));
+		Assert.Equal(3, vars.GetVar<int>(CCC.VN_BestScore));
 		Assert.True(vars.GetVar<bool>(CCC.VN_NewRecord));
 		Assert.False(Singleton<ScoreManager>.Instance.UpdateMaxScore());
 	}
@@ -166,7 +166,7 @@ public class RoundTests
 		Assert.EndsWith(Constant._COUNT + height + Constant._COUNT, StandIn.FindAny(Constant._BASK_UI_PREFAB + "(Clone)/" + Constant._TOTAL_COUNT).GetComponent<UILabel>().text);
 		Assert.Equal(new[] { GC.AchEight }, reported);
 		// The end of the game adds the tower's height to the score.
-		int heightScore = Mathf.CeilToInt(Singleton<SettingsManager>.Instance.heightScoreMultiplier * Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float>(CCC.VN_WorldHeight)));
+		int heightScore = Mathf.CeilToInt(Singleton<SettingsManager>.Instance.heightScoreMultiplier * Mathf.RoundToInt(Singleton<VarManager>.Instance.GetVar<float>(CCC.VN_TowerHeight)));
 		Assert.True(heightScore > 0);
 		Assert.Equal(scoreAtGameOver + heightScore, Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_TotalScore));
 		Assert.NotEmpty(bricks.bricks);
