@@ -54,7 +54,7 @@ public class InputManager : MonoBehaviour
 		// Horizontal movement
 		int newDirection = -_rawInputsMoveLeft + _rawInputsMoveRight;
 		// Buttons and the axis add up, so both pressed at once can give a direction of 2 or -2.
-		newDirection += (int)Input.GetAxisRaw(GetLocalizedText.LMR);
+		newDirection += (int)Input.GetAxisRaw(InputAxes.HORIZONTAL);
 		
 		// figure out if the user moved to the left or right
 		if (newDirection == 0)
@@ -99,7 +99,7 @@ public class InputManager : MonoBehaviour
 
 		// vertical movement
 		// -1, 0, 1, -1f is refering to the raw input of moving it up or down.
-		float verticalMovement = Input.GetAxisRaw(GetLocalizedText.VMR);
+		float verticalMovement = Input.GetAxisRaw(InputAxes.VERTICAL);
 		bool fall = false;
 		if (_rawInputsMoveDown > 0)
 		{

@@ -57,10 +57,10 @@ public class EnemyAndPowerUpTests
 		int placed = 0;
 		EventCallback count = e => placed++;
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.BRICK_PLACED, count);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		for (float time = 0f; placed < bricks && time < 20f; time += StandIn.FrameTime)
 			StandIn.Step();
-		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		Input.SetAxis(InputAxes.VERTICAL, 0f);
 		Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.BRICK_PLACED, count);
 		StandIn.RunFor(seconds);
 	}

@@ -34,7 +34,7 @@ public class PresentationTests
 		Vector3 rest = shaken.localPosition;
 		int shakingFrames = 0;
 
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		for (int frame = 0; frame < 270; frame++)
 		{
 			StandIn.Step();
@@ -67,7 +67,7 @@ public class PresentationTests
 
 		GameManager.Instance.gameType = GameType.INFINITE;
 		TestScene.Round(10f);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StandIn.RunFor(6f);
 		Assert.Equal(1, VarManager.Instance.GetVar<int>(VarNames.TOWER_LEVEL));
 		foreach (Transform cloud in layer.transform)

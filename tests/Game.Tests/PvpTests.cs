@@ -153,7 +153,7 @@ public class PvpTests : IDisposable
 		StandIn.Click("hall/matchBtn0");
 		StepUntil(() => pvp.State == PvpMatchState.WaitingGameStart);
 		StandIn.RunFor(4);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StepUntil(() => pvp.GameHallDate.Party.Other[0].Height > 0);
 		Assert.Contains(_server.Received, m => m.StartsWith("5002 {\"BRICK\":1,\"CUR_LEN\":") && !m.EndsWith(":0}"));
 		Assert.True(pvp.GameHallDate.Party.Other[0].Height > 0);

@@ -58,7 +58,7 @@ public class RewardAndItemTests
 		_ = Singleton<RewardStage>.Instance;
 		if (play)
 			Singleton<StateManager>.Instance.state = StringTable.StateStart();
-		Input.SetAxis(GetLocalizedText.VMR, -1);
+		Input.SetAxis(InputAxes.VERTICAL, -1);
 		StandIn.Step();
 	}
 

@@ -26,16 +26,16 @@ public class RoundTests
 		List<string> seen = TestScene.Record(GameEvent.BRICK_MOVED, GameEvent.ROTATE, GameEvent.BRICK_PLACED, GameEvent.BRICK_SPAWNED);
 		Brick brick = bricks.currentBrick;
 
-		Input.SetAxis(GetLocalizedText.LMR, 1f);
+		Input.SetAxis(InputAxes.HORIZONTAL, 1f);
 		StandIn.Step();
-		Input.SetAxis(GetLocalizedText.LMR, 0f);
-		Input.SetAxis(GetLocalizedText.VMR, 1f);
+		Input.SetAxis(InputAxes.HORIZONTAL, 0f);
+		Input.SetAxis(InputAxes.VERTICAL, 1f);
 		StandIn.Step();
 		Assert.Equal(new[] { GameEvent.BRICK_MOVED, GameEvent.ROTATE }, seen);
 		Assert.Equal(0.5f, brick.transform.position.x, 3);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StandIn.RunFor(3f);
-		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		Input.SetAxis(InputAxes.VERTICAL, 0f);
 		StandIn.Step(2);
 
 		Assert.True(brick.placed);
@@ -70,7 +70,7 @@ public class RoundTests
 		BrickManager bricks = StartRound();
 		Transform panel = GameObject.Find(CCC.SCENE_NULL_SCORE_PANEL).transform;
 		float pop = 1f;
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		for (int frame = 0; frame < 255; frame++)
 		{
 			StandIn.Step();
@@ -96,9 +96,9 @@ public class RoundTests
 	{
 		BrickManager bricks = StartRound(10f);
 		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.CHECKPOINT_REACHED, GameEvent.CHECKPOINT_BEGIN_FREEZING, GameEvent.CHECKPOINT_SOLIDIFIED);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StandIn.RunFor(5f);
-		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		Input.SetAxis(InputAxes.VERTICAL, 0f);
 		StandIn.RunFor(2f);
 
 		VarManager vars = Singleton<VarManager>.Instance;
@@ -129,7 +129,7 @@ public class RoundTests
 	{
 		StartRound(1f, LevelType.Tiny);
 		Assert.Equal(LevelType.Tiny, Singleton<SpecialTowerLevelManager>.Instance.levelType);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StandIn.RunFor(3f);
 		for (int lives = Singleton<SettingsManager>.Instance.startHealth; lives > 0; lives--)
 			TestScene.LoseBrick();
@@ -149,7 +149,7 @@ public class RoundTests
 		List<string> seen = TestScene.Record(GameEvent.GAME_OVER, GameEvent.END_GAME, GameEvent.NORMAL_GAME_ENDED, GameEvent.RESET_GAME);
 		int scoreAtGameOver = -1;
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.GAME_OVER, e => scoreAtGameOver = Singleton<VarManager>.Instance.GetVar<int>(CCC.VN_TotalScore));
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StandIn.RunFor(3f);
 		for (int lives = Singleton<SettingsManager>.Instance.startHealth; lives > 0; lives--)
 		{

@@ -100,11 +100,11 @@ public static class TestScene
 	// The held brick is steered to the edge, past the platform, and dropped.
 	public static void LoseBrick()
 	{
-		Input.SetAxis(GetLocalizedText.LMR, 1f);
+		Input.SetAxis(InputAxes.HORIZONTAL, 1f);
 		StandIn.RunFor(1.5f);
-		Input.SetAxis(GetLocalizedText.LMR, 0f);
-		Input.SetAxis(GetLocalizedText.VMR, -1f);
+		Input.SetAxis(InputAxes.HORIZONTAL, 0f);
+		Input.SetAxis(InputAxes.VERTICAL, -1f);
 		StandIn.RunFor(3.5f);
-		Input.SetAxis(GetLocalizedText.VMR, 0f);
+		Input.SetAxis(InputAxes.VERTICAL, 0f);
 	}
 }
