@@ -284,7 +284,7 @@ public class PvpManager : Singleton<PvpManager> {
         Singleton<PvpGameTopUiManager>.Instance.Show(false);
         base.StopAllCoroutines();
         _state = PvpMatchState.None;
-        Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(EV.EVT_BATTLE_STOP, null));
+        Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(PvpEvents.EVT_BATTLE_STOP, null));
         NetConnect.Instance.DisConnect(null);
         NetConnect.Instance.TimeoutClearAll();
     }
@@ -296,7 +296,7 @@ public class PvpManager : Singleton<PvpManager> {
             Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.CLOSE_CURTAIN, null));
         }
         else {
-            Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(EV.EVT_BATTLE_STOP, null));
+            Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(PvpEvents.EVT_BATTLE_STOP, null));
             Singleton<PvpGameUiManager>.Instance.Show(false);
             Singleton<PvpGameTopUiManager>.Instance.Show(false);
             HintManager.Instance.StartHint(Localization.ServerSchedule, null, null);
@@ -869,7 +869,7 @@ public class PvpManager : Singleton<PvpManager> {
 
             Singleton<EventManager>.Instance.AddEventListener(GameEvent.START_WORLD, _playGameEvent);
             Singleton<GameManager>.Instance.gameType = GameType.PVP;
-            Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(EV.EVT_BATTLE_STOP, null));
+            Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(PvpEvents.EVT_BATTLE_STOP, null));
             Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.START_WORLD, null));
             Singleton<BrickManager>.Instance.PauseSpawn();
             if (Singleton<BrickManager>.Instance.currentBrick != null) {
@@ -1078,7 +1078,7 @@ public class PvpManager : Singleton<PvpManager> {
             Singleton<PvpGameTopUiManager>.Instance.Show(false);
         }
         else {
-            Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(EV.EVT_UTILITY_BACK, GameEndPhase.PVP_GAME_HALL));
+            Singleton<EventManager>.Instance.DispatchEvent(new ParameterizedEvent(PvpEvents.EVT_UTILITY_BACK, GameEndPhase.PVP_GAME_HALL));
         }
     }
 }
