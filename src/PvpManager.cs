@@ -59,17 +59,17 @@ public class PvpManager : Singleton<PvpManager> {
     private SignalLevel _signal = SignalLevel.Low;
     private List<Texture2D> _dufaultIcons = new List<Texture2D>();
 
-    private H.PartyHandler _onMatchHeall;
-    private H.PartyHandler _onMatchParty;
-    private H.VoidCallback _onQuitMatch;
-    private H.PartyHandler _onInviteParty;
-    private H.PartyHandler _onJoinParty;
-    private H.VoidCallback _onQuitRoom;
-    private H.VoidCallback _onChangeHeight;
-    private H.VoidCallback _onMessageMoveOut;
-    private H.HintCallback _onMessage;
-    private H.VoidCallback _onHeartBeat;
-    public H.LogCallback Log;
+    private Callbacks.PartyHandler _onMatchHeall;
+    private Callbacks.PartyHandler _onMatchParty;
+    private Callbacks.VoidCallback _onQuitMatch;
+    private Callbacks.PartyHandler _onInviteParty;
+    private Callbacks.PartyHandler _onJoinParty;
+    private Callbacks.VoidCallback _onQuitRoom;
+    private Callbacks.VoidCallback _onChangeHeight;
+    private Callbacks.VoidCallback _onMessageMoveOut;
+    private Callbacks.HintCallback _onMessage;
+    private Callbacks.VoidCallback _onHeartBeat;
+    public Callbacks.LogCallback Log;
 
     private int _testHeight = 0;
     private int _brickVal;
@@ -99,7 +99,7 @@ public class PvpManager : Singleton<PvpManager> {
 #endif
     }
 
-    public void InitPvpDialog(H.PartyHandler onMatchHeall, H.PartyHandler onMatchParty, H.VoidCallback onQuitMatch, H.PartyHandler onInviteParty, H.PartyHandler onJoinParty, H.VoidCallback onChangeHeight, H.VoidCallback onQuitRoom, H.VoidCallback onMessageMoveOut, H.HintCallback onMessage, H.VoidCallback onHeartBeat, H.LogCallback log)
+    public void InitPvpDialog(Callbacks.PartyHandler onMatchHeall, Callbacks.PartyHandler onMatchParty, Callbacks.VoidCallback onQuitMatch, Callbacks.PartyHandler onInviteParty, Callbacks.PartyHandler onJoinParty, Callbacks.VoidCallback onChangeHeight, Callbacks.VoidCallback onQuitRoom, Callbacks.VoidCallback onMessageMoveOut, Callbacks.HintCallback onMessage, Callbacks.VoidCallback onHeartBeat, Callbacks.LogCallback log)
     {
         _onMatchHeall = onMatchHeall;
         _onMatchParty = onMatchParty;

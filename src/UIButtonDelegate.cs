@@ -1,5 +1,5 @@
 using UnityEngine;
-using H;
+using Callbacks;
 
 /// <summary>
 /// Forwards a click on its object (and, with includeChildren, on any child) to OnClickEvent.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using G;
-using H;
+using Callbacks;
 
 /// <summary>
 /// Event bus keyed by event name. VarManager uses it too: a variable's listeners wait on the

@@ -48,7 +48,7 @@ namespace GameData
 			}
 		}
 
-		public void Expect(NetMessage request, H.MessageHandler onReply)
+		public void Expect(NetMessage request, Callbacks.MessageHandler onReply)
 		{
 			_pending.Add(new PendingEvent { Event = request, Handler = onReply });
 		}

@@ -22,7 +22,7 @@ namespace GameData
 		private const double REPLY_WAIT_SECONDS = 2.0;
 
 		private Socket _socket;
-		private H.MessageHandler _notify;
+		private Callbacks.MessageHandler _notify;
 		private bool _announce;
 		private List<byte> _received = new List<byte>();
 		private DateTime _waitUntil;
@@ -33,7 +33,7 @@ namespace GameData
 			get { return _socket != null; }
 		}
 
-		public void Connect(string host, int port, H.MessageHandler notify, Func<NetMessage, bool> onConnect)
+		public void Connect(string host, int port, Callbacks.MessageHandler notify, Func<NetMessage, bool> onConnect)
 		{
 			_Close();
 			_notify = notify;
@@ -67,7 +67,7 @@ namespace GameData
 			_announce = true;
 		}
 
-		public void DisConnect(H.VoidCallback onDisconnected)
+		public void DisConnect(Callbacks.VoidCallback onDisconnected)
 		{
 			_Close();
 			NetClient.Instance.Clear();

@@ -28,12 +28,12 @@ namespace GameData
 			NetClient.Instance.Dispatch(message);
 		}
 
-		public void ExchangeKey(string password, H.MessageHandler onReply)
+		public void ExchangeKey(string password, Callbacks.MessageHandler onReply)
 		{
 			_Request(EXCHANGE_KEY, new JObject { { PASSWORD, password } }, onReply);
 		}
 
-		public void LoginPvp(string uid, string name, H.MessageHandler onReply, int type)
+		public void LoginPvp(string uid, string name, Callbacks.MessageHandler onReply, int type)
 		{
 			_Request(LOGIN, new JObject { { Arg.UID, uid }, { NAME, name }, { Arg.TYPE, type } }, onReply);
 		}
@@ -43,27 +43,27 @@ namespace GameData
 			NetConnect.Instance.Send(HEART_BEAT, new JObject());
 		}
 
-		public void MatchParty(string uid, MatchKind kind, H.MessageHandler onReply)
+		public void MatchParty(string uid, MatchKind kind, Callbacks.MessageHandler onReply)
 		{
 			_Request(MATCH_PARTY, new JObject { { Arg.UID, uid }, { Arg.TYPE, (int)kind } }, onReply);
 		}
 
-		public void JoinRoom(string uid, int roomId, H.MessageHandler onReply)
+		public void JoinRoom(string uid, int roomId, Callbacks.MessageHandler onReply)
 		{
 			_Request(JOIN_ROOM, new JObject { { Arg.UID, uid }, { Arg.ID, roomId } }, onReply);
 		}
 
-		public void LeaveRoom(string uid, int roomId, H.MessageHandler onReply)
+		public void LeaveRoom(string uid, int roomId, Callbacks.MessageHandler onReply)
 		{
 			_Request(LEAVE_ROOM, new JObject { { Arg.UID, uid }, { Arg.ID, roomId } }, onReply);
 		}
 
-		public void StartGame(string uid, int roomId, H.MessageHandler onReply)
+		public void StartGame(string uid, int roomId, Callbacks.MessageHandler onReply)
 		{
 			_Request(START_GAME, new JObject { { Arg.UID, uid }, { Arg.ID, roomId } }, onReply);
 		}
 
-		public void ChangeHeight(int roomId, int height, H.MessageHandler onReply)
+		public void ChangeHeight(int roomId, int height, Callbacks.MessageHandler onReply)
 		{
 			_Request(CHANGE_HEIGHT, new JObject { { Arg.ID, roomId }, { Arg.GAME_HEIGHT, height } }, onReply);
 		}
@@ -73,7 +73,7 @@ namespace GameData
 			NetConnect.Instance.Send(UPDATE_HEIGHT, new JObject { { BRICK, brickVal }, { Arg.CUR_LEN, height } });
 		}
 
-		private void _Request(short id, JObject content, H.MessageHandler onReply)
+		private void _Request(short id, JObject content, Callbacks.MessageHandler onReply)
 		{
 			if (NetConnect.Instance.Send(id, content))
 			{

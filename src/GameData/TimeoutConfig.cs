@@ -4,10 +4,10 @@ namespace GameData
 	{
 		public ServerType Server;
 		public int Id;
-		public H.VoidCallback OnTimeout;
+		public Callbacks.VoidCallback OnTimeout;
 		public float Seconds;
 
-		public TimeoutConfig(ServerType server, int id, H.VoidCallback onTimeout, float seconds)
+		public TimeoutConfig(ServerType server, int id, Callbacks.VoidCallback onTimeout, float seconds)
 		{
 			Server = server;
 			Id = id;

@@ -78,7 +78,7 @@ namespace GameData{
 	public class PendingEvent
 	{
 		public NetMessage Event;
-		public global::H.MessageHandler Handler;
+		public global::Callbacks.MessageHandler Handler;
 	}
 	
 	//メインクラス
@@ -96,13 +96,13 @@ namespace GameData{
 	//優先度付き
 	public class HandlerEntry
 	{
-		public global::H.MessageHandler handler;
+		public global::Callbacks.MessageHandler handler;
 		public int priority;
 	}
 
     public class TypedHandler
     {
         public string type;
-        public global::H.MessageHandler handler;
+        public global::Callbacks.MessageHandler handler;
     }	
 }

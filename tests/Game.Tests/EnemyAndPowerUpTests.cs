@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using App.Definitions;
 using UnityEngine;
-using H;
+using Callbacks;
 using Xunit;
 using Strings;
 using App.Levels;

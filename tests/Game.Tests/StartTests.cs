@@ -3,7 +3,7 @@ using App.Definitions;
 using Game.Progression;
 using G;
 using g;
-using H;
+using Callbacks;
 using Strings;
 using UnityEngine;
 using Xunit;

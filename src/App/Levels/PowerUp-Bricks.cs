@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using App.Definitions;
 using G;
 using Game.Progression;
-using H;
+using Callbacks;
 using Strings;
 using UnityEngine;
 

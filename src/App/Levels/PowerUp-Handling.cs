@@ -2,7 +2,7 @@ using System;
 using App.Definitions;
 using G;
 using Game.Progression;
-using H;
+using Callbacks;
 using Strings;
 using UnityEngine;
 

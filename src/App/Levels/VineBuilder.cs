@@ -1,6 +1,6 @@
 using App.Definitions;
 using G;
-using H;
+using Callbacks;
 using Strings;
 using System;
 using System.Collections;

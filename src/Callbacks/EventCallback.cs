@@ -1,6 +1,6 @@
 using G;
 
-namespace H
+namespace Callbacks
 {
 	public delegate void EventCallback(EventData e);
 }

@@ -1,4 +1,4 @@
-namespace H
+namespace Callbacks
 {
 	/// <summary>
 	/// Callbacks the PvP dialog hands to PvpManager.

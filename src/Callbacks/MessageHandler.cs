@@ -1,6 +1,6 @@
 using GameData;
 
-namespace H
+namespace Callbacks
 {
 	/// <summary>
 	/// Handles one message from the PvP server.

@@ -1,6 +1,6 @@
 using GameData;
 
-namespace H
+namespace Callbacks
 {
 	/// <summary>
 	/// Told of a PvP room and its party.
