@@ -116,7 +116,7 @@ public class SpecialTowerObstacleBird : SpecialTowerLevel
 	{
 		// Outside gameplay or during a reward stage no bird is made and existing ones are removed,
 		// but the timer still reschedules itself.
-		if (!Singleton<RewardStage>.Instance.inStage && Singleton<StateManager>.Instance.state == gameData.GameStateName.GAME_PLAY)
+		if (!Singleton<RewardStage>.Instance.inStage && Singleton<StateManager>.Instance.state == StateManager.GAME_PLAY)
 		{
 			float offsetY = Singleton<VarManager>.Instance.GetVar<float>(VarConfig.ACTUAL_DISTANCE) + kDefaultHeroBirdGenerateOffsetY;
 			
