@@ -13,7 +13,7 @@ partial class HttpAdServiceRoutine : MonoBehaviour
     private static extern string GetDeviceInfoIdfa();
 #endif
 
-    public void SendMessage()
+    public void SendAdRequest()
     {
         var message = new Dictionary<string, object>();
         var ralmetorInfo = Singleton<LogUtil>.Instance.GetRalmetorInfo();
@@ -43,7 +43,7 @@ partial class HttpAdServiceRoutine : MonoBehaviour
         else
         {
             // 请求失败，60秒后重新获取
-            Invoke("SendMessage", 60);
+            Invoke("SendAdRequest", 60);
         }
     }
 }

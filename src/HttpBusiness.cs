@@ -40,7 +40,7 @@ public class HttpBusiness : Singleton<HttpBusiness>
 		if (_adRoutine == null && !Singleton<VarManager>.Instance.GetVar<bool>(Definitions.AD_NUMBER_FINISH))
 		{
 			_adRoutine = gameObject.AddComponent<HttpAdServiceRoutine>();
-			_adRoutine.SendMessage();
+			_adRoutine.SendAdRequest();
 		}
 	}
 
