@@ -24,7 +24,7 @@ public class EnergyProgressController : MonoBehaviour {
 
 	void Start () {
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.START_GAME, OnStartGame);
-		progressBarSprite = ChildFinder.FindChildByName(gameObject, TAG.ProgressBar).GetComponent<UISprite>();
+		progressBarSprite = ChildFinder.FindChildByName(gameObject, ChildNames.ProgressBar).GetComponent<UISprite>();
 		progressBarSprite.height = MIN_PROGRESS_BAR_HEIGHT;
 
 		energyStarLevel = ChildFinder.FindChildByName(gameObject, NAME.ENERGY_STAR_LEVEL).GetComponent<EnergyStarLevel>();

@@ -35,12 +35,12 @@ public class Lightning : MonoBehaviour
 
     if (isMain)
     {
-      _renderer.material = Resources.Load(LightningEvent.MATERIAL_NAME, typeof(Material)) as Material;
+      _renderer.material = Resources.Load(LightningMaterials.MATERIAL_NAME, typeof(Material)) as Material;
 
     }
     else
     {
-      _renderer.material = Resources.Load(LightningEvent.MATERIAL_NAME_SMALLBOLT, typeof(Material)) as Material;
+      _renderer.material = Resources.Load(LightningMaterials.MATERIAL_NAME_SMALLBOLT, typeof(Material)) as Material;
 
     }
 

@@ -13,7 +13,7 @@ public class PowerUpButton : MonoBehaviour {
 	private float currentAlpha;
 	
 	void Start() {
-		sprite = ChildFinder.FindChildByName(gameObject, TAG.BOOST_5).GetComponent<UISprite>();
+		sprite = ChildFinder.FindChildByName(gameObject, ChildNames.BOOST_5).GetComponent<UISprite>();
 		Singleton<EventManager>.Instance.AddEventListener(PREF.STACK_UNDO, OnStackUndoVarChange);
 		// Called once with null so the initial alpha matches the stored count before any change
 		// event.

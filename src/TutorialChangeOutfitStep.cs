@@ -39,15 +39,15 @@ public class TutorialChangeOutfitStep : TutorialWizardStep
 	{
 		if (_hat != null)
 		{
-			Singleton<VarManager>.Instance.SetVar<string>(Varname.currHatVar, _hat);
+			Singleton<VarManager>.Instance.SetVar<string>(WardrobeVars.currHatVar, _hat);
 		}
 		if (_outfit != null)
 		{
-			Singleton<VarManager>.Instance.SetVar<string>(Varname.currOutfitVar, _outfit);
+			Singleton<VarManager>.Instance.SetVar<string>(WardrobeVars.currOutfitVar, _outfit);
 		}
 		if (_mask != null)
 		{
-			Singleton<VarManager>.Instance.SetVar<string>(Varname.currMaskVar, _mask);
+			Singleton<VarManager>.Instance.SetVar<string>(WardrobeVars.currMaskVar, _mask);
 		}
 		Singleton<EventManager>.Instance.DispatchEvent(new CastStartEvent(CastStartEvent.STOP_CHANGE_OUTFIT, null, 0f));
 		_TutorialStepDone();

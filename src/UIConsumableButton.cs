@@ -40,7 +40,7 @@ public class UIConsumableButton : MonoBehaviour
 		Singleton<EventManager>.Instance.AddEventListener (boostStackVarPicker.selected, OnStackCountChange);
 		Singleton<EventManager>.Instance.AddEventListener (PREF.COINS, OnStackCountChange);
 
-		_boostStackIcon = ChildFinder.FindChildByName(gameObject, TAG.BOOST_ICON);
+		_boostStackIcon = ChildFinder.FindChildByName(gameObject, ChildNames.BOOST_ICON);
 
 		// Shows the stack count, or the price when the stack is empty.
 		_boostStackCount = ChildFinder.FindInChildrenByName<UILabel>(gameObject, "Label");

@@ -27,9 +27,9 @@ public class WardrobeManager : Singleton<WardrobeManager>
 	/// </summary>
 	public void Init() {
 		// Saved as StaffManager.cs:53 saves the wand's selection var
-		Singleton<SaveDataManager>.Instance.RegisterVar(Varname.currOutfitVar);
-		Singleton<SaveDataManager>.Instance.RegisterVar(Varname.currHatVar);
-		Singleton<SaveDataManager>.Instance.RegisterVar(Varname.currMaskVar);
+		Singleton<SaveDataManager>.Instance.RegisterVar(WardrobeVars.currOutfitVar);
+		Singleton<SaveDataManager>.Instance.RegisterVar(WardrobeVars.currHatVar);
+		Singleton<SaveDataManager>.Instance.RegisterVar(WardrobeVars.currMaskVar);
 		if (selectedOutfit == null) {
 			selectedOutfit = _outfits[0] as Shop.OutfitData;
 		}
@@ -64,12 +64,12 @@ public class WardrobeManager : Singleton<WardrobeManager>
 		{
 			// Returns null when the stored name was never registered, which lets Init pick a
 			// default.
-			return _outfitTable[Singleton<VarManager>.Instance.GetVar<string>(Varname.currOutfitVar)] as Shop.OutfitData;
+			return _outfitTable[Singleton<VarManager>.Instance.GetVar<string>(WardrobeVars.currOutfitVar)] as Shop.OutfitData;
 		}
 		set
 		{
 			// Only varName is saved, so the item must be registered for the getter to find it.
-			Singleton<VarManager>.Instance.SetVar<string>(Varname.currOutfitVar, value.varName);
+			Singleton<VarManager>.Instance.SetVar<string>(WardrobeVars.currOutfitVar, value.varName);
 		}
 	}
 
@@ -91,11 +91,11 @@ public class WardrobeManager : Singleton<WardrobeManager>
 	{
 		get
 		{
-			return _hatTable[Singleton<VarManager>.Instance.GetVar<string>(Varname.currHatVar)] as Shop.HatData;
+			return _hatTable[Singleton<VarManager>.Instance.GetVar<string>(WardrobeVars.currHatVar)] as Shop.HatData;
 		}
 		set
 		{
-			Singleton<VarManager>.Instance.SetVar<string>(Varname.currHatVar, value.varName);
+			Singleton<VarManager>.Instance.SetVar<string>(WardrobeVars.currHatVar, value.varName);
 		}
 	}
 
@@ -117,11 +117,11 @@ public class WardrobeManager : Singleton<WardrobeManager>
 	{
 		get
 		{
-			return _maskTable[Singleton<VarManager>.Instance.GetVar<string>(Varname.currMaskVar)] as Shop.MaskData;
+			return _maskTable[Singleton<VarManager>.Instance.GetVar<string>(WardrobeVars.currMaskVar)] as Shop.MaskData;
 		}
 		set
 		{
-			Singleton<VarManager>.Instance.SetVar<string>(Varname.currMaskVar, value.varName);
+			Singleton<VarManager>.Instance.SetVar<string>(WardrobeVars.currMaskVar, value.varName);
 		}
 	}
 

@@ -3,17 +3,17 @@ namespace Shop
 	public class OutfitData : WardrobeItem
 	{
 		/// <summary>
-		/// Records its selection under Varname.currOutfitVar; HatData and MaskData differ only in
+		/// Records its selection under WardrobeVars.currOutfitVar; HatData and MaskData differ only in
 		/// that key.
 		/// </summary>
-		public OutfitData (string varName, int price, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base (varName, Varname.currOutfitVar, price, achievement, loadedIndicator, previewEnabled)
+		public OutfitData (string varName, int price, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base (varName, WardrobeVars.currOutfitVar, price, achievement, loadedIndicator, previewEnabled)
 		{
 		}
 	}
 	
 	public class HatData : WardrobeItem
 	{
-		public HatData (string varName, int price, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base (varName, Varname.currHatVar, price, achievement, loadedIndicator, previewEnabled)
+		public HatData (string varName, int price, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base (varName, WardrobeVars.currHatVar, price, achievement, loadedIndicator, previewEnabled)
 		{
 		}
 	}
@@ -29,7 +29,7 @@ namespace Shop
 		/// Here infront defaults to true, unlike the field, so masks built without it draw in front
 		/// of the hat.
 		/// </summary>
-		public MaskData (string varName, int price, bool infront = true, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base(varName, Varname.currMaskVar, price, achievement, loadedIndicator, previewEnabled)
+		public MaskData (string varName, int price, bool infront = true, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base(varName, WardrobeVars.currMaskVar, price, achievement, loadedIndicator, previewEnabled)
 		{
 			inFrontOfHat = infront;
 		}
@@ -47,7 +47,7 @@ namespace Shop
 		private global::Authentication.LevelResult _achievement = null;
 		private global::Authentication.LevelResult _loadedIndicator = null;
 		
-		public WardrobeItem (string varName, string currentVar, int price, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base (varName, price, currentVar, Varname.wardrobeLoadedIndicator, previewEnabled)
+		public WardrobeItem (string varName, string currentVar, int price, global::Authentication.LevelResult achievement = null, global::Authentication.LevelResult loadedIndicator = null, bool previewEnabled = false) : base (varName, price, currentVar, WardrobeVars.wardrobeLoadedIndicator, previewEnabled)
 		{
 			_achievement = achievement;
 			_loadedIndicator = loadedIndicator;
@@ -77,7 +77,7 @@ namespace Shop
 		public override string itemDescription {
 			get {
 				if(locked)
-					return Singleton<LanguageManager>.Instance.GetById(varName + Varname.lockedDescriptionSuffix);
+					return Singleton<LanguageManager>.Instance.GetById(varName + WardrobeVars.lockedDescriptionSuffix);
 				return base.itemDescription;
 			}
 		}

@@ -123,7 +123,7 @@ public class EnemyAndPowerUpTests
 		Resources.Load<GameObject>("FloatingPowerUp").AddComponent<FloatingPowerUp>();
 		GameObject button = Resources.Load<GameObject>(StringTable.Ns());
 		button.AddComponent<UIDelegateButton>();
-		new GameObject(TAG.BOOST_5).AddComponent<UISprite>().transform.parent = button.transform;
+		new GameObject(ChildNames.BOOST_5).AddComponent<UISprite>().transform.parent = button.transform;
 	}
 
 	// A round in play with a held brick, the mana given and the stabilize power-up owned.

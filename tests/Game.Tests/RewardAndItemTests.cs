@@ -124,7 +124,7 @@ public class RewardAndItemTests
 		boosts.AddMenuItem(new ConsumableShopItem(PREF.STACK_UNDO, 50));
 		Singleton<MenuManager>.Instance.AddMenuGroup(boosts);
 		UIConsumableButton undo = Button<UIConsumableButton>("UndoBoost");
-		TestScene.Part<UISprite>(undo.gameObject, TAG.BOOST_ICON);
+		TestScene.Part<UISprite>(undo.gameObject, ChildNames.BOOST_ICON);
 		UILabel label = TestScene.Part<UILabel>(undo.gameObject, "Label");
 		undo.eventName = GameEvent.UNDO_USED;
 		undo.enableInsufficientCoins = true;

@@ -1,4 +1,4 @@
-public static class Varname
+public static class WardrobeVars
 {
 	public static readonly string currHatVar = Strings.StringTable.HatChangedEvent(); // CharacterWardrobe.cs:26 re-reads WardrobeManager.selectedHat (this var) on that event; a var change is sent under the var name and nothing else sends it
 	public static readonly string currMaskVar = Strings.StringTable.MaskChangedEvent(); // CharacterWardrobe.cs:27 re-reads WardrobeManager.selectedMask (this var) on that event; a var change is sent under the var name and nothing else sends it
