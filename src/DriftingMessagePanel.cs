@@ -65,8 +65,6 @@ public class DriftingMessagePanel : MonoBehaviour
 		if (!_isHide) {
 			distance.x += offsetX;
 			content.transform.localPosition = distance;
-		} else {
-			distance.x -= offsetX;
 		}
 		content.SetActive (true);
 
