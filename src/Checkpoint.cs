@@ -54,6 +54,7 @@ public class Checkpoint : MonoBehaviour
 			Singleton<EventManager>.Instance.RemoveEventListener(CastEventType.DARK_CLOUDS, _HandleLightningStrike);
 			Singleton<EventManager>.Instance.RemoveEventListener(VarId.BRICK_LIMIT_OUTSTANDING_FORGOTTEN, _HandleBrickOutstandingForgotten);
 			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.CHECKPOINT_MSG_MOVE_OUT, _HandleLevelMessageMoveOut);
+			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.RESET_GAME, _HandleResetGame);
 			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.RESET_GAME, _HandleResetColor);
 			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.GAME_OVER, _HandleGameOver);
 			Singleton<EventManager>.Instance.RemoveEventListener(GameEvent.COLOR_CHANGE, _HandleTowerColorChanged);
@@ -105,6 +106,7 @@ public class Checkpoint : MonoBehaviour
 		Singleton<EventManager>.Instance.AddEventListener(CastEventType.DARK_CLOUDS, _HandleLightningStrike);
 		Singleton<EventManager>.Instance.AddEventListener(VarId.BRICK_LIMIT_OUTSTANDING_FORGOTTEN, _HandleBrickOutstandingForgotten);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.CHECKPOINT_MSG_MOVE_OUT, _HandleLevelMessageMoveOut);
+		Singleton<EventManager>.Instance.AddEventListener(GameEvent.RESET_GAME, _HandleResetGame);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.RESET_GAME, _HandleResetColor);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.GAME_OVER, _HandleGameOver);
 		Singleton<EventManager>.Instance.AddEventListener(GameEvent.COLOR_CHANGE, _HandleTowerColorChanged);

@@ -41,7 +41,7 @@ public class TutorialTests
 	}
 
 	[Fact]
-	public void MainTutorialRunsThroughItsStepsAndSetsItsFlagAndTheCheckpointStandsAtTheFirstLevel()
+	public void MainTutorialRunsThroughItsStepsAndSetsItsFlagAndTheCheckpointStandsAtTheFirstLevelUntilTheNextGameResetsIt()
 	{
 		StartRound();
 		Assert.IsType<MainTutorial>(Singleton<TutorialsManager>.Instance.currentTutorial);
@@ -66,6 +66,20 @@ public class TutorialTests
 		Assert.Equal(Constant._FIRST_ACTION_STATE, Singleton<StateManager>.Instance.state);
 		Assert.Equal(new List<int> { 0, 1, 2, 3, 4, 5, 6, 7, 8 }, _panels);
 		Assert.Equal(Singleton<TowerLevelManager>.Instance.GetCurrentHeightNeeded(), _checkpoint.position.y, 1);
+		Assert.Equal(1, _checkpoint.GetComponent<Checkpoint>().checkpointCount);
+		// The round goes on to its end in the absent menu's endless play; the results' Next resets the checkpoint's count for the next game.
+		new GameObject("Camera", typeof(Camera)).AddComponent<ZoomCamera>().mirrorCameras = new Camera[0];
+		new GameObject("Play").AddComponent<GameStateController>().stateName = Constant._FIRST_ACTION_STATE;
+		new GameObject("Bask").AddComponent<BaskStateController>().stateName = Constant._BASK_STATE;
+		TestScene.ResultsScreen();
+		Singleton<GameManager>.Instance.gameType = Game.Progression.GameType.INFINITE;
+		for (int lives = Singleton<VarManager>.Instance.GetVar<int>(Constant._HEALTH); lives > 0; lives--)
+			TestScene.LoseBrick();
+		StandIn.RunFor(2f);
+		Assert.Equal(Constant._BASK_STATE, Singleton<StateManager>.Instance.state);
+		Singleton<EventManager>.Instance.DispatchEvent(new GameEvent(GameEvent.NEXT));
+		StandIn.RunFor(1f);
+		Assert.Equal(0, _checkpoint.GetComponent<Checkpoint>().checkpointCount);
 	}
 
 	[Fact]
